@@ -1,0 +1,12 @@
+namespace Torvevik.Core.Mobile.Common.Messages
+{
+    /// <summary>
+    /// Message type with no data; its type alone carries the meaning.
+    /// </summary>
+    public class DeviceOfflineMessage
+    {
+        public DeviceOfflineMessage()
+        {
+        }
+    }
+}

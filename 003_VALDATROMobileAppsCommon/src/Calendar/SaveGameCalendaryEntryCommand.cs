@@ -1,0 +1,13 @@
+using Torvevik.Core.Common.Commands;
+
+namespace VALDATRO.Mobile.Apps.Common.Calendar
+{
+    /// <summary>
+    /// Links a game to the id of the event created for it in the device calendar.
+    /// </summary>
+    public class SaveGameCalendaryEntryCommand : ICommand
+    {
+        public int GameApiId { get; set; }
+        public string EventId { get; set; }
+    }
+}

@@ -1,0 +1,75 @@
+using Torvevik.Core.Common.Commands;
+
+using Torvevik.Core.Mobile.Common.Data;
+
+using VALDATRO.Mobile.Common.Features.Calendar;
+
+using System.Linq;
+
+using VALDATRO.Mobile.Apps.Common.Models;
+
+
+
+namespace VALDATRO.Mobile.Apps.Common.Calendar;
+
+
+
+public class SaveGameCalendaryEntryCommandHandler : ICommandHandler<SaveGameCalendaryEntryCommand>
+{
+
+    private readonly IDbContext context;
+
+
+
+    public SaveGameCalendaryEntryCommandHandler(IDbContext context)
+
+    {
+
+        this.context = context;
+
+    }
+
+
+
+    public CommandResultBase Execute(SaveGameCalendaryEntryCommand command)
+
+    {
+
+        // At most one entry per game is used: a match is updated in place, else a new row is made,
+        // so repeated saves keep one row.
+        var gameCalendarEntry = context.Set<GameCalendarEntry>().FirstOrDefault(x => x.GameApiId == command.GameApiId);
+
+
+
+        if (gameCalendarEntry == null)
+
+        {
+
+            gameCalendarEntry = new GameCalendarEntry
+
+            {
+
+                GameApiId = command.GameApiId, DeviceEventId = command.EventId
+
+            };
+
+        }
+
+        else
+
+        {
+
+            gameCalendarEntry.DeviceEventId = command.EventId;
+
+        }
+
+
+
+        // Save is called for both a new entry and an existing one.
+        context.Save(gameCalendarEntry);
+
+
+
+        return new CommandResultBase();
+    }
+}

@@ -1,0 +1,12 @@
+namespace VALDATRO.Mobile.Common.Features.Documents
+{
+    /// <summary>
+    /// Kinds of school document.
+    /// </summary>
+    public enum DocumentType
+    {
+        News,
+        Document,
+        Form
+    }
+}

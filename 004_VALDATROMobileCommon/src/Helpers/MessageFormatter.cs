@@ -1,0 +1,120 @@
+namespace VALDATRO.Mobile.Common.Helpers
+{
+    using System.Collections.Generic;
+    using System.Text.RegularExpressions;
+
+    public static class MessageFormatter
+	{
+		static MessageFormatter()
+		{
+            abbreviations = new Dictionary<string, string>();
+
+            abbreviations.Add("High School", "HS");
+            abbreviations.Add("HighSchool", "HS");
+
+            abbreviations.Add("Academy", "Acad");
+
+            abbreviations.Add("Junior", "Jr");
+
+            abbreviations.Add("Senior", "Sr");
+
+            abbreviations.Add("H.S.", "HS");
+
+            abbreviations.Add("Middle School", "MS");
+            abbreviations.Add("MiddleSchool", "MS");
+
+            abbreviations.Add("Regional", "Rgnl");
+
+            abbreviations.Add("Region", "Rgn");
+
+            abbreviations.Add("Valley", "Vly");
+
+            abbreviations.Add("Hills", "Hls");
+
+            abbreviations.Add("View", "Vw");
+
+            abbreviations.Add("Place", "Pl");
+
+            abbreviations.Add("Meadows", "Mdws");
+
+            abbreviations.Add("Fields", "Flds");
+            abbreviations.Add("Field", "Fld");
+
+            abbreviations.Add("Court", "Ct");
+
+            abbreviations.Add("Center", "Ctr");
+
+            abbreviations.Add("Canyon", "Cyn");
+
+            abbreviations.Add("Building", "Bldg");
+
+            abbreviations.Add("Bridge", "Brg");
+
+            abbreviations.Add("Avenue", "Ave");
+
+            abbreviations.Add("Creek", "Crk");
+
+            abbreviations.Add("Grove", "Grv");
+
+            abbreviations.Add("Ridge", "Rdg");
+
+            abbreviations.Add("Shore", "Shr");
+            abbreviations.Add("Shores", "Shrs");
+
+            abbreviations.Add("Spring", "Sprg");
+            abbreviations.Add("Springs", "Sprgs");
+
+            abbreviations.Add("Village", "Vlg");
+            abbreviations.Add("Ville", "Vl");
+        }
+
+        private static Dictionary<string, string> abbreviations;
+
+		/// <summary>
+		/// Replaces each key as a plain substring anywhere in the text, so words that only contain
+		/// a key change too, e.g. "Review" becomes "ReVw".
+		/// </summary>
+		public static string Shorten(this string msg, int? limit = null)
+		{
+			if (string.IsNullOrEmpty(msg))
+				return string.Empty;
+
+			// Dictionary enumeration order is not guaranteed, so overlapping keys such as
+			// "Field"/"Fields" or "Region"/"Regional" can shorten in either form.
+			foreach (var pair in abbreviations)
+                msg = msg.Replace(pair.Key, pair.Value);
+
+			// Truncates to limit - 3 characters plus "...", giving exactly limit characters; a
+			// limit below 3 makes Substring throw.
+			if (limit.HasValue && msg.Length > limit.Value)
+			{
+				msg = msg.Substring(0, limit.Value - 3);
+				msg += "...";
+			}
+
+			return msg;
+		}
+
+		/// <summary>
+		/// Caps text at 140 characters after abbreviation.
+		/// </summary>
+		public static string ShortenSocial(this string msg)
+		{
+			return msg.Shorten(140);
+		}
+
+		/// <summary>
+		/// Matches whole words only, case-insensitively; the pattern is used as a regex, so special
+		/// characters must be escaped by the caller.
+		/// </summary>
+		private static string ReplaceRegex(this string msg, string pattern, string replace)
+		{
+			if (msg == null)
+				return string.Empty;
+
+			var pat = @"\b" + pattern + @"\b";
+
+			return System.Text.RegularExpressions.Regex.Replace(msg, pat, replace, RegexOptions.IgnoreCase);
+		}
+    }
+}

@@ -1,0 +1,47 @@
+using Android.Views;
+using Android.Widget;
+using VALDATRO.Mobile.Common.Features.Teams;
+using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
+using VALDATRO.Mobile.Droid.UI;
+using Torvevik.Core.Common.PubSub;
+using VALDATRO.Mobile.Apps.Common.Messages;
+using VALDATRO.Mobile.Droid.Extensions;
+using System.Linq;
+using VALDATRO.Mobile.Droid.Cells;
+
+namespace VALDATRO.Mobile.Droid.Cells
+{
+    /// <summary>
+    /// Sport group row. The star appears when at least one team in the group is a favourite.
+    /// </summary>
+    public class SportCell : BaseListViewCell<ListViewGroup<TeamDto>>
+    {
+        ImageView imgSportIcon;
+        ImageView imgFavIcon;
+        TextView txtSportName;
+
+        public override int GetLayoutId()
+		{
+			return 2130903164;
+		}
+
+        public override void InitializeViewHolder(View view)
+		{
+            imgSportIcon = view.FindViewById<ImageView>(2131493322);
+            imgFavIcon = view.FindViewById<ImageView>(2131493321);
+            txtSportName = view.FindViewById<TextView>(2131493323);
+
+            SetCustomFonts(CustomFonts.OpenSans, txtSportName);
+		}
+
+        protected override void OnItemBound()
+        {
+            txtSportName.Text = this.CurrentItem.Header;
+            imgSportIcon.SetImageResource(CurrentItem.Header.GetSportIcon());
+
+            // An empty group shows no star.
+            var hasFav = CurrentItem.Items.Any(x => x.IsFavorited);
+            imgFavIcon.Visibility = hasFav ? ViewStates.Visible : ViewStates.Gone;
+        }
+    }
+}

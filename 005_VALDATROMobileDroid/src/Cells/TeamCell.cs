@@ -1,0 +1,76 @@
+using Android.Views;
+using Android.Widget;
+using Koush;
+using VALDATRO.Mobile.Common.Features.Teams;
+using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
+using Torvevik.Core.Common.PubSub;
+using VALDATRO.Mobile.Apps.Common.Messages;
+using VALDATRO.Mobile.Droid.Extensions;
+using VALDATRO.Mobile.Droid.UI;
+
+namespace VALDATRO.Mobile.Droid.Cells
+{
+    /// <summary>
+    /// Team row with a favourite toggle that reports the change through the messenger.
+    /// </summary>
+    public class TeamCell : BaseListViewCell<TeamDto>
+    {
+        IMessenger Messenger;
+
+        LinearLayout container;
+        LinearLayout vwFavContainer;
+        ImageView imgSportIcon;
+        TextView txtName;
+        ImageView imgFavIcon;
+
+        public TeamCell()
+        {
+            Messenger = VALDATRO.Mobile.Apps.Common.IoC.Container.GetInstance<IMessenger>();
+        }
+
+        public override int GetLayoutId()
+		{
+			return 2130903171;
+		}
+
+        public override void InitializeViewHolder(View view)
+		{
+            container = view.FindViewById<LinearLayout>(2131493332);
+            vwFavContainer = view.FindViewById<LinearLayout>(2131493335);
+            imgSportIcon = view.FindViewById<ImageView>(2131493333);
+            txtName = view.FindViewById<TextView>(2131493334);
+            imgFavIcon = view.FindViewById<ImageView>(2131493336);
+
+            vwFavContainer.Click += (sender, e) =>
+            {
+                // The DTO is changed in place and the icon updated right away, before any listener
+                // reacts.
+                this.CurrentItem.IsFavorited = !this.CurrentItem.IsFavorited;
+                imgFavIcon.SetFavoriteIcon(this.CurrentItem.IsFavorited);
+
+                Messenger.Publish(new TeamFavoriteTappedMessage
+                {
+                    ApiTeamId = this.CurrentItem.ApiId,
+                    IsFavorited = this.CurrentItem.IsFavorited
+                });
+            };
+
+            SetCustomFonts(CustomFonts.OpenSans, txtName);
+		}
+
+        protected override void OnItemBound()
+        {
+            txtName.Text = this.CurrentItem.ListName;
+
+            imgSportIcon.SetImageResource(CurrentItem.TypeName.GetSportIcon());
+            imgFavIcon.SetFavoriteIcon(this.CurrentItem.IsFavorited);
+
+            // The background is only set for the last row and never cleared. A recycled view that
+            // was once the last row keeps that background.
+            if (CurrentItem.IsLastRow)
+            {
+                container.SetBackgroundResource(2130837947);
+            }
+        }
+    }
+}
