@@ -1,24 +1,15 @@
 using SimpleInjector;
 using VALDATRO.Mobile.Common;
 using VALDATRO.Mobile.Apps.Common.Services;
-using VALDATRO.Mobile.Common.Api;
-using Torvevik.Core.Mobile.Common.Security;
 using Torvevik.Core.Common.PubSub;
-using Torvevik.Core.Mobile.Common.PubSub;
-using VALDATRO.Mobile.Common.Api.Endpoints;
 using VALDATRO.Mobile.Apps.Common.Security;
 using VALDATRO.Mobile.Common.Features.Notifications;
 using VALDATRO.Mobile.Common.Features.Infractions;
 using VALDATRO.Mobile.Common.Features.Standings;
 using VALDATRO.Mobile.Common.Features.Documents;
-using VALDATRO.Mobile.Common.Features.Administrators;
 using VALDATRO.Mobile.Common.Features.Schools;
 using VALDATRO.Mobile.Common.Features.Sports;
 using VALDATRO.Mobile.Common.Features.Favorites;
-using VALDATRO.Mobile.Common.Features.Contact;
-using VALDATRO.Mobile.Common.Features.Schedules;
-using VALDATRO.Mobile.Common.Features.Scoreboards;
-using VALDATRO.Mobile.Common.Features.Rosters;
 
 using Plugin.Connectivity.Abstractions;
 using VALDATRO.Mobile.Apps.Common.Logging;

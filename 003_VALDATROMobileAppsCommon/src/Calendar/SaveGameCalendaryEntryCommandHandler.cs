@@ -2,7 +2,6 @@ using Torvevik.Core.Common.Commands;
 
 using Torvevik.Core.Mobile.Common.Data;
 
-using VALDATRO.Mobile.Common.Features.Calendar;
 
 using System.Linq;
 

@@ -11,7 +11,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
     {
         public void EnterCalendarMode(List<GameDto> games)
         {
-            foreach (var game in games.Where(x => x.DateType == GameDateType.Game))
+            foreach (var game in games.Where(x => x.DateType == GameDateType.Upcoming))
             {
                 game.IsInCalendarMode = true;
                 // Entering and leaving calendar mode both clear any previous selection.
@@ -21,7 +21,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 
         public void ExitCalendarMode(List<GameDto> games)
         {
-            foreach (var game in games.Where(x => x.DateType == GameDateType.Game))
+            foreach (var game in games.Where(x => x.DateType == GameDateType.Upcoming))
             {
                 game.IsInCalendarMode = false;
                 game.IsSelectedForCalendar = false;
@@ -30,7 +30,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 
         public void CalendarSelectAll(List<GameDto> games, bool selectAll)
         {
-            foreach (var game in games.Where(x => x.DateType == GameDateType.Game))
+            foreach (var game in games.Where(x => x.DateType == GameDateType.Upcoming))
             {
                 game.IsSelectedForCalendar = selectAll;
             }

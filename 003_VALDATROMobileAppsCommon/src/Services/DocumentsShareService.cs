@@ -32,7 +32,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                     return "Document";
                 case DocumentType.Form:
                     return "Form";
-                case DocumentType.NewsItem:
+                case DocumentType.News:
                     return "News Item";
                 // An unlisted document type yields an empty label, so texts read like "Share this
                 // " with nothing after.

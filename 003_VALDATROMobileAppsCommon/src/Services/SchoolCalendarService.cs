@@ -17,7 +17,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             var sections = new List<TableViewSection<GameDto>>();
             // A single section sorted by date and time, omitted entirely when there are no games
             // so the list has no empty header.
-            var upcomingGames = games.Where(x => x.DateType == GameDateType.Game).OrderBy(x => x.DateTime).ToList();
+            var upcomingGames = games.Where(x => x.DateType == GameDateType.Upcoming).OrderBy(x => x.DateTime).ToList();
             if (upcomingGames.Any())
             {
                 var upcomingSection = new TableViewSection<GameDto> { HeaderTitle = "UPCOMING GAMES", Items = upcomingGames };
@@ -29,7 +29,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 
         public List<TableViewSection<GameDto>> CreateMonthlySections(IEnumerable<GameDto> games)
         {
-            games = games.Where(x => x.DateType == GameDateType.Game).ToList();
+            games = games.Where(x => x.DateType == GameDateType.Upcoming).ToList();
             var sections = new List<TableViewSection<GameDto>>();
             // Grouping is by month number only, so January of two years shares one section;
             // sections follow first appearance in the input.

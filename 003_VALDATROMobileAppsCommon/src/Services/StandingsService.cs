@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using VALDATRO.Mobile.Common.Features.Standings;
 using VALDATRO.Mobile.Common;
-using Torvevik.Core.Common.Infrastructure.CQRS.Messages;
 
 
 namespace VALDATRO.Mobile.Apps.Common.Services

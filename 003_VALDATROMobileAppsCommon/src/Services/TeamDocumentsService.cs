@@ -2,7 +2,6 @@ using VALDATRO.Mobile.Common;
 using VALDATRO.Mobile.Common.Features.Standings;
 using VALDATRO.Mobile.Common.Helpers;
 using VALDATRO.Mobile.Common.Features.Games;
-using Torvevik.Core.Common.Infrastructure.CQRS.Messages;
 using VALDATRO.Mobile.Common.Features.Documents;
 
 namespace VALDATRO.Mobile.Apps.Common.Services
@@ -13,11 +12,11 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 		{
 			// Any type not listed here falls back to the generic message below.
 			switch (type) {
-			case DocumentType.TeamDocuments:
+			case DocumentType.Document:
 				return "No documents available";
-			case DocumentType.TeamNews:
+			case DocumentType.News:
 				return "No news available";
-			case DocumentType.AdminForms:
+			case DocumentType.Form:
 				return "No forms available";
 			}
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Torvevik.Core.Common.Infrastructure.CQRS.Messages;
 using VALDATRO.Mobile.Common;
 using VALDATRO.Mobile.Common.Features.Schools;
 using VALDATRO.Mobile.Common.Features.Teams;

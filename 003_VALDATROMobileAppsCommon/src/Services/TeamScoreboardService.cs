@@ -3,7 +3,6 @@ using VALDATRO.Mobile.Common;
 using VALDATRO.Mobile.Common.Helpers;
 using VALDATRO.Mobile.Apps.Common.Extensions;
 using VALDATRO.Mobile.Common.Features.Games;
-using Torvevik.Core.Common.Infrastructure.CQRS.Messages;
 
 
 namespace VALDATRO.Mobile.Apps.Common.Services

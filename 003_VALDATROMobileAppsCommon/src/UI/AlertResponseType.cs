@@ -6,5 +6,6 @@ namespace VALDATRO.Mobile.Apps.Common.UI;
 public enum AlertResponseType
 {
     YesNo,
-    OkCancel
+    OkCancel,
+    Neutral
 }

@@ -2,7 +2,6 @@ namespace VALDATRO.Mobile.Common.Helpers
 {
 	using System;
 	using VALDATRO.Mobile.Common.Features.Notifications;
-	using VALDATRO.Mobile.Common.Features.Rss;
 	using VALDATRO.Mobile.Common.Features.Schools;
 	using VALDATRO.Mobile.Common.Features.Sports;
 

@@ -344,7 +344,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             var busTimeHasChanged = !SelectedBusTime.Equals(originalBusTime);
             // The share message is built before the request so it reflects the values that were
             // submitted.
-            var shareMessage = GetSocialShareMessage(GameStatus.Active, includeBusMessage: busTimeHasChanged);
+            var shareMessage = GetSocialShareMessage(GameStatus.Edited, includeBusMessage: busTimeHasChanged);
 
             await HttpMediator.Execute<AuthenticatedResponse>(gameEvent, (onSuccessResponse) =>
             {

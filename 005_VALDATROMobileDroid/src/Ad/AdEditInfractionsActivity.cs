@@ -128,7 +128,7 @@ namespace VALDATRO.Mobile.Droid.Ad
         
         void InfractionSelected(InfractionDto infraction)
         {
-            var editMode = (infraction == null) ? EditMode.AddNew : EditMode.Update;
+            var editMode = (infraction == null) ? EditMode.Create : EditMode.Edit;
 
             // pass the infraction to child activity
 

@@ -197,7 +197,7 @@ namespace VALDATRO.Mobile.Droid.Ad
 
             // Only future games can have their event edited. Scores can be edited only for past
             // games that are not postponed, and recaps for any past game.
-            btnEditEvent.Enabled = CurrentItem.DateType == GameDateType.Future;
+            btnEditEvent.Enabled = CurrentItem.DateType == GameDateType.Upcoming;
             // Disabled buttons are dimmed to alpha 175 of 255 and get the lighter text colour.
             btnEditEvent.Background.Alpha = btnEditEvent.Enabled ? 255 : 175;
             btnEditEvent.SetTextColor(btnEditEvent.Enabled ? DarkGray : LightGray);

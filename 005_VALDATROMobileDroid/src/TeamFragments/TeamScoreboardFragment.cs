@@ -186,14 +186,14 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
             // A game with a known score hides the favourite and location panels; a regular game
             // shows them and hides the final-score label. Any other date type leaves the layout
             // defaults untouched.
-            if (game.DateType == GameDateType.ScoreKnown)
+            if (game.DateType == GameDateType.Past)
             {
                 txtHomeScore.Text = service.GetHomeScoreText(game);
                 txtAwayScore.Text = service.GetAwayScoreText(game);
                 vwCenterPanel.Visibility = ViewStates.Gone;
                 vwBottomPanel.Visibility = ViewStates.Gone;
             }
-            else if (game.DateType == GameDateType.Regular)
+            else if (game.DateType == GameDateType.Upcoming)
             {
                 txtHomeScore.Text = service.EmptyScoreText;
                 txtAwayScore.Text = service.EmptyScoreText;

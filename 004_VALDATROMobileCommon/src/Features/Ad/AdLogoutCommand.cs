@@ -1,9 +1,6 @@
 namespace VALDATRO.Mobile.Common.Features.Ad
 {
     using Torvevik.Core.Common.Commands;
-    using Torvevik.Core.Common.Dependencies;
-    using Torvevik.Core.Common.Domain;
-    using Torvevik.Core.Common.Logging;
     using Torvevik.Core.Common.Validation;
     using FluentValidation;
     using VALDATRO.Mobile.Common.Features.Infractions;

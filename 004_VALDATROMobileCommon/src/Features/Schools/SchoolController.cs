@@ -4,7 +4,6 @@ namespace VALDATRO.Mobile.Common.Features.Schools
     using System.Linq;
     using VALDATRO.Mobile.Common.Features.Favorites;
     using VALDATRO.Mobile.Common.Features.Security;
-    using VALDATRO.Mobile.Common.Features.News;
     using Torvevik.Core.Common.Queries;
     using VALDATRO.Mobile.Common.Features.Teams;
 

@@ -1,0 +1,7 @@
+namespace Torvevik.Core.Common.Data
+{
+	public interface IIdentifiable
+	{
+		int Id { get; set; }
+	}
+}

@@ -1,0 +1,31 @@
+// Stand-in for the Microsoft.AppCenter.Analytics and Microsoft.AppCenter.Crashes packages: writes what they get to standard error.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Microsoft.AppCenter.Analytics
+{
+	public static class Analytics
+	{
+		public static void TrackEvent(string name, IDictionary<string, string> properties = null)
+		{
+			Console.Error.WriteLine("Analytics: " + name + Describe(properties));
+		}
+
+		internal static string Describe(IDictionary<string, string> properties)
+		{
+			return properties == null || properties.Count == 0 ? "" : " {" + string.Join(", ", properties.Select(p => p.Key + "=" + p.Value)) + "}";
+		}
+	}
+}
+
+namespace Microsoft.AppCenter.Crashes
+{
+	public static class Crashes
+	{
+		public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
+		{
+			Console.Error.WriteLine("Crashes: " + exception + Analytics.Analytics.Describe(properties));
+		}
+	}
+}
