@@ -12,7 +12,7 @@ using VALDATRO.Mobile.Common.Features.Infractions;
 using VALDATRO.Mobile.Common.Features.Teams;
 using VALDATRO.Mobile.Droid.Activities;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using VALDATRO.Mobile.Apps.Common;
 
 namespace VALDATRO.Mobile.Droid.Ad
 {

@@ -5,7 +5,7 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Apps.Common.UI;
 using VALDATRO.Mobile.Common.Features.Ad;

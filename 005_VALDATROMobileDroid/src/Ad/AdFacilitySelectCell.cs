@@ -6,7 +6,7 @@ using Android.Widget;
 using Torvevik.Core.Common.Commands;
 using Torvevik.Core.Mobile.Common.UI;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Common.Features.Ad;
 using VALDATRO.Mobile.Common.Features.Facilities;

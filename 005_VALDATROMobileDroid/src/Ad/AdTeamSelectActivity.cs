@@ -8,7 +8,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using VALDATRO.Mobile.Apps.Common.Services;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Common.Features.Ad;
 using Torvevik.Core.Mobile.Common.UI;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;

@@ -10,6 +10,7 @@ using Android.Content.Res;
 using Android.Views;
 using Torvevik.Core.Common.PubSub;
 using VALDATRO.Mobile.Apps.Common.Messages;
+using VALDATRO.Mobile.Apps.Common;
 using Android.Text;
 
 namespace VALDATRO.Mobile.Droid.Cells

@@ -7,7 +7,7 @@ using Android.Widget;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
 using VALDATRO.Mobile.Common.Features.Documents;
 using VALDATRO.Mobile.Apps.Common.Messages;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using Torvevik.Core.Common.PubSub;
 
 namespace VALDATRO.Mobile.Droid.Cells

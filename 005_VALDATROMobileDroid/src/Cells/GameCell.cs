@@ -9,14 +9,13 @@ using Android.Widget;
 using VALDATRO.Mobile.Apps.Common.Messages;
 using VALDATRO.Mobile.Common.Features.Games;
 using VALDATRO.Mobile.Droid.UI;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using Torvevik.Core.Common.PubSub;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
 using Torvevik.Core.Mobile.Droid.Configuration;
 using VALDATRO.Mobile.Droid.Extensions;
 using VALDATRO.Mobile.Common.Helpers;
 using VALDATRO.Mobile.Apps.Common.Services;
-using ImageSource = VALDATRO.Mobile.Common.Helpers.ImageSource;
 
 namespace VALDATRO.Mobile.Droid.Cells
 {

@@ -7,7 +7,7 @@ using Android.Widget;
 using VALDATRO.Mobile.Apps.Common.Preferences;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
 using VALDATRO.Mobile.Apps.Common.Messages;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using Torvevik.Core.Common.PubSub;
 
 namespace VALDATRO.Mobile.Droid.Cells

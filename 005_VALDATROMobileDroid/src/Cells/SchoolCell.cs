@@ -7,7 +7,6 @@ using Torvevik.Core.Common.PubSub;
 using VALDATRO.Mobile.Apps.Common.Messages;
 using VALDATRO.Mobile.Droid.Extensions;
 using Android.Views;
-using Torvevik.Core.Common.IoC;
 using Koush;
 using VALDATRO.Mobile.Droid.UI;
 

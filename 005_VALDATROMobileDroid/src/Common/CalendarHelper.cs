@@ -10,7 +10,7 @@ using Torvevik.Core.Common.Mediator;
 
 using VALDATRO.Mobile.Apps.Common.Calendar;
 using VALDATRO.Mobile.Common.Features.Games;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using Java.Util;
 using VALDATRO.Mobile.Common.Helpers;
 using Android.Support.V4.Widget;
@@ -26,7 +26,7 @@ namespace VALDATRO.Mobile.Droid.Common
         /// Java months run 0 to 11, so month 0 becomes January; for example (2019, 11, 25) gives 25
         /// December 2019.
         /// </summary>
-        public static DateTime BecauseJava(int year, int month, int day)
+        public static DateTime BecauseJava(this int year, int month, int day)
         {
             //thanks java
             return new DateTime(year, month + 1, day);

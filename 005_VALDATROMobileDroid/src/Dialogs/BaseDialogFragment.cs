@@ -4,7 +4,7 @@ using Android.Views;
 using Torvevik.Core.Common.PubSub;
 using Torvevik.Core.Mobile.Common.PlatformServices;
 using Torvevik.Core.Mobile.Droid.Configuration;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 
 namespace VALDATRO.Mobile.Droid.Dialogs
 {

@@ -1,8 +1,9 @@
 using Android.App;
+using Android.Content;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Common.Features.Games;
 using VALDATRO.Mobile.Droid.Common;

@@ -2,7 +2,7 @@ using Android.App;
 
 using Firebase.Iid;
 
-using VALDATRO.Mobile.Apps.Common.DTOs;
+using VALDATRO.Mobile.Apps.Common;
 
 namespace VALDATRO.Mobile.Droid.Notifications
 {

@@ -11,6 +11,7 @@ using Torvevik.Core.Mobile.Common.UI;
 using Torvevik.Core.Mobile.Droid;
 using Torvevik.Core.Mobile.Droid.Extensions;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
+using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Messages;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Common;

@@ -1,7 +1,8 @@
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
+using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Messages;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Common.Features.Games;
@@ -18,8 +19,6 @@ using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Torvevik.Core.Common.PubSub;
-using Torvevik.Core.Mobile.Common.Features.HTTP;
-using Torvevik.Core.Mobile.Common.Services;
 using Torvevik.Core.Mobile.Common.UI;
 using Torvevik.Core.Mobile.Droid;
 using AList = Android.Widget.ArrayAdapter;

@@ -5,7 +5,7 @@ using Torvevik.Core.Common.PubSub;
 using Torvevik.Core.Mobile.Droid;
 using Torvevik.Core.Mobile.Droid.Configuration;
 using Koush;
-using VALDATRO.Mobile.Apps.Common.IoC;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 using VALDATRO.Mobile.Apps.Common.Messages;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Apps.Common.UI;

@@ -2,12 +2,9 @@ using System;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using Torvevik.Core.Common.IoC;
 using Torvevik.Core.Common.PubSub;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
-using VALDATRO.Mobile.Apps.Common.Features.Preferences;
 using VALDATRO.Mobile.Apps.Common.Messages;
-using VALDATRO.Mobile.Apps.Common.ViewModels;
 using VALDATRO.Mobile.Droid.Extensions;
 
 namespace VALDATRO.Mobile.Droid.UI

@@ -1,7 +1,6 @@
 using Android.Graphics;
 using VALDATRO.Mobile.Apps.Common.UI;
 using VALDATRO.Mobile.Common;
-using VALDATRO.Mobile.Common.Static;
 
 namespace VALDATRO.Mobile.Droid.UI
 {
@@ -11,7 +10,7 @@ namespace VALDATRO.Mobile.Droid.UI
         /// The colour string goes through the shared converter and always comes out as a fully
         /// opaque Android colour.
         /// </summary>
-        public static Color GetColor(string color)
+        public static Color GetColor(this string color)
         {
             var colorResponse = ColorStringConverter.GetColor(color);
             return Color.Rgb(colorResponse.Red, colorResponse.Green, colorResponse.Blue);

@@ -37,7 +37,7 @@ namespace VALDATRO.Mobile.Droid.UI
         /// The name is lowered and the first key it contains wins, so "Girls Basketball" gets the
         /// basketball icon. A null name throws, and a name with no match gets the basketball icon.
         /// </summary>
-        public static int GetSportIcon(string name)
+        public static int GetSportIcon(this string name)
         {
             name = name.ToLower();
             foreach (var tuple in IconDictionary)

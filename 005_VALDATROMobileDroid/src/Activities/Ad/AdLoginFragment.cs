@@ -9,7 +9,7 @@ using Torvevik.Core.Mobile.Droid;
 using VALDATRO.Mobile.Common;
 using VALDATRO.Mobile.Common.Features.Ad;
 using VALDATRO.Mobile.Apps.Common.Messages;
-using VALDATRO.Mobile.Common.Features.Inquiry;
+using VALDATRO.Mobile.Apps.Common;
 
 namespace VALDATRO.Mobile.Droid.Activities.Ad
 {

@@ -1,0 +1,120 @@
+// Stand-in for Android.App.Application, Activity and Service: their lifecycle calls come from ActivityThread; an activity's window is a FrameLayout holding its content.
+using System;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+	public class Application : Context
+	{
+		public Application() { }
+
+		public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public virtual void OnCreate() { }
+	}
+
+	public class Activity : Context
+	{
+		// Lifecycle state, shared with the fragments it hosts: 0 none, 1 created, 2 view, 3 started, 4 resumed.
+		internal int State;
+		internal readonly FrameLayout Content;
+		internal readonly Android.Support.V4.App.FragmentManager Fragments;
+		internal Menu OptionsMenu;
+		LayoutInflater layoutInflater;
+
+		public Activity()
+		{
+			Content = new FrameLayout(this);
+			Fragments = new Android.Support.V4.App.FragmentManager(this, null);
+		}
+
+		public Intent Intent { get; set; }
+
+		public string Title { get; set; }
+
+		internal bool IsFinishing { get; set; }
+
+		public LayoutInflater LayoutInflater { get { return layoutInflater ?? (layoutInflater = new LayoutInflater(this)); } }
+
+		public MenuInflater MenuInflater { get { return new MenuInflater(); } }
+
+		public FragmentManager FragmentManager { get { return Fragments; } }
+
+		public void SetContentView(int layoutResID)
+		{
+			Content.RemoveAllViews();
+			LayoutInflater.Inflate(layoutResID, Content);
+		}
+
+		public View FindViewById(int id) { return Content.FindViewById(id); }
+
+		public T FindViewById<T>(int id) where T : View { return (T)Content.FindViewById(id); }
+
+		public void RunOnUiThread(Action action) { ActivityThread.RunOnUiThread(action); }
+
+		public virtual void Finish() { ActivityThread.Finish(this); }
+
+		public virtual void OnBackPressed() { Finish(); }
+
+		public virtual bool OnCreateOptionsMenu(IMenu menu) { return true; }
+
+		public virtual bool OnOptionsItemSelected(IMenuItem item) { return false; }
+
+		protected virtual void OnCreate(Bundle savedInstanceState) { }
+
+		protected virtual void OnResume() { }
+
+		protected virtual void OnPause() { }
+
+		internal void PerformCreate()
+		{
+			State = 1;
+			OnCreate(null);
+			State = 3;
+			Fragments.MoveTo(3);
+		}
+
+		// The options menu is made when the activity first shows.
+		internal void PerformResume()
+		{
+			OnResume();
+			State = 4;
+			Fragments.MoveTo(4);
+			if (OptionsMenu == null)
+			{
+				OptionsMenu = new Menu();
+				OnCreateOptionsMenu(OptionsMenu);
+			}
+		}
+
+		internal void PerformPause()
+		{
+			Fragments.MoveTo(3);
+			OnPause();
+			State = 3;
+		}
+
+		internal void PerformStop()
+		{
+			Fragments.MoveTo(2);
+			State = 2;
+		}
+
+		internal void PerformDestroy()
+		{
+			Fragments.MoveTo(0);
+			State = 0;
+		}
+	}
+
+	public abstract class Service : Context
+	{
+
+		// An intent delivered to the service (the intent filters of [IntentFilter]).
+		internal virtual void HandleIntent(Intent intent) { }
+	}
+}

@@ -1,0 +1,419 @@
+// Stand-in for Android's content providers as the app reaches them: ContentResolver, ContentValues, ContentUris, ICursor, Uri and the calendar provider's contract.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Android.Database;
+
+namespace Android.Content
+{
+	public class ContentResolver : Java.Lang.Object
+	{
+		internal static readonly ContentResolver Instance = new ContentResolver();
+
+		public ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+		{
+			return Provider.For(uri).Query(uri, projection, selection, selectionArgs);
+		}
+
+		public Android.Net.Uri Insert(Android.Net.Uri url, ContentValues values)
+		{
+			return Provider.For(url).Insert(url, values);
+		}
+
+		public int Update(Android.Net.Uri uri, ContentValues values, string where, string[] selectionArgs)
+		{
+			return Provider.For(uri).Update(uri, values, where, selectionArgs);
+		}
+	}
+
+	public sealed class ContentValues : Java.Lang.Object
+	{
+		internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+
+		public void Put(string key, string value) { Values[key] = value; }
+
+		public void Put(string key, int value) { Values[key] = value; }
+
+		public void Put(string key, long value) { Values[key] = value; }
+	}
+
+	public static class ContentUris
+	{
+		public static Android.Net.Uri WithAppendedId(Android.Net.Uri contentUri, long id)
+		{
+			return Android.Net.Uri.Parse(contentUri.ToString().TrimEnd('/') + "/" + id);
+		}
+	}
+
+	// A content provider of this device: tables of rows, addressed as content://authority/table[/id].
+	internal sealed class Provider
+	{
+		static readonly Dictionary<string, Provider> providers = new Dictionary<string, Provider>
+		{
+			// The calendar provider with the device's own calendars: one the user owns, and a read-only holidays calendar.
+			["com.android.calendar"] = new Provider(
+				new Table("calendars", "_id", "calendar_displayName", "account_name", "calendar_access_level", "ownerAccount")
+					.Add(1, "Personal", "device@localhost", 700, "device@localhost")
+					.Add(2, "Holidays", "device@localhost", 200, "holidays@localhost"),
+				new Table("events", "_id", "calendar_id", "title", "description", "dtstart", "dtend", "eventTimezone", "eventEndTimezone"))
+		};
+
+		readonly Dictionary<string, Table> tables;
+
+		Provider(params Table[] tables) { this.tables = tables.ToDictionary(t => t.Name); }
+
+		internal static Provider For(Android.Net.Uri uri)
+		{
+			var authority = uri.Authority;
+			if (authority == null || !providers.TryGetValue(authority, out var provider))
+				throw new ArgumentException("Unknown URL " + uri);
+			return provider;
+		}
+
+		// The table and, for content://authority/table/id, the row id.
+		(Table Table, long? Id) Target(Android.Net.Uri uri)
+		{
+			var segments = uri.PathSegments;
+			if (segments.Length == 0 || !tables.TryGetValue(segments[0], out var table))
+				throw new ArgumentException("Unknown URL " + uri);
+			return (table, segments.Length > 1 ? long.Parse(segments[1], CultureInfo.InvariantCulture) : (long?)null);
+		}
+
+		internal ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs)
+		{
+			var (table, id) = Target(uri);
+			lock (table)
+			{
+				var columns = projection ?? table.Columns;
+				var rows = table.Rows.Where(r => (id == null || Equals(r["_id"], id.Value)) && Selection.Matches(selection, selectionArgs, r))
+					.Select(r => columns.Select(c => r.TryGetValue(c, out var v) ? v : null).ToArray())
+					.ToList();
+				return new Cursor(columns, rows);
+			}
+		}
+
+		internal Android.Net.Uri Insert(Android.Net.Uri uri, ContentValues values)
+		{
+			var (table, _) = Target(uri);
+			long id;
+			lock (table)
+			{
+				id = ++table.LastId;
+				var row = table.Columns.ToDictionary(c => c, c => (object)null);
+				foreach (var value in values.Values)
+					row[value.Key] = value.Value;
+				row["_id"] = id;
+				table.Rows.Add(row);
+			}
+			Console.WriteLine("content: " + table.Name + " +" + id + " " + Describe(values));
+			return ContentUris.WithAppendedId(uri, id);
+		}
+
+		internal int Update(Android.Net.Uri uri, ContentValues values, string where, string[] selectionArgs)
+		{
+			var (table, id) = Target(uri);
+			int count;
+			lock (table)
+			{
+				var rows = table.Rows.Where(r => (id == null || Equals(r["_id"], id.Value)) && Selection.Matches(where, selectionArgs, r)).ToList();
+				foreach (var row in rows)
+					foreach (var value in values.Values)
+						row[value.Key] = value.Value;
+				count = rows.Count;
+			}
+			Console.WriteLine("content: " + table.Name + (id == null ? "" : " " + id) + " updated (" + count + ") " + Describe(values));
+			return count;
+		}
+
+		static string Describe(ContentValues values)
+		{
+			return string.Join(" ", values.Values.Where(v => v.Key == "title" || v.Key == "dtstart" || v.Key == "calendar_id").Select(v => v.Key + "=\"" + v.Value + "\""));
+		}
+
+		sealed class Table
+		{
+			public readonly string Name;
+			public readonly string[] Columns;
+			public readonly List<Dictionary<string, object>> Rows = new List<Dictionary<string, object>>();
+			public long LastId;
+
+			public Table(string name, params string[] columns)
+			{
+				Name = name;
+				Columns = columns;
+			}
+
+			public Table Add(long id, params object[] values)
+			{
+				var row = new Dictionary<string, object> { ["_id"] = id };
+				for (var i = 0; i < values.Length; i++)
+					row[Columns[i + 1]] = values[i];
+				Rows.Add(row);
+				LastId = Math.Max(LastId, id);
+				return this;
+			}
+		}
+	}
+
+	// A WHERE clause as the app writes it: columns, ? parameters (taken in order), literals, = != <> < <= > >=, AND, OR, NOT and parentheses.
+	internal sealed class Selection
+	{
+		readonly List<string> tokens = new List<string>();
+		readonly string[] args;
+		readonly IDictionary<string, object> row;
+		int position, nextArg;
+
+		Selection(string text, string[] args, IDictionary<string, object> row)
+		{
+			this.args = args ?? new string[0];
+			this.row = row;
+			for (var i = 0; i < text.Length;)
+			{
+				var c = text[i];
+				if (char.IsWhiteSpace(c))
+					i++;
+				else if (char.IsLetterOrDigit(c) || c == '_' || c == '.')
+				{
+					var start = i;
+					while (i < text.Length && (char.IsLetterOrDigit(text[i]) || text[i] == '_' || text[i] == '.'))
+						i++;
+					tokens.Add(text.Substring(start, i - start));
+				}
+				else if (c == '\'')
+				{
+					var end = text.IndexOf('\'', i + 1);
+					tokens.Add(text.Substring(i, end - i + 1));
+					i = end + 1;
+				}
+				else if (i + 1 < text.Length && (text.Substring(i, 2) == "<=" || text.Substring(i, 2) == ">=" || text.Substring(i, 2) == "!=" || text.Substring(i, 2) == "<>"))
+				{
+					tokens.Add(text.Substring(i, 2));
+					i += 2;
+				}
+				else
+				{
+					tokens.Add(c.ToString());
+					i++;
+				}
+			}
+		}
+
+		internal static bool Matches(string selection, string[] args, IDictionary<string, object> row)
+		{
+			if (string.IsNullOrWhiteSpace(selection))
+				return true;
+			var parser = new Selection(selection, args, row);
+			var result = parser.Or();
+			if (parser.position != parser.tokens.Count)
+				throw new ArgumentException("Bad selection near \"" + parser.tokens[parser.position] + "\": " + selection);
+			return result;
+		}
+
+		string Peek { get { return position < tokens.Count ? tokens[position] : null; } }
+
+		bool Take(string token)
+		{
+			if (!string.Equals(Peek, token, StringComparison.OrdinalIgnoreCase))
+				return false;
+			position++;
+			return true;
+		}
+
+		bool Or()
+		{
+			var result = And();
+			while (Take("OR"))
+				result = And() | result;
+			return result;
+		}
+
+		bool And()
+		{
+			var result = Not();
+			while (Take("AND"))
+				result = Not() & result;
+			return result;
+		}
+
+		bool Not()
+		{
+			if (Take("NOT"))
+				return !Not();
+			if (Take("("))
+			{
+				var result = Or();
+				if (!Take(")"))
+					throw new ArgumentException("Missing ) in selection");
+				return result;
+			}
+			var left = Operand();
+			var op = tokens[position++];
+			var compared = Compare(left, Operand());
+			switch (op)
+			{
+				case "=": return compared == 0;
+				case "!=":
+				case "<>": return compared != 0;
+				case "<": return compared < 0;
+				case "<=": return compared <= 0;
+				case ">": return compared > 0;
+				case ">=": return compared >= 0;
+				default: throw new ArgumentException("Unknown operator " + op + " in selection");
+			}
+		}
+
+		object Operand()
+		{
+			var token = tokens[position++];
+			if (token == "?")
+				return args[nextArg++];
+			if (token.StartsWith("'"))
+				return token.Trim('\'');
+			if (char.IsDigit(token[0]))
+				return token;
+			var column = row.Keys.FirstOrDefault(k => string.Equals(k, token, StringComparison.OrdinalIgnoreCase));
+			if (column == null)
+				throw new ArgumentException("No such column: " + token);
+			return row[column];
+		}
+
+		// Numbers compare as numbers, anything else as text.
+		static int Compare(object left, object right)
+		{
+			var l = Convert.ToString(left, CultureInfo.InvariantCulture);
+			var r = Convert.ToString(right, CultureInfo.InvariantCulture);
+			if (double.TryParse(l, NumberStyles.Float, CultureInfo.InvariantCulture, out var a) && double.TryParse(r, NumberStyles.Float, CultureInfo.InvariantCulture, out var b))
+				return a.CompareTo(b);
+			return string.CompareOrdinal(l, r);
+		}
+	}
+}
+
+namespace Android.Database
+{
+	public interface ICursor : Android.Runtime.IJavaObject
+	{
+		int Count { get; }
+
+		bool MoveToPosition(int position);
+
+		int GetColumnIndex(string columnName);
+
+		int GetInt(int columnIndex);
+
+		string GetString(int columnIndex);
+	}
+
+	internal sealed class Cursor : Java.Lang.Object, ICursor
+	{
+		readonly string[] columns;
+		readonly List<object[]> rows;
+		int position = -1;
+
+		internal Cursor(string[] columns, List<object[]> rows)
+		{
+			this.columns = columns;
+			this.rows = rows;
+		}
+
+		public int Count { get { return rows.Count; } }
+
+		public bool MoveToPosition(int position)
+		{
+			this.position = Math.Max(-1, Math.Min(position, rows.Count));
+			return position >= 0 && position < rows.Count;
+		}
+
+		public int GetColumnIndex(string columnName) { return Array.IndexOf(columns, columnName); }
+
+		public int GetInt(int columnIndex) { return Convert.ToInt32(rows[position][columnIndex], CultureInfo.InvariantCulture); }
+
+		public string GetString(int columnIndex) { return Convert.ToString(rows[position][columnIndex], CultureInfo.InvariantCulture); }
+	}
+}
+
+namespace Android.Net
+{
+	public class Uri : Java.Lang.Object
+	{
+		readonly string text;
+
+		Uri(string text) { this.text = text; }
+
+		public static Uri Parse(string uriString) { return new Uri(uriString); }
+
+		// content://authority/a/b → "authority"; null for opaque URIs such as tel:555 or geo:0,0?q=...
+		internal string Authority
+		{
+			get
+			{
+				var rest = Hierarchical;
+				if (rest == null || !rest.StartsWith("//"))
+					return null;
+				var slash = rest.IndexOf('/', 2);
+				return slash < 0 ? rest.Substring(2) : rest.Substring(2, slash - 2);
+			}
+		}
+
+		internal string[] PathSegments
+		{
+			get
+			{
+				var rest = Hierarchical;
+				if (rest == null)
+					return new string[0];
+				if (rest.StartsWith("//"))
+				{
+					var slash = rest.IndexOf('/', 2);
+					rest = slash < 0 ? "" : rest.Substring(slash);
+				}
+				return rest.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+			}
+		}
+
+		public string LastPathSegment { get { return PathSegments.LastOrDefault(); } }
+
+		// The part after "scheme:" without query or fragment, when it is a path.
+		string Hierarchical
+		{
+			get
+			{
+				var rest = text;
+				var end = rest.IndexOfAny(new[] { '?', '#' });
+				if (end >= 0)
+					rest = rest.Substring(0, end);
+				var colon = rest.IndexOf(':');
+				rest = colon >= 0 ? rest.Substring(colon + 1) : rest;
+				return rest.StartsWith("/") ? rest : null;
+			}
+		}
+
+		public override string ToString() { return text; }
+	}
+}
+
+namespace Android.Provider
+{
+	public sealed class CalendarContract
+	{
+		public sealed class Calendars
+		{
+			public static Android.Net.Uri ContentUri { get; } = Android.Net.Uri.Parse("content://com.android.calendar/calendars");
+
+			public static class InterfaceConsts
+			{
+				public const string Id = "_id";
+				public const string CalendarDisplayName = "calendar_displayName";
+				public const string AccountName = "account_name";
+				public const string CalendarAccessLevel = "calendar_access_level";
+				public const string OwnerAccount = "ownerAccount";
+			}
+		}
+
+		public sealed class Events
+		{
+			public static Android.Net.Uri ContentUri { get; } = Android.Net.Uri.Parse("content://com.android.calendar/events");
+		}
+	}
+}

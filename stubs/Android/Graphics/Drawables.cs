@@ -1,0 +1,38 @@
+// Stand-in for Android.Graphics.Drawables: drawables that remember what they were given and draw nothing.
+namespace Android.Graphics.Drawables
+{
+	public abstract class Drawable : Java.Lang.Object
+	{
+		// The resource it was loaded from, 0 when made in code.
+		internal int ResourceId;
+
+		public int Alpha { get; set; } = 255;
+	}
+
+	public class ColorDrawable : Drawable
+	{
+		public ColorDrawable(Color color) { Color = color; }
+
+		public Color Color { get; }
+	}
+
+	public class GradientDrawable : Drawable
+	{
+		internal Color Color;
+		internal Color StrokeColor;
+		internal int StrokeWidth;
+
+		public void SetColor(int argb) { Color = new Color(argb); }
+
+		public void SetStroke(int width, int color)
+		{
+			StrokeWidth = width;
+			StrokeColor = new Color(color);
+		}
+	}
+
+	// Art the app ships as a blank placeholder.
+	internal sealed class PlaceholderDrawable : Drawable
+	{
+	}
+}

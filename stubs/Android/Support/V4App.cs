@@ -1,0 +1,195 @@
+// Stand-in for the support library's Android.Support.V4.App (FragmentActivity, Fragment, FragmentManager, FragmentTransaction, DialogFragment, FragmentPagerAdapter): the same fragments as Android.App's, typed as the support library types them.
+using System;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Support.V4.App
+{
+	public class FragmentActivity : global::Android.App.Activity
+	{
+		public FragmentManager SupportFragmentManager { get { return Fragments; } }
+	}
+
+	public class Fragment : global::Android.App.Fragment
+	{
+		public Fragment() { }
+
+		protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public new FragmentActivity Activity { get { return base.Activity as FragmentActivity; } }
+
+		public new FragmentManager ChildFragmentManager { get { return (FragmentManager)base.ChildFragmentManager; } }
+	}
+
+	public class FragmentManager : global::Android.App.FragmentManager
+	{
+		internal FragmentManager(global::Android.App.Activity host, global::Android.App.Fragment parent) : base(host, parent) { }
+
+		public new FragmentTransaction BeginTransaction() { return (FragmentTransaction)NewTransaction(); }
+
+		internal override global::Android.App.FragmentTransaction NewTransaction() { return new FragmentTransaction(this); }
+	}
+
+	public class FragmentTransaction : global::Android.App.FragmentTransaction
+	{
+		internal FragmentTransaction(FragmentManager manager) : base(manager) { }
+	}
+
+	public class DialogFragment : Fragment
+	{
+		public DialogFragment() { }
+
+		protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public global::Android.App.Dialog Dialog { get { return FragmentDialog; } }
+
+		public virtual void Show(FragmentManager manager, string tag) { manager.BeginTransaction().Add(this, null, tag).Commit(); }
+
+		public virtual void Dismiss() { FragmentDialog?.Dismiss(); }
+
+		public virtual global::Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) { return new global::Android.App.Dialog(base.Activity); }
+
+		public virtual void OnDismiss(global::Android.Content.IDialogInterface dialog) { }
+
+		internal override global::Android.App.Dialog CreateDialog() { return OnCreateDialog(null); }
+
+		internal override void DialogDismissed() { OnDismiss(FragmentDialog); }
+	}
+
+	// Each page is a fragment of the manager, added into the pager when shown and detached (its view destroyed) when another page is shown.
+	public abstract class FragmentPagerAdapter : global::Android.Support.V4.View.PagerAdapter
+	{
+		readonly FragmentManager manager;
+
+		protected FragmentPagerAdapter(FragmentManager fm) { manager = fm; }
+
+		public abstract Fragment GetItem(int position);
+
+		internal override Java.Lang.Object Instantiate(global::Android.Views.ViewGroup container, int position)
+		{
+			var tag = "android:switcher:" + container.Id + ":" + position;
+			var fragment = manager.FindByTag(tag);
+			var transaction = manager.BeginTransaction();
+			if (fragment != null)
+				transaction.Attach(fragment);
+			else
+				transaction.Add(fragment = GetItem(position), container, tag);
+			transaction.CommitNow();
+			return fragment;
+		}
+
+		internal override void Destroy(global::Android.Views.ViewGroup container, int position, Java.Lang.Object item)
+		{
+			manager.BeginTransaction().Detach((Fragment)item).CommitNow();
+		}
+	}
+}
+
+namespace Android.Support.V4.View
+{
+	public abstract class PagerAdapter : Java.Lang.Object
+	{
+		public abstract int Count { get; }
+
+		internal abstract Java.Lang.Object Instantiate(global::Android.Views.ViewGroup container, int position);
+
+		internal abstract void Destroy(global::Android.Views.ViewGroup container, int position, Java.Lang.Object item);
+	}
+
+	// Shows its current page only; a swipe is the device's `select ID POSITION`.
+	public class ViewPager : global::Android.Views.ViewGroup
+	{
+		PagerAdapter adapter;
+		Java.Lang.Object page;
+		int current;
+
+		public ViewPager(global::Android.Content.Context context) : base(context) { }
+
+		public ViewPager(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+
+		protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public PagerAdapter Adapter
+		{
+			get { return adapter; }
+			set
+			{
+				DestroyPage();
+				adapter = value;
+				current = 0;
+				if (adapter != null && adapter.Count > 0)
+					page = adapter.Instantiate(this, current);
+			}
+		}
+
+		public int CurrentItem
+		{
+			get { return current; }
+			set
+			{
+				if (adapter == null || value == current || value < 0 || value >= adapter.Count)
+					return;
+				DestroyPage();
+				current = value;
+				page = adapter.Instantiate(this, current);
+				PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
+			}
+		}
+
+		public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+		internal int PageCount { get { return adapter?.Count ?? 0; } }
+
+		void DestroyPage()
+		{
+			if (page != null)
+				adapter.Destroy(this, current, page);
+			page = null;
+		}
+
+		public class PageSelectedEventArgs : EventArgs
+		{
+			public PageSelectedEventArgs(int position) { Position = position; }
+
+			public int Position { get; }
+		}
+	}
+}
+
+namespace Android.Support.V4.Widget
+{
+	// Its drawers (children with android:layout_gravity start, left, end or right) show only while open.
+	public class DrawerLayout : global::Android.Views.ViewGroup
+	{
+		readonly System.Collections.Generic.HashSet<global::Android.Views.View> open = new System.Collections.Generic.HashSet<global::Android.Views.View>();
+
+		public DrawerLayout(global::Android.Content.Context context) : base(context) { }
+
+		public DrawerLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+
+		protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		public void OpenDrawer(global::Android.Views.View drawerView)
+		{
+			open.Add(drawerView);
+			global::Android.App.ActivityThread.RequestLayout();
+		}
+
+		public void CloseDrawer(global::Android.Views.View drawerView) { open.Remove(drawerView); }
+
+		internal static bool IsDrawer(global::Android.Views.View view)
+		{
+			return view.LayoutGravity != null && System.Array.Exists(view.LayoutGravity.Split('|'), g => g == "start" || g == "left" || g == "end" || g == "right");
+		}
+
+		internal override System.Collections.Generic.IEnumerable<global::Android.Views.View> Shown
+		{
+			get
+			{
+				foreach (var child in Children)
+					if (!IsDrawer(child) || open.Contains(child))
+						yield return child;
+			}
+		}
+	}
+}
