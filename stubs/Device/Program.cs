@@ -20,46 +20,39 @@ namespace Device
 				Console.WriteLine("error: the app has no [Activity(MainLauncher = true)]");
 				return 1;
 			}
-			try
-			{
-				ActivityThread.Launch(application, launcher);
-				Settle();
-				// At its first start the app gets its instance id, which wakes the services that listen for it.
-				foreach (var service in types.Where(t => t.IsDefined(typeof(ServiceAttribute)) && typeof(Service).IsAssignableFrom(t)))
-					foreach (var filter in service.GetCustomAttributes<IntentFilterAttribute>())
-						Run(() =>
-						{
-							var instance = (Service)ActivityThread.Create(service);
-							foreach (var action in filter.Actions)
-								instance.HandleIntent(new Intent(action));
-						});
-				Settle();
-				Run(Screen.Print);
-				string line;
-				while ((line = Console.ReadLine()) != null)
-				{
-					line = line.Trim();
-					if (line.Length == 0 || line.StartsWith("#"))
-						continue;
-					Console.WriteLine("> " + line);
-					if (line == "quit")
-						break;
-					Run(() => Input.Do(line));
-					Settle();
-					if (ActivityThread.Current == null)
+
+			ActivityThread.Launch(application, launcher);
+			Settle();
+			// At its start the app gets its instance id, which wakes the services that listen for it.
+			foreach (var service in types.Where(t => t.IsDefined(typeof(ServiceAttribute)) && typeof(Service).IsAssignableFrom(t)))
+				foreach (var filter in service.GetCustomAttributes<IntentFilterAttribute>())
+					Run(() =>
 					{
-						Console.WriteLine("(the app has closed)");
-						break;
-					}
-					Run(Screen.Print);
-				}
-				return 0;
-			}
-			finally
+						var instance = (Service)ActivityThread.Create(service);
+						foreach (var action in filter.Actions)
+							instance.HandleIntent(new Intent(action));
+					});
+			Settle();
+			Run(Screen.Print);
+			string line;
+			while ((line = Console.ReadLine()) != null)
 			{
-				if (Directory.Exists(ActivityThread.DataDir))
-					Directory.Delete(ActivityThread.DataDir, true);
+				line = line.Trim();
+				if (line.Length == 0 || line.StartsWith("#"))
+					continue;
+				Console.WriteLine("> " + line);
+				if (line == "quit")
+					break;
+				Run(() => Input.Do(line));
+				Settle();
+				if (ActivityThread.Current == null)
+				{
+					Console.WriteLine("(the app has closed)");
+					break;
+				}
+				Run(Screen.Print);
 			}
+			return 0;
 		}
 
 		// The app's classes: those of the assemblies next to the device that build on the Android stand-in.

@@ -23,8 +23,8 @@ namespace Android.App
 
 		internal static Activity Current { get { return Activities.LastOrDefault(); } }
 
-		// The run's app data folder (files), removed by the device when it quits.
-		internal static readonly string DataDir = Path.Combine(Path.GetTempPath(), "android-stand-in-" + Environment.ProcessId);
+		// The app's data folder (files, preferences), kept from one start to the next as a device keeps it.
+		internal static readonly string DataDir = Path.Combine(Path.GetTempPath(), "android-stand-in-data");
 
 		internal static bool IsMainThread { get { return looper.IsCurrent; } }
 

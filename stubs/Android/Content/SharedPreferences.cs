@@ -1,5 +1,8 @@
-// Stand-in for Android.Content.ISharedPreferences: named key/value stores, kept in memory for the run.
+// Stand-in for Android.Content.ISharedPreferences: named key/value stores, kept as files in the app's data folder.
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+using Android.App;
 
 namespace Android.Content
 {
@@ -22,14 +25,21 @@ namespace Android.Content
 	internal sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
 	{
 		static readonly Dictionary<string, SharedPreferences> all = new Dictionary<string, SharedPreferences>();
-		readonly Dictionary<string, string> values = new Dictionary<string, string>();
+		readonly Dictionary<string, string> values;
+		readonly string file;
+
+		SharedPreferences(string name)
+		{
+			file = Path.Combine(ActivityThread.DataDir, "shared_prefs", name + ".json");
+			values = File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
+		}
 
 		internal static SharedPreferences Get(string name)
 		{
 			lock (all)
 			{
 				if (!all.TryGetValue(name, out var preferences))
-					all[name] = preferences = new SharedPreferences();
+					all[name] = preferences = new SharedPreferences(name);
 				return preferences;
 			}
 		}
@@ -65,6 +75,7 @@ namespace Android.Content
 			public bool Commit()
 			{
 				lock (preferences.values)
+				{
 					foreach (var change in changes)
 					{
 						if (change.Value == null)
@@ -72,6 +83,9 @@ namespace Android.Content
 						else
 							preferences.values[change.Key] = change.Value;
 					}
+					Directory.CreateDirectory(Path.GetDirectoryName(preferences.file));
+					File.WriteAllText(preferences.file, JsonSerializer.Serialize(preferences.values));
+				}
 				changes.Clear();
 				return true;
 			}
