@@ -71,7 +71,11 @@ namespace Android.Support.V4.App
 			var fragment = manager.FindByTag(tag);
 			var transaction = manager.BeginTransaction();
 			if (fragment != null)
+			{
+				// A re-created pager (same id) takes the page back, as Android finds the container by id.
+				fragment.Container = container;
 				transaction.Attach(fragment);
+			}
 			else
 				transaction.Add(fragment = GetItem(position), container, tag);
 			transaction.CommitNow();
