@@ -87,6 +87,8 @@ namespace Device
 				var selected = spinner.Rows.FirstOrDefault(r => r.Label == spinner.SelectedItemPosition.ToString());
 				text += (selected.View == null ? " (none)" : Cells(selected.View)) + " of " + string.Join(" · ", spinner.Rows.Select(r => r.Label + ":" + Cells(r.View)));
 			}
+			if (view.Background is Android.Graphics.Drawables.GradientDrawable shape && shape.Color.ToArgb() != 0)
+				text += " " + shape.Color;
 			if (view is ViewPager pager)
 				text += " page " + (pager.CurrentItem + 1) + "/" + pager.PageCount;
 			if (view.Selected)
