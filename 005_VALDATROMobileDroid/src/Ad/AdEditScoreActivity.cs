@@ -120,8 +120,18 @@ namespace VALDATRO.Mobile.Droid.Ad
 			await HttpMediator.Request(new GetInfractionTypesFromApiQuery { Username = UserProvider.Username, Password = UserProvider.Password }, x =>
 			{
 				authenticated = x.Authenticated;
-				infractionTypes = x.Data.Select(y => y.ToViewModel()).ToList();
+				if (authenticated)
+				{
+					infractionTypes = x.Data.Select(y => y.ToViewModel()).ToList();
+				}
 			});
+
+			if (!authenticated)
+			{
+				Progress.Dismiss(this);
+				ForceLogout();
+				return;
+			}
 
 			await HttpMediator.Request(new GetInfractionsFromApiQuery { EventId = game.ApiId }, x =>
 			{
@@ -133,11 +143,6 @@ namespace VALDATRO.Mobile.Droid.Ad
 			await HttpMediator.Request(new GetRosterFromApiQuery { ApiTeamId = game.AwayTeamApiId }, x => awayRoster = x);
 
 			Progress.Dismiss(this);
-
-			if (!authenticated)
-			{
-				ForceLogout();
-			}
 		}
 
 		void HomeInfractionsClicked(object sender, EventArgs e)
