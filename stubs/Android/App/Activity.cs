@@ -84,6 +84,8 @@ namespace Android.App
 			OnResume();
 			State = 4;
 			Fragments.MoveTo(4);
+			// The window is laid out again when it shows: lists changed while it was hidden bind their rows.
+			ActivityThread.RequestLayout();
 			if (OptionsMenu == null)
 			{
 				OptionsMenu = new Menu();
