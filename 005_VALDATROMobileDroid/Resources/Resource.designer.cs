@@ -215,6 +215,9 @@ namespace VALDATRO.Mobile.Droid
 			// aapt resource value: 0x7F0C0016
 			public const int SwitchEnabled = 2131492886;
 			
+			// aapt resource value: 0x7F0C0340
+			public const int listVwNotifications = 2131493696;
+			
 			// aapt resource value: 0x7F0C0017
 			public const int RelativeCircle = 2131492887;
 			
@@ -876,6 +879,9 @@ namespace VALDATRO.Mobile.Droid
 			
 			// aapt resource value: 0x7F03001E
 			public const int NotificationPreferenceCell = 2130903070;
+			
+			// aapt resource value: 0x7F030120
+			public const int NotificationsFragment = 2130903328;
 			
 			// aapt resource value: 0x7F03001F
 			public const int RosterItemCell = 2130903071;

@@ -1,9 +1,10 @@
-// The device's inputs, one a line: tap ID [ROW] · type ID TEXT · submit ID · item ID POSITION · child ID GROUP CHILD · select ID POSITION · check ID · menu ID · back · dialog positive|negative|neutral|N · pick date Y M D · pick time H M · pick number N · screen · quit.
+// The device's inputs, one a line: tap ID [ROW] · type ID TEXT · submit ID · item ID POSITION · child ID GROUP CHILD · select ID POSITION · check ID · menu ID · back · dialog positive|negative|neutral|N · pick date Y M D · pick time H M · pick number N · notification KEY TEXT · screen · quit.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Android.Content.Res;
 using Android.Support.V4.View;
 using Android.Views;
@@ -104,6 +105,10 @@ namespace Device
 					var values = words.Skip(2).Select(w => double.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : throw new InputException("not a number: " + w)).ToArray();
 					if (!PickerHost.Pick(kind, values))
 						throw new InputException("no " + kind + " picker took " + string.Join(" ", words.Skip(2)));
+					break;
+				case "notification":
+					// A tapped push notification: Android starts the app's launcher with the notification's data as extras.
+					ActivityThread.StartActivity(new Intent(ActivityThread.Application, Program.Launcher).SetAction(Intent.ActionMain).PutExtra(Word(words, 1), string.Join(" ", words.Skip(2))));
 					break;
 				case "screen":
 					break;

@@ -10,6 +10,8 @@ namespace Device
 {
 	static class Program
 	{
+		internal static Type Launcher;
+
 		static int Main()
 		{
 			var types = AppTypes();
@@ -21,6 +23,7 @@ namespace Device
 				return 1;
 			}
 
+			Launcher = launcher;
 			ActivityThread.Launch(application, launcher);
 			Settle();
 			// At its start the app gets its instance id, which wakes the services that listen for it.

@@ -1,14 +1,17 @@
 using System.Collections.Generic;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Support.V4.Widget;
 using Android.Views;
 using Android.Widget;
+using Firebase.Iid;
 using Torvevik.Core.Common.PubSub;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
 using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Messages;
+using VALDATRO.Mobile.Common.Features.Notifications;
 using VALDATRO.Mobile.Common.Features.Security;
 using VALDATRO.Mobile.Droid.Activities.Ad;
 using VALDATRO.Mobile.Droid.Cells;
@@ -27,6 +30,7 @@ namespace VALDATRO.Mobile.Droid.Activities
 		ObjectCellListViewAdapter<NavigationDrawerItem, NavigationDrawerItemCell> drawerAdapter;
 		NavigationDrawerItem favoritesItem;
 		NavigationDrawerItem adLoginItem;
+		NavigationDrawerItem notificationsItem;
 		Subscription<ReloadNavigationDrawerMessage> reloadDrawerSubscription;
 		Subscription<ForceLogoutMessage> forceLogoutSubscription;
 
@@ -47,14 +51,34 @@ namespace VALDATRO.Mobile.Droid.Activities
 
 			favoritesItem = new NavigationDrawerItem { Title = "Favorites", Fragment = FavoritesFragment.NewInstance() };
 			adLoginItem = new NavigationDrawerItem { Title = "Athletic Director", Fragment = AdLoginFragment.NewInstance() };
+			notificationsItem = new NavigationDrawerItem { Title = "Notifications", Fragment = NotificationsFragment.NewInstance() };
 
 			// Every screen reads App.User, so nothing is shown before the user is loaded or created.
 			Progress.ShowLoading(this);
 			await UserProvider.GetUser(DeviceType.Android);
 			Progress.Dismiss(this);
 
+			// Offline with no user kept from an earlier start there is nothing to show but the offline alert.
+			if (App.User == null)
+			{
+				return;
+			}
+
+			// The server keeps the device's push token once it has it; until then each start sends it.
+			if (!App.User.DeviceTokenSubmitted)
+			{
+				await HttpMediator.Execute(new RegisterDeviceTokenCommand { UserId = App.User.Id, DeviceToken = FirebaseInstanceId.Instance.Token });
+			}
+
 			ReloadNavigationDrawer();
 			ShowItem(favoritesItem);
+
+			// A tapped push notification starts the app with its text in the "notification" extra.
+			var notification = Intent.GetStringExtra("notification");
+			if (notification != null)
+			{
+				StartActivity(new Intent(this, typeof(NotificationDetailsActivity)).PutExtra("notification", notification));
+			}
 		}
 
 		protected override void OnResume()
@@ -101,6 +125,7 @@ namespace VALDATRO.Mobile.Droid.Activities
 			{
 				items.Add(new NavigationDrawerItem { Title = "AD Game Schedule", Fragment = AdGameScheduleFragment.NewInstance() });
 			}
+			items.Add(notificationsItem);
 
 			drawerAdapter.SetItems(items);
 			drawerAdapter.NotifyDataSetChanged();
