@@ -2,6 +2,8 @@ using System;
 
 using System.Threading.Tasks;
 
+using Torvevik.Core.Mobile.Common.Features.Caching;
+
 using Torvevik.Core.Mobile.Common.Mediator;
 
 using Torvevik.Core.Mobile.Common.PlatformServices;
@@ -120,6 +122,7 @@ public class UserProvider : IUserProvider
 
         {
 
+            // Offline, the user as the last connected start got it comes from the cache.
             await httpMediator.Request(new GetUserQuery
 
             {
@@ -132,7 +135,7 @@ public class UserProvider : IUserProvider
 
                 user = response;
 
-            });
+            }, CacheRetrievalOption.OnlyWhenOffline);
 
         }
 
