@@ -1,6 +1,9 @@
 using System;
 using Android.App;
 using Android.Runtime;
+using Microsoft.AppCenter;
+using Microsoft.AppCenter.Analytics;
+using Microsoft.AppCenter.Crashes;
 using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
 using SimpleInjector;
@@ -46,6 +49,7 @@ namespace VALDATRO.Mobile.Droid
 			container.RegisterSingleton<IConnectivity>(() => CrossConnectivity.Current);
 			container.RegisterSingleton<IMessenger, Messenger>();
 
+			AppCenter.Start(AppSettings.AppCenterApiKeyAndroid, typeof(Analytics), typeof(Crashes));
 			App.Configure(container.GetInstance<IConnectivity>(), container.GetInstance<IMessenger>(), container.GetInstance<ILogger>());
 		}
 	}
