@@ -116,7 +116,7 @@ namespace LeagueApi
 			return item;
 		}
 
-		User FindUser(int id) => users.FirstOrDefault(x => x.Id == id);
+		public User FindUser(int id) => users.FirstOrDefault(x => x.Id == id);
 
 		/// <summary>
 		/// A change for a user that the league does not know is refused as unauthorized.

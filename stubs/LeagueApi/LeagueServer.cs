@@ -8,6 +8,7 @@ using FluentValidation;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Torvevik.Core.Common.Commands;
 using Torvevik.Core.Common.Validation;
@@ -48,9 +49,9 @@ namespace LeagueApi
 			var builder = WebApplication.CreateBuilder(args);
 			if (string.IsNullOrEmpty(builder.Configuration["urls"]))
 				builder.WebHost.UseUrls("http://127.0.0.1:5080");
-			var app = builder.Build();
-
 			var league = League.Load(Path.Combine(AppContext.BaseDirectory, "league.json"));
+			builder.Services.AddSingleton(league);
+			var app = builder.Build();
 			var commands = new Dictionary<string, Tuple<Type, Func<object, object>>>();
 			var queries = new Dictionary<string, Tuple<Type, Func<object, object>>>();
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using LeagueApi;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace VALDATRO.Tests
 {
@@ -19,6 +20,11 @@ namespace VALDATRO.Tests
 		}
 
 		public string ApiUrl { get; }
+
+		/// <summary>
+		/// The server's store, to see what the app's commands left there.
+		/// </summary>
+		public League League => app.Services.GetRequiredService<League>();
 
 		public void Dispose()
 		{
