@@ -22,7 +22,7 @@ namespace VALDATRO.Tests
 		public string ApiUrl { get; }
 
 		/// <summary>
-		/// The server's store, for a test to change the league's data as the league would.
+		/// The server's store, for a test to see what the app's commands left there or to change the league's data.
 		/// </summary>
 		public League League => app.Services.GetRequiredService<League>();
 
