@@ -101,7 +101,8 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 		{
 			var sb = new Java.Lang.StringBuilder();
 			TimeZonePickerUtils.AppendGmtOffset(sb, GetNowOffsetMillis());
-			if (zone.SupportsDaylightSavingTime)
+			// A zone uses DST when its offset still changes (.NET keeps rules long out of use, as Asia/Kolkata's of the 1940s).
+			if (Transitions.Length > 0)
 				sb.Append(" ").Append(TimeZonePickerUtils.GetDstSymbol());
 			return sb.ToString();
 		}
@@ -148,7 +149,11 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 			var countries = File.Exists(table)
 				? File.ReadLines(table).Where(l => !l.StartsWith("#")).Select(l => l.Split('\t')).ToDictionary(f => f[2], f => f[0])
 				: new Dictionary<string, string>();
-			foreach (var zone in System.TimeZoneInfo.GetSystemTimeZones())
+			// The system's list leaves out some zones (Etc/UTC), which a device can be set to.
+			var system = System.TimeZoneInfo.GetSystemTimeZones().ToList();
+			if (!system.Any(z => z.Id == DefaultTimeZoneId))
+				system.Add(Java.Util.TimeZone.GetTimeZone(DefaultTimeZoneId).Info);
+			foreach (var zone in system)
 				if (countries.Count == 0 || countries.ContainsKey(zone.Id) || zone.Id == DefaultTimeZoneId)
 					zones.Add(new TimeZoneInfo(Java.Util.TimeZone.GetTimeZone(zone.Id), countries.TryGetValue(zone.Id, out var code) ? CountryName(code) : null));
 			zones.Sort((a, b) => a.CompareTo(b));
@@ -254,6 +259,16 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 				JavaVM.Call(listener, "onTimeZoneSet", "(Lcom/zennovia/betterpickers/timezonepicker/TimeZoneInfo;)V", tzi);
 			Dismiss();
 		}
+
+		// The picker view: a list of its result adapter's zones (the local zone and those picked lately, until a filter is set); a tap on one sets it.
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+		{
+			var results = new TimeZoneResultAdapter(Activity, new TimeZoneData(Activity, null, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()), this);
+			results.Shown = (BaseAdapter)JavaVM.GetObject(JavaVM.Register(results), typeof(BaseAdapter));
+			var list = new ListView(Activity) { Adapter = results.Shown };
+			list.ItemClick += (s, e) => results.OnItemClick(list, e.View, e.Position, e.Id);
+			return list;
+		}
 	}
 
 	// The rows the search shows: recent zones when the filter is empty, else the zones of a country or a GMT hour.
@@ -270,6 +285,8 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 		int lastFilterType;
 		string lastFilterString;
 		int lastFilterTime;
+		// The adapter of the list that shows these rows, told when they change.
+		internal BaseAdapter Shown;
 
 		[JavaMember("<init>", "(Landroid/content/Context;Lcom/zennovia/betterpickers/timezonepicker/TimeZoneData;Lcom/zennovia/betterpickers/timezonepicker/TimeZonePickerView$OnTimeZoneSetListener;)V")]
 		public TimeZoneResultAdapter(Context context, TimeZoneData data, object listener)
@@ -302,6 +319,7 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 					results = new List<int>();
 					break;
 			}
+			Shown?.NotifyDataSetChanged();
 		}
 
 		[JavaMember("getCount", "()I")]

@@ -43,7 +43,14 @@ namespace Android.Support.V4.App
 
 		public global::Android.App.Dialog Dialog { get { return FragmentDialog; } }
 
-		public virtual void Show(FragmentManager manager, string tag) { manager.BeginTransaction().Add(this, null, tag).Commit(); }
+		// A binding's object shows the Java object it stands for, as the JNI call does.
+		public virtual void Show(FragmentManager manager, string tag)
+		{
+			if (JavaVM.Target(Handle) is DialogFragment java && java != this)
+				java.Show(manager, tag);
+			else
+				manager.BeginTransaction().Add(this, null, tag).Commit();
+		}
 
 		public virtual void Dismiss() { FragmentDialog?.Dismiss(); }
 
