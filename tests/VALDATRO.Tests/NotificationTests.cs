@@ -40,11 +40,13 @@ namespace VALDATRO.Tests
 		}
 
 		[Fact]
-		public void StartSendsThePushTokenOnceAndTheServerKeepsIt()
+		public void KeptPushTokenIsSentAtTheNextStartAndTheServerKeepsIt()
 		{
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
+				phone.Run();
+				Assert.False(server.League.FindUser(1).DeviceTokenSubmitted);
 				phone.Run();
 				var token = server.League.FindUser(1).DeviceToken;
 				phone.Run();

@@ -6,8 +6,8 @@ using Android.OS;
 using Android.Support.V4.Widget;
 using Android.Views;
 using Android.Widget;
-using Firebase.Iid;
 using Torvevik.Core.Common.PubSub;
+using Torvevik.Core.Mobile.Common.PlatformServices;
 using Torvevik.Core.Mobile.Droid.UI.ListViewAdapters;
 using VALDATRO.Mobile.Apps.Common;
 using VALDATRO.Mobile.Apps.Common.Messages;
@@ -15,6 +15,7 @@ using VALDATRO.Mobile.Common.Features.Notifications;
 using VALDATRO.Mobile.Common.Features.Security;
 using VALDATRO.Mobile.Droid.Activities.Ad;
 using VALDATRO.Mobile.Droid.Cells;
+using static VALDATRO.Mobile.Apps.Common.IoC;
 
 namespace VALDATRO.Mobile.Droid.Activities
 {
@@ -64,10 +65,11 @@ namespace VALDATRO.Mobile.Droid.Activities
 				return;
 			}
 
-			// The server keeps the device's push token once it has it; until then each start sends it.
-			if (!App.User.DeviceTokenSubmitted)
+			// The push token that the instance id service kept is sent at each start until the server has it.
+			var deviceToken = Container.GetInstance<IKeyValueStorageService>().GetByKey(AppSettings.DeviceTokenKey);
+			if (!App.User.DeviceTokenSubmitted && deviceToken != null)
 			{
-				await HttpMediator.Execute(new RegisterDeviceTokenCommand { UserId = App.User.Id, DeviceToken = FirebaseInstanceId.Instance.Token });
+				await HttpMediator.Execute(new RegisterDeviceTokenCommand { UserId = App.User.Id, DeviceToken = deviceToken });
 			}
 
 			ReloadNavigationDrawer();

@@ -2,7 +2,11 @@ using Android.App;
 
 using Firebase.Iid;
 
+using Torvevik.Core.Mobile.Common.PlatformServices;
+
 using VALDATRO.Mobile.Apps.Common;
+
+using static VALDATRO.Mobile.Apps.Common.IoC;
 
 namespace VALDATRO.Mobile.Droid.Notifications
 {
@@ -12,8 +16,9 @@ namespace VALDATRO.Mobile.Droid.Notifications
     {
         public override void OnTokenRefresh()
         {
-            // A refreshed token invalidates the one on file; with no signed-in user there is
-            // nothing to mark, so the refresh is ignored.
+            // The token is kept for the start to send; a refreshed token invalidates the one on
+            // file, and with no signed-in user there is nothing to mark.
+            Container.GetInstance<IKeyValueStorageService>().Store(AppSettings.DeviceTokenKey, FirebaseInstanceId.Instance.Token);
             if (App.User != null)
             {
                 App.User.DeviceTokenSubmitted = false;

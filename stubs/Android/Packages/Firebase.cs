@@ -1,5 +1,6 @@
-// Stand-in for Firebase.Iid: the device's instance id token (a new one each run) and the service that hears it was (re)made.
+// Stand-in for Firebase.Iid: the app's instance id token (made once, kept in the app's data folder) and the service that hears it was (re)made.
 using System;
+using System.IO;
 using Android.App;
 using Android.Content;
 
@@ -13,7 +14,19 @@ namespace Firebase.Iid
 
 		public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
 
-		public string Token { get; } = Guid.NewGuid().ToString("N");
+		public string Token
+		{
+			get
+			{
+				var file = Path.Combine(ActivityThread.DataDir, "instance_id");
+				if (!File.Exists(file))
+				{
+					Directory.CreateDirectory(ActivityThread.DataDir);
+					File.WriteAllText(file, Guid.NewGuid().ToString("N"));
+				}
+				return File.ReadAllText(file);
+			}
+		}
 	}
 
 	public class FirebaseInstanceIdService : Service
