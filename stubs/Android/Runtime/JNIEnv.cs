@@ -27,9 +27,6 @@ namespace Android.Runtime
 	public struct JValue
 	{
 		[FieldOffset(0)] internal bool z;
-		[FieldOffset(0)] internal sbyte b;
-		[FieldOffset(0)] internal char c;
-		[FieldOffset(0)] internal short s;
 		[FieldOffset(0)] internal int i;
 		[FieldOffset(0)] internal long j;
 		[FieldOffset(0)] internal float f;
@@ -49,9 +46,6 @@ namespace Android.Runtime
 			switch (descriptor[0])
 			{
 				case 'Z': return z;
-				case 'B': return b;
-				case 'C': return c;
-				case 'S': return s;
 				case 'I': return i;
 				case 'J': return j;
 				case 'F': return f;
@@ -112,7 +106,6 @@ namespace Android.Runtime
 		public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { return JavaVM.Reserve(JavaVM.Class(jclass).Type); }
 		public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) { return JavaVM.Reserve(JavaVM.JavaTypeOf(type)); }
 		public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters) { return JavaVM.Reserve(JavaVM.JavaTypeOf(type)); }
-		public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, JValue* constructorParameters) { return JavaVM.Reserve(JavaVM.Class(FindClass(jniClassName)).Type); }
 		public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) { return JavaVM.Reserve(JavaVM.Class(FindClass(jniClassName)).Type); }
 
 		public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { JavaVM.Finish(instance, JavaVM.Member(constructorId).Sig, Raw(JavaVM.Member(constructorId).Sig, constructorParameters)); }
@@ -145,13 +138,10 @@ namespace Android.Runtime
 		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool)Call(jobject, jmethod, parms, true); }
 		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (bool)Call(jobject, jmethod, parms, true); }
 		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms, false); }
-		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (long)Call(jobject, jmethod, parms, false); }
 		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms, true); }
-		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (long)Call(jobject, jmethod, parms, true); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return (IntPtr)CallStatic(jclass, jmethod, parms); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (IntPtr)CallStatic(jclass, jmethod, parms); }
 		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { CallStatic(jclass, jmethod, parms); }
-		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { CallStatic(jclass, jmethod, parms); }
 		public static char CallStaticCharMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (char)CallStatic(jclass, jmethod, parms); }
 
 		public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) { return (IntPtr)JavaVM.Field(JavaVM.Target(jobject), JavaVM.Target(jobject).GetType(), jfieldID, new object[0]); }
