@@ -59,7 +59,6 @@ namespace Java.Lang
 	{
 		readonly bool value;
 		public Boolean(bool value) { this.value = value; }
-		public bool BooleanValue() { return value; }
 		public override string ToString() { return value ? "true" : "false"; }
 	}
 }
