@@ -1,6 +1,5 @@
-// Stand-in for the Java side of com.zennovia.betterpickers.radialtimepicker: the clock-face layout keeps hours, minutes and AM/PM and reports picked values; the selector hand keeps its angle. Nothing is drawn.
+// Stand-in for the Java side of com.zennovia.betterpickers.radialtimepicker: the clock-face layout keeps hours, minutes and AM/PM and reports picked values; the selector hand gives the angle of a point. Nothing is drawn.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
@@ -21,7 +20,6 @@ namespace Com.Zennovia.Betterpickers.Radialtimepicker
 		int hourOfDay, minute, currentItem;
 		bool is24HourMode, timeInitialized, inputEnabled = true;
 		object listener;
-		internal int MeasuredSize;
 
 		[JavaMember("<init>", "(Landroid/content/Context;Landroid/util/AttributeSet;)V")]
 		public RadialPickerLayout(Context context, IAttributeSet attrs) : base(context) { }
@@ -88,12 +86,9 @@ namespace Com.Zennovia.Betterpickers.Radialtimepicker
 			return true;
 		}
 
-		// The clock face is square: the smaller of the two sizes (MeasureSpec.getSize).
+		// Nothing is drawn, so nothing is measured.
 		[JavaMember("onMeasure", "(II)V")]
-		public void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
-		{
-			MeasuredSize = Math.Min(widthMeasureSpec & 0x3FFFFFFF, heightMeasureSpec & 0x3FFFFFFF);
-		}
+		public void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
 
 		// Scrolling forward or back moves the shown hand one hour or one minute, and the listener hears the new value.
 		[JavaMember("performAccessibilityAction", "(ILandroid/os/Bundle;)Z")]
@@ -128,14 +123,13 @@ namespace Com.Zennovia.Betterpickers.Radialtimepicker
 		public bool OnTouch(View v, MotionEvent e) { return !inputEnabled; }
 	}
 
-	// The hand of the clock face: where it points and whether on the inner circle. Its sizes come from the view's size when it is laid out (onDraw).
+	// The hand of the clock face: which angle a point on it gives. Its sizes come from the view's size when it is laid out (onDraw).
 	[JavaClass("com/zennovia/betterpickers/radialtimepicker/RadialSelectorView")]
 	internal sealed class RadialSelectorView : View
 	{
 		const float CircleRadiusMultiplier = 0.82f, NumbersRadiusMultiplier = 0.82f, InnerNumbersRadiusMultiplier = 0.52f, OuterNumbersRadiusMultiplier = 0.81f;
 
-		bool isInitialized, drawValuesReady, hasInnerCircle, disappearsOut, isInnerCircle, forceDrawDot;
-		int selectionDegrees;
+		bool isInitialized, drawValuesReady, hasInnerCircle, disappearsOut;
 		float animationRadiusMultiplier = 1, xCenter, yCenter, circleRadius;
 
 		[JavaMember("<init>", "(Landroid/content/Context;)V")]
@@ -151,17 +145,12 @@ namespace Com.Zennovia.Betterpickers.Radialtimepicker
 			}
 			this.hasInnerCircle = hasInnerCircle;
 			this.disappearsOut = disappearsOut;
-			SetSelection(selectionDegrees, isInnerCircle, false);
 			isInitialized = true;
 		}
 
+		// Where the hand is drawn; nothing is drawn.
 		[JavaMember("setSelection", "(IZZ)V")]
-		public void SetSelection(int selectionDegrees, bool isInnerCircle, bool forceDrawDot)
-		{
-			this.selectionDegrees = selectionDegrees;
-			this.isInnerCircle = isInnerCircle;
-			this.forceDrawDot = forceDrawDot;
-		}
+		public void SetSelection(int selectionDegrees, bool isInnerCircle, bool forceDrawDot) { }
 
 		[JavaMember("setAnimationRadiusMultiplier", "(F)V")]
 		public void SetAnimationRadiusMultiplier(float multiplier) { animationRadiusMultiplier = multiplier; }
@@ -201,26 +190,15 @@ namespace Com.Zennovia.Betterpickers.Radialtimepicker
 		}
 
 		[JavaMember("getDisappearAnimator", "()Lcom/nineoldandroids/animation/ObjectAnimator;")]
-		public Com.Nineoldandroids.Animation.ObjectAnimator GetDisappearAnimator()
-		{
-			return Animator(new[] { new[] { 0f, 1f }, new[] { 0.2f, 0.9f }, new[] { 1f, 1.1f } }, new[] { new[] { 0f, 1f }, new[] { 1f, 0f } });
-		}
+		public Com.Nineoldandroids.Animation.ObjectAnimator GetDisappearAnimator() { return Animator(); }
 
 		[JavaMember("getReappearAnimator", "()Lcom/nineoldandroids/animation/ObjectAnimator;")]
-		public Com.Nineoldandroids.Animation.ObjectAnimator GetReappearAnimator()
-		{
-			return Animator(new[] { new[] { 0f, 1.1f }, new[] { 0.8f, 0.9f }, new[] { 1f, 1f } }, new[] { new[] { 0f, 0f }, new[] { 1f, 1f } });
-		}
+		public Com.Nineoldandroids.Animation.ObjectAnimator GetReappearAnimator() { return Animator(); }
 
-		// Only a laid-out selector that disappears outward animates; the radius keyframes shrink, then grow past the circle.
-		Com.Nineoldandroids.Animation.ObjectAnimator Animator(float[][] radius, float[][] alpha)
+		// Only a laid-out selector that disappears outward animates.
+		Com.Nineoldandroids.Animation.ObjectAnimator Animator()
 		{
-			if (!isInitialized || !drawValuesReady || !disappearsOut)
-				return null;
-			var animator = new Com.Nineoldandroids.Animation.ObjectAnimator { Target = this, Duration = 500 };
-			animator.Values["animationRadiusMultiplier"] = radius;
-			animator.Values["alpha"] = alpha;
-			return animator;
+			return isInitialized && drawValuesReady && disappearsOut ? new Com.Nineoldandroids.Animation.ObjectAnimator() : null;
 		}
 	}
 }

@@ -66,8 +66,6 @@ namespace Com.Zennovia.Betterpickers.Datepicker
 	internal sealed class DateView : PickerLinearLayout
 	{
 		readonly ZeroTopPaddingTextView month, date, year;
-		object underlinePage;
-		int theme = -1;
 
 		[JavaMember("<init>", "(Landroid/content/Context;)V")]
 		public DateView(Context context) : this(context, null) { }
@@ -117,10 +115,11 @@ namespace Com.Zennovia.Betterpickers.Datepicker
 				view.SetOnClickListener(listener);
 		}
 
+		// The theme and the underline only change how the view is drawn; nothing is drawn.
 		[JavaMember("setTheme", "(I)V")]
-		public void SetTheme(int themeResId) { theme = themeResId; }
+		public void SetTheme(int themeResId) { }
 
 		[JavaMember("setUnderlinePage", "(Lcom/zennovia/betterpickers/widget/UnderlinePageIndicatorPicker;)V")]
-		public void SetUnderlinePage(object indicator) { underlinePage = indicator; }
+		public void SetUnderlinePage(object indicator) { }
 	}
 }
