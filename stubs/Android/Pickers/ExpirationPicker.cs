@@ -24,8 +24,9 @@ namespace Com.Zennovia.Betterpickers.Expirationpicker
 		[JavaMember("setTargetFragment", "(Landroid/support/v4/app/Fragment;)" + Self)]
 		public ExpirationPickerBuilder SetTargetFragment(Fragment targetFragment) { TargetFragment = targetFragment; return this; }
 
+		// The style only themes the drawn dialog; nothing is drawn.
 		[JavaMember("setStyleResId", "(I)" + Self)]
-		public ExpirationPickerBuilder SetStyleResId(int styleResId) { StyleResId = styleResId; return this; }
+		public ExpirationPickerBuilder SetStyleResId(int styleResId) { return this; }
 
 		[JavaMember("setReference", "(I)" + Self)]
 		public ExpirationPickerBuilder SetReference(int reference) { Reference = reference; return this; }

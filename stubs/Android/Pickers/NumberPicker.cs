@@ -30,8 +30,9 @@ namespace Com.Zennovia.Betterpickers.Numberpicker
 		[JavaMember("setTargetFragment", "(Landroid/support/v4/app/Fragment;)" + Self)]
 		public NumberPickerBuilder SetTargetFragment(Fragment targetFragment) { TargetFragment = targetFragment; return this; }
 
+		// The style only themes the drawn dialog; nothing is drawn.
 		[JavaMember("setStyleResId", "(I)" + Self)]
-		public NumberPickerBuilder SetStyleResId(int styleResId) { StyleResId = styleResId; return this; }
+		public NumberPickerBuilder SetStyleResId(int styleResId) { return this; }
 
 		[JavaMember("setReference", "(I)" + Self)]
 		public NumberPickerBuilder SetReference(int reference) { Reference = reference; return this; }

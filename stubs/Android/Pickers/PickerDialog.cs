@@ -13,7 +13,6 @@ namespace Com.Zennovia.Betterpickers
 	{
 		internal FragmentManager Manager;
 		internal Fragment TargetFragment;
-		internal int StyleResId;
 		internal int Reference = -1;
 		internal readonly List<object> Handlers = new List<object>();
 

@@ -19,8 +19,9 @@ namespace Com.Zennovia.Betterpickers.Timepicker
 		[JavaMember("setTargetFragment", "(Landroid/support/v4/app/Fragment;)" + Self)]
 		public TimePickerBuilder SetTargetFragment(Fragment targetFragment) { TargetFragment = targetFragment; return this; }
 
+		// The style only themes the drawn dialog; nothing is drawn.
 		[JavaMember("setStyleResId", "(I)" + Self)]
-		public TimePickerBuilder SetStyleResId(int styleResId) { StyleResId = styleResId; return this; }
+		public TimePickerBuilder SetStyleResId(int styleResId) { return this; }
 
 		[JavaMember("setReference", "(I)" + Self)]
 		public TimePickerBuilder SetReference(int reference) { Reference = reference; return this; }
