@@ -72,13 +72,9 @@ namespace VALDATRO.Mobile.Droid.Activities
 			return ParcelHelper.FromString<T>(Intent.GetStringExtra(ExtraKey));
 		}
 
-		protected void LaunchIntent<TActivity>(object extra = null) where TActivity : Android.App.Activity
+		protected void LaunchIntent<TActivity>() where TActivity : Android.App.Activity
 		{
-			var intent = new Intent(this, typeof(TActivity));
-			if (extra != null)
-				intent.PutExtra(ExtraKey, ParcelHelper.ToString(extra));
-
-			StartActivity(intent);
+			StartActivity(new Intent(this, typeof(TActivity)));
 		}
 
 		protected void SetCustomFonts(Typeface typeface, params TextView[] textViews)
