@@ -1,6 +1,5 @@
 // Stand-in for Java.Interop.EventHelper: the C# events of the bindings share one listener implementor per event.
 using System;
-using Android.Runtime;
 
 namespace Java.Interop
 {

@@ -1,5 +1,4 @@
 // Stand-in for the java.lang value classes and interfaces the bindings use (Integer, Double, Boolean, String, StringBuilder, CharSequence, Comparable).
-using System;
 using System.Globalization;
 using Android.Runtime;
 

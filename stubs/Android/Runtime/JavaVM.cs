@@ -1,6 +1,5 @@
 // Stand-in for the Java VM behind JNI: one handle table for every Java object, and calls resolved to the Java side (plain C# classes marked [JavaClass]) or to managed peers through their [Register] connectors.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -13,7 +13,6 @@ namespace VALDATRO.Mobile.Droid.Activities.Ad
     using VALDATRO.Mobile.Common.Features.Ad;
     using VALDATRO.Mobile.Common.Features.Facilities;
     using VALDATRO.Mobile.Common.Features.Games;
-    using VALDATRO.Mobile.Common.Features.Infractions;
     using VALDATRO.Mobile.Common.Features.Teams;
     using Torvevik.Core.Common.PubSub;
     using Torvevik.Core.Common.Queries;
