@@ -2,6 +2,6 @@ namespace Torvevik.Core.Common.Data
 {
 	public interface IIdentifiable
 	{
-		int Id { get; set; }
+		int Id { get; }
 	}
 }

@@ -14,13 +14,11 @@ namespace Torvevik.Core.Common.PubSub
 
 	public class Subscription<T>
 	{
-		public Subscription(object subscriber, Action<T> action)
+		public Subscription(Action<T> action)
 		{
-			Subscriber = subscriber;
 			Action = action;
 		}
 
-		public object Subscriber { get; private set; }
 		public Action<T> Action { get; private set; }
 	}
 }

@@ -13,7 +13,7 @@ namespace Torvevik.Core.Common.PubSub
 
 		public Subscription<T> Subscribe<T>(object subscriber, Action<T> action)
 		{
-			var subscription = new Subscription<T>(subscriber, action);
+			var subscription = new Subscription<T>(action);
 			lock (subscriptions)
 			{
 				if (!subscriptions.TryGetValue(typeof(T), out var list))
