@@ -202,20 +202,14 @@ namespace BetterPickers.CalendarDatePickers
 		}
 
 		/// <summary>
-		/// P0 is the dialog; P1, P2 and P3 are the year, the month (0-11, as in Java) and the day.
+		/// P1, P2 and P3 are the year, the month (0-11, as in Java) and the day.
 		/// </summary>
 		public class DateSetEventArgs : global::System.EventArgs {
-			public DateSetEventArgs (global::BetterPickers.CalendarDatePickers.CalendarDatePickerDialog p0, int p1, int p2, int p3)
+			public DateSetEventArgs (int p1, int p2, int p3)
 			{
-				this.p0 = p0;
 				this.p1 = p1;
 				this.p2 = p2;
 				this.p3 = p3;
-			}
-
-			global::BetterPickers.CalendarDatePickers.CalendarDatePickerDialog p0;
-			public global::BetterPickers.CalendarDatePickers.CalendarDatePickerDialog P0 {
-				get { return p0; }
 			}
 
 			int p1;
@@ -255,7 +249,7 @@ namespace BetterPickers.CalendarDatePickers
 			{
 				var __h = Handler;
 				if (__h != null)
-					__h (sender, new DateSetEventArgs (p0, p1, p2, p3));
+					__h (sender, new DateSetEventArgs (p1, p2, p3));
 			}
 
 			internal static bool __IsEmpty (IOnDateSetListenerImplementor value)
