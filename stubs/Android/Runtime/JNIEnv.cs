@@ -62,16 +62,17 @@ namespace Android.Runtime
 			return JavaVM.Parameters(sig).Select((descriptor, n) => args[n].Get(descriptor)).ToArray();
 		}
 
-		static object Call(IntPtr jobject, IntPtr jmethod, JValue* args, bool nonvirtual)
+		// Virtual and nonvirtual calls are one: no managed class overrides a Java-side method.
+		static object Call(IntPtr jobject, IntPtr jmethod, JValue* args)
 		{
 			var (name, sig) = JavaVM.Member(jmethod);
-			return JavaVM.CallRaw(jobject, name, sig, Raw(sig, args), nonvirtual);
+			return JavaVM.CallRaw(jobject, name, sig, Raw(sig, args));
 		}
 
-		static object Call(IntPtr jobject, IntPtr jmethod, JValue[] args, bool nonvirtual)
+		static object Call(IntPtr jobject, IntPtr jmethod, JValue[] args)
 		{
 			fixed (JValue* p = args)
-				return Call(jobject, jmethod, p, nonvirtual);
+				return Call(jobject, jmethod, p);
 		}
 
 		static object CallStatic(IntPtr jclass, IntPtr jmethod, JValue* args)
@@ -121,24 +122,24 @@ namespace Android.Runtime
 				FinishCreateInstance(instance, jniCtorSignature, p);
 		}
 
-		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (IntPtr)Call(jobject, jmethod, parms, false); }
-		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (IntPtr)Call(jobject, jmethod, parms, false); }
-		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (IntPtr)Call(jobject, jmethod, parms, true); }
-		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (IntPtr)Call(jobject, jmethod, parms, true); }
-		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { Call(jobject, jmethod, parms, false); }
-		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Call(jobject, jmethod, parms, false); }
-		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call(jobject, jmethod, parms, true); }
-		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Call(jobject, jmethod, parms, true); }
-		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (int)Call(jobject, jmethod, parms, false); }
-		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (int)Call(jobject, jmethod, parms, false); }
-		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (int)Call(jobject, jmethod, parms, true); }
-		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (int)Call(jobject, jmethod, parms, true); }
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (bool)Call(jobject, jmethod, parms, false); }
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (bool)Call(jobject, jmethod, parms, false); }
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool)Call(jobject, jmethod, parms, true); }
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (bool)Call(jobject, jmethod, parms, true); }
-		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms, false); }
-		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms, true); }
+		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (IntPtr)Call(jobject, jmethod, parms); }
+		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (IntPtr)Call(jobject, jmethod, parms); }
+		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (IntPtr)Call(jobject, jmethod, parms); }
+		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (IntPtr)Call(jobject, jmethod, parms); }
+		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { Call(jobject, jmethod, parms); }
+		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Call(jobject, jmethod, parms); }
+		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call(jobject, jmethod, parms); }
+		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Call(jobject, jmethod, parms); }
+		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (int)Call(jobject, jmethod, parms); }
+		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (int)Call(jobject, jmethod, parms); }
+		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (int)Call(jobject, jmethod, parms); }
+		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (int)Call(jobject, jmethod, parms); }
+		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (bool)Call(jobject, jmethod, parms); }
+		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return (bool)Call(jobject, jmethod, parms); }
+		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (bool)Call(jobject, jmethod, parms); }
+		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (bool)Call(jobject, jmethod, parms); }
+		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms); }
+		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return (long)Call(jobject, jmethod, parms); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return (IntPtr)CallStatic(jclass, jmethod, parms); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return (IntPtr)CallStatic(jclass, jmethod, parms); }
 		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { CallStatic(jclass, jmethod, parms); }

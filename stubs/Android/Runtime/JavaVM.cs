@@ -172,11 +172,6 @@ namespace Android.Runtime
 			}
 		}
 
-		static bool IsBound(Type t)
-		{
-			return t.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw == true;
-		}
-
 		internal static IntPtr FindClass(string name)
 		{
 			lock (gate)
@@ -309,16 +304,13 @@ namespace Android.Runtime
 			return null;
 		}
 
-		// A call on a Java object by handle: the Java side runs it unless a managed peer overrides it (or the object is managed).
-		internal static object CallRaw(IntPtr handle, string name, string sig, object[] raw, bool nonvirtual)
+		// A call on a Java object by handle: the Java side runs it, or, on a managed object, the n_* method of its [Register] connector.
+		internal static object CallRaw(IntPtr handle, string name, string sig, object[] raw)
 		{
 			var o = Target(handle);
-			IJavaObject peer;
-			lock (gate)
-				peer = peers.TryGetValue(handle, out var list) ? list[0] : null;
-			if (IsJavaSide(o) && (nonvirtual || peer == null || !Overrides(peer.GetType(), name, sig)))
+			if (IsJavaSide(o))
 				return RunJava(o, o.GetType(), name, sig, raw);
-			var connector = Connector((peer ?? o).GetType(), name, sig);
+			var connector = Connector(o.GetType(), name, sig);
 			var args = new object[raw.Length + 2];
 			args[0] = IntPtr.Zero;
 			args[1] = handle;
@@ -336,7 +328,7 @@ namespace Android.Runtime
 		{
 			var descriptors = Parameters(sig);
 			var raw = args.Select((a, i) => ToRaw(descriptors[i], a)).ToArray();
-			return FromRaw(Return(sig), CallRaw(Register(target), name, sig, raw, false));
+			return FromRaw(Return(sig), CallRaw(Register(target), name, sig, raw));
 		}
 
 		// StartCreateInstance: a slot for an object whose Java-side class (if any) is built by FinishCreateInstance.
@@ -383,19 +375,6 @@ namespace Android.Runtime
 						if (m.GetCustomAttribute<RegisterAttribute>() is RegisterAttribute a && a.Name == name && a.Signature == sig && !string.IsNullOrEmpty(a.Connector))
 							return m;
 			return null;
-		}
-
-		// A managed subclass (not itself a binding) overrides the bound method that [Register] names.
-		static bool Overrides(Type type, string name, string sig)
-		{
-			var registered = IsBound(type) ? null : Registered(type, name, sig);
-			if (registered == null)
-				return false;
-			var baseDefinition = registered.GetBaseDefinition();
-			for (var t = type; t != null && !IsBound(t); t = t.BaseType)
-				if (t.GetMethods(All).Any(m => m.GetBaseDefinition() == baseDefinition))
-					return true;
-			return false;
 		}
 
 		// The n_* delegate that the [Register] connector ("GetXHandler" or "GetXHandler:Type, Assembly") hands out.
