@@ -42,13 +42,6 @@ namespace Java.Lang
 			return GetObject<T>(handle, transfer);
 		}
 
-		// A wrapper of a Java-side object shows that object's text, as Java's toString would.
-		public override string ToString()
-		{
-			var target = handle == IntPtr.Zero ? this : JavaVM.Target(handle);
-			return ReferenceEquals(target, this) || target == null ? base.ToString() : target.ToString();
-		}
-
 		public void Dispose() { Dispose(true); }
 
 		protected virtual void Dispose(bool disposing) { }
