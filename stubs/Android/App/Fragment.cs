@@ -264,8 +264,6 @@ namespace Android.App
 	{
 		public DialogFragment() { }
 
-		protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
 		public Dialog Dialog { get { return FragmentDialog; } }
 
 		public virtual void Show(FragmentManager manager, string tag) { manager.BeginTransaction().Add(this, null, tag).Commit(); }

@@ -114,11 +114,7 @@ namespace Android.Support.V4.View
 		Java.Lang.Object page;
 		int current;
 
-		public ViewPager(global::Android.Content.Context context) : base(context) { }
-
 		public ViewPager(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-
-		protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public PagerAdapter Adapter
 		{
@@ -174,11 +170,7 @@ namespace Android.Support.V4.Widget
 	{
 		readonly System.Collections.Generic.HashSet<global::Android.Views.View> open = new System.Collections.Generic.HashSet<global::Android.Views.View>();
 
-		public DrawerLayout(global::Android.Content.Context context) : base(context) { }
-
 		public DrawerLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-
-		protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public void OpenDrawer(global::Android.Views.View drawerView)
 		{

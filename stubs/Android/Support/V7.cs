@@ -1,7 +1,4 @@
 // Stand-in for the support library's Android.Support.V7 (AppCompatActivity, ActionBar, Toolbar): the action bar is the toolbar the activity sets.
-using System;
-using Android.Runtime;
-
 namespace Android.Support.V7.App
 {
 	public class AppCompatActivity : global::Android.Support.V4.App.FragmentActivity
@@ -33,10 +30,6 @@ namespace Android.Support.V7.Widget
 {
 	public class Toolbar : global::Android.Views.ViewGroup
 	{
-		public Toolbar(global::Android.Content.Context context) : base(context) { }
-
 		public Toolbar(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-
-		protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 }

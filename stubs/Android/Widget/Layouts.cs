@@ -18,11 +18,7 @@ namespace Android.Widget
 
 	public class RelativeLayout : ViewGroup
 	{
-		public RelativeLayout(Context context) : base(context) { }
-
 		public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class FrameLayout : ViewGroup
@@ -37,8 +33,6 @@ namespace Android.Widget
 	public class HorizontalScrollView : FrameLayout
 	{
 		public HorizontalScrollView(Context context) : base(context) { }
-
-		public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		protected HorizontalScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}

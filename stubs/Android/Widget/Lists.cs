@@ -156,11 +156,7 @@ namespace Android.Widget
 		IExpandableListAdapter adapter;
 		readonly HashSet<int> expanded = new HashSet<int>();
 
-		public ExpandableListView(Context context) : base(context) { }
-
 		public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected ExpandableListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public void SetAdapter(IExpandableListAdapter adapter)
 		{
@@ -245,11 +241,7 @@ namespace Android.Widget
 		ISpinnerAdapter adapter;
 		int selected = -1, reported = -1;
 
-		public Spinner(Context context) : base(context) { }
-
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public ISpinnerAdapter Adapter
 		{

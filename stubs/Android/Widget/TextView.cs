@@ -70,11 +70,7 @@ namespace Android.Widget
 
 	public class EditText : TextView
 	{
-		public EditText(Context context) : base(context) { }
-
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class Button : TextView
@@ -83,19 +79,13 @@ namespace Android.Widget
 		public Button(Context context) : base(context) { Background = new Android.Graphics.Drawables.GradientDrawable(); }
 
 		public Button(Context context, IAttributeSet attrs) : this(context) { }
-
-		protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public abstract class CompoundButton : Button
 	{
 		bool isChecked;
 
-		protected CompoundButton(Context context) : base(context) { }
-
 		protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public bool Checked
 		{
@@ -130,20 +120,12 @@ namespace Android.Widget
 
 	public class CheckBox : CompoundButton
 	{
-		public CheckBox(Context context) : base(context) { }
-
 		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class Switch : CompoundButton
 	{
-		public Switch(Context context) : base(context) { }
-
 		public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected Switch(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class ImageView : View
@@ -151,8 +133,6 @@ namespace Android.Widget
 		public ImageView(Context context) : base(context) { }
 
 		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		// The drawable resource shown, and the URL the image loader was given for it.
 		internal int ImageResource { get; private set; }
@@ -164,11 +144,7 @@ namespace Android.Widget
 
 	public class SearchView : LinearLayout
 	{
-		public SearchView(Context context) : base(context) { }
-
 		public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public string Query { get; private set; } = "";
 
