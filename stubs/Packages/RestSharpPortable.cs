@@ -16,12 +16,6 @@ namespace RestSharp.Portable
 		string Resource { get; }
 
 		HttpMethod Method { get; }
-
-		IRestRequest AddBody(object obj);
-
-		IRestRequest AddObject(object obj);
-
-		IRestRequest AddFile(string name, byte[] data, string fileName);
 	}
 
 	public interface IRestResponse
@@ -92,7 +86,7 @@ namespace RestSharp.Portable
 		}
 	}
 
-	public class RestClient : IDisposable
+	public class RestClient
 	{
 		readonly HttpClient httpClient = new HttpClient();
 		readonly string baseUrl;
@@ -120,11 +114,6 @@ namespace RestSharp.Portable
 					return new RestResponse(response.StatusCode, await response.Content.ReadAsByteArrayAsync(ct));
 				}
 			}
-		}
-
-		public void Dispose()
-		{
-			httpClient.Dispose();
 		}
 
 		class RestResponse : IRestResponse

@@ -50,8 +50,6 @@ namespace Android.App
 			LayoutInflater.Inflate(layoutResID, Content);
 		}
 
-		public View FindViewById(int id) { return Content.FindViewById(id); }
-
 		public T FindViewById<T>(int id) where T : View { return (T)Content.FindViewById(id); }
 
 		public void RunOnUiThread(Action action) { ActivityThread.RunOnUiThread(action); }

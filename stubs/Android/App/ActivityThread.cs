@@ -26,8 +26,6 @@ namespace Android.App
 		// The app's data folder (files, preferences), kept from one start to the next as a device keeps it.
 		internal static readonly string DataDir = Path.Combine(Path.GetTempPath(), "android-stand-in-data");
 
-		internal static bool IsMainThread { get { return looper.IsCurrent; } }
-
 		internal static void Post(Action action) { looper.Post(_ => action(), null); }
 
 		// Runs on the main thread and waits for it; an exception is thrown to the caller.

@@ -14,7 +14,6 @@ namespace Android.App
 		public bool NoHistory { get; set; }
 		public LaunchMode LaunchMode { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
-		public string Theme { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]

@@ -116,9 +116,6 @@ namespace Android.Content
 {
 	public interface IDialogInterface : Android.Runtime.IJavaObject
 	{
-		void Cancel();
-
-		void Dismiss();
 	}
 
 	public class DialogClickEventArgs : System.EventArgs

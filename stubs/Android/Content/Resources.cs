@@ -43,7 +43,6 @@ namespace Android.Util
 
 	public enum ComplexUnitType
 	{
-		Px = 0,
 		Dip = 1
 	}
 
@@ -51,7 +50,7 @@ namespace Android.Util
 	{
 		public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics)
 		{
-			return unit == ComplexUnitType.Dip ? value * metrics.Density : value;
+			return value * metrics.Density;
 		}
 	}
 }

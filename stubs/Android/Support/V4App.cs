@@ -41,8 +41,6 @@ namespace Android.Support.V4.App
 
 		protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-		public global::Android.App.Dialog Dialog { get { return FragmentDialog; } }
-
 		// A binding's object shows the Java object it stands for, as the JNI call does.
 		public virtual void Show(FragmentManager manager, string tag)
 		{
