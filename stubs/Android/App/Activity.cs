@@ -19,8 +19,6 @@ namespace Android.App
 
 	public class Activity : Context
 	{
-		// Lifecycle state, shared with the fragments it hosts: 0 none, 1 created, 2 view, 3 started, 4 resumed.
-		internal int State;
 		internal readonly FrameLayout Content;
 		internal readonly Android.Support.V4.App.FragmentManager Fragments;
 		internal Menu OptionsMenu;
@@ -35,8 +33,6 @@ namespace Android.App
 		public Intent Intent { get; set; }
 
 		public string Title { get; set; }
-
-		internal bool IsFinishing { get; set; }
 
 		public LayoutInflater LayoutInflater { get { return layoutInflater ?? (layoutInflater = new LayoutInflater(this)); } }
 
@@ -70,9 +66,7 @@ namespace Android.App
 
 		internal void PerformCreate()
 		{
-			State = 1;
 			OnCreate(null);
-			State = 3;
 			Fragments.MoveTo(3);
 		}
 
@@ -80,7 +74,6 @@ namespace Android.App
 		internal void PerformResume()
 		{
 			OnResume();
-			State = 4;
 			Fragments.MoveTo(4);
 			// The window is laid out again when it shows: lists changed while it was hidden bind their rows.
 			ActivityThread.RequestLayout();
@@ -95,19 +88,16 @@ namespace Android.App
 		{
 			Fragments.MoveTo(3);
 			OnPause();
-			State = 3;
 		}
 
 		internal void PerformStop()
 		{
 			Fragments.MoveTo(2);
-			State = 2;
 		}
 
 		internal void PerformDestroy()
 		{
 			Fragments.MoveTo(0);
-			State = 0;
 		}
 	}
 

@@ -111,7 +111,6 @@ namespace Android.App
 		// The activity leaves the stack on the main thread; the one below it, if any, resumes.
 		internal static void Finish(Activity activity)
 		{
-			activity.IsFinishing = true;
 			Post(() =>
 			{
 				if (!Activities.Contains(activity))

@@ -155,7 +155,6 @@ namespace Android.Content.Res
 				else
 					drawable = new PlaceholderDrawable();
 			}
-			drawable.ResourceId = id;
 			return drawable;
 		}
 

@@ -3,9 +3,6 @@ namespace Android.Graphics.Drawables
 {
 	public abstract class Drawable : Java.Lang.Object
 	{
-		// The resource it was loaded from, 0 when made in code.
-		internal int ResourceId;
-
 		public int Alpha { get; set; } = 255;
 	}
 
