@@ -16,16 +16,10 @@ namespace Android.Graphics.Drawables
 	public class GradientDrawable : Drawable
 	{
 		internal Color Color;
-		internal Color StrokeColor;
-		internal int StrokeWidth;
 
 		public void SetColor(int argb) { Color = new Color(argb); }
 
-		public void SetStroke(int width, int color)
-		{
-			StrokeWidth = width;
-			StrokeColor = new Color(color);
-		}
+		public void SetStroke(int width, int color) { }
 	}
 
 	// Art the app ships as a blank placeholder.

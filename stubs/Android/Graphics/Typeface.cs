@@ -6,16 +6,14 @@ namespace Android.Graphics
 {
 	public class Typeface : Java.Lang.Object
 	{
-		internal readonly string Path;
-
-		Typeface(string path) { Path = path; }
+		Typeface() { }
 
 		public static Typeface CreateFromAsset(AssetManager mgr, string path)
 		{
 			var file = mgr.Open(path);
 			if (!File.Exists(file))
 				throw new FileNotFoundException("Font asset not found " + path, file);
-			return new Typeface(path);
+			return new Typeface();
 		}
 	}
 }

@@ -29,15 +29,13 @@ namespace Android.Widget
 
 		internal string Hint { get; set; }
 
-		internal Color? TextColor { get; private set; }
-
 		public Typeface Typeface { get; set; }
 
 		public TextUtils.TruncateAt Ellipsize { get; set; }
 
 		public IMovementMethod MovementMethod { get; set; }
 
-		public void SetTextColor(Color color) { TextColor = color; }
+		public void SetTextColor(Color color) { }
 
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
@@ -134,10 +132,8 @@ namespace Android.Widget
 
 		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		// The drawable resource shown, and the URL the image loader was given for it.
+		// The drawable resource shown.
 		internal int ImageResource { get; private set; }
-
-		internal string Url { get; set; }
 
 		public void SetImageResource(int resId) { ImageResource = resId; }
 	}
