@@ -67,8 +67,6 @@ namespace Android.Widget
 
 		int GetChildrenCount(int groupPosition);
 
-		long GetChildId(int groupPosition, int childPosition);
-
 		View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
 
 		View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);

@@ -45,26 +45,24 @@ namespace Android.Widget
 		{
 			if (ItemClick == null)
 				return false;
-			ItemClick(this, new ItemClickEventArgs(this, view, position, id));
+			ItemClick(this, new ItemClickEventArgs(view, position, id));
 			return true;
 		}
 
-		internal void RaiseItemSelected(View view, int position, long id)
+		internal void RaiseItemSelected(int position)
 		{
-			ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, id));
+			ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
 		}
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+			public ItemClickEventArgs(View view, int position, long id)
 			{
-				Parent = parent;
 				View = view;
 				Position = position;
 				Id = id;
 			}
 
-			public AdapterView Parent { get; }
 			public View View { get; }
 			public int Position { get; }
 			public long Id { get; }
@@ -72,18 +70,9 @@ namespace Android.Widget
 
 		public class ItemSelectedEventArgs : EventArgs
 		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
-			{
-				Parent = parent;
-				View = view;
-				Position = position;
-				Id = id;
-			}
+			public ItemSelectedEventArgs(int position) { Position = position; }
 
-			public AdapterView Parent { get; }
-			public View View { get; }
 			public int Position { get; }
-			public long Id { get; }
 		}
 
 		public interface IOnItemClickListener : IJavaObject
@@ -211,27 +200,19 @@ namespace Android.Widget
 			if (row.View.HasClickHandlers)
 				row.View.PerformClick();
 			else
-				ChildClick?.Invoke(this, new ChildClickEventArgs(false, this, row.View, groupPosition, childPosition, adapter.GetChildId(groupPosition, childPosition)));
+				ChildClick?.Invoke(this, new ChildClickEventArgs(groupPosition, childPosition));
 		}
 
 		public class ChildClickEventArgs : EventArgs
 		{
-			public ChildClickEventArgs(bool handled, ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+			public ChildClickEventArgs(int groupPosition, int childPosition)
 			{
-				Handled = handled;
-				Parent = parent;
-				ClickedView = clickedView;
 				GroupPosition = groupPosition;
 				ChildPosition = childPosition;
-				Id = id;
 			}
 
-			public bool Handled { get; set; }
-			public ExpandableListView Parent { get; }
-			public View ClickedView { get; }
 			public int GroupPosition { get; }
 			public int ChildPosition { get; }
-			public long Id { get; }
 		}
 	}
 
@@ -283,7 +264,7 @@ namespace Android.Widget
 			{
 				reported = selected;
 				if (selected >= 0)
-					RaiseItemSelected(Rows[selected].View, selected, adapter.GetItemId(selected));
+					RaiseItemSelected(selected);
 			}
 		}
 	}

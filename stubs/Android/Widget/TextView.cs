@@ -156,36 +156,18 @@ namespace Android.Widget
 			if (query != Query)
 			{
 				Query = query;
-				QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, query));
+				QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs());
 			}
 			if (submit)
-				QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(false, query));
+				QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs());
 		}
 
 		public class QueryTextChangeEventArgs : EventArgs
 		{
-			public QueryTextChangeEventArgs(bool handled, string newText)
-			{
-				Handled = handled;
-				NewText = newText;
-			}
-
-			public bool Handled { get; set; }
-
-			public string NewText { get; }
 		}
 
 		public class QueryTextSubmitEventArgs : EventArgs
 		{
-			public QueryTextSubmitEventArgs(bool handled, string query)
-			{
-				Handled = handled;
-				Query = query;
-			}
-
-			public bool Handled { get; set; }
-
-			public string Query { get; }
 		}
 	}
 
