@@ -15,7 +15,7 @@ namespace Android.Content.Res
 	{
 		internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 
-		// kind ("layout", "id", "drawable", ...) → name → value, and value → name; android.R comes from Android.Resource.
+		// kind ("layout", "id", "drawable", ...) → name → value, and value → name.
 		static Dictionary<string, Dictionary<string, int>> values;
 		static Dictionary<int, string> names;
 		static Dictionary<string, Color> colors;
@@ -32,10 +32,9 @@ namespace Android.Content.Res
 				throw new InvalidOperationException("No app Resource class (with a nested Layout class) is loaded.");
 			var table = new Dictionary<string, Dictionary<string, int>>(StringComparer.OrdinalIgnoreCase);
 			var reverse = new Dictionary<int, string>();
-			foreach (var kind in app.GetNestedTypes().Concat(typeof(Android.Resource).GetNestedTypes()))
+			foreach (var kind in app.GetNestedTypes())
 			{
-				if (!table.TryGetValue(kind.Name, out var map))
-					table[kind.Name] = map = new Dictionary<string, int>();
+				var map = table[kind.Name] = new Dictionary<string, int>();
 				foreach (var field in kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
 				{
 					var value = (int)field.GetValue(null);
@@ -53,15 +52,11 @@ namespace Android.Content.Res
 			catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
 		}
 
-		// The value of a resource name of a kind, 0 when there is none; the case of the name is forgiven (android.R.id.home is Resource.Id.Home).
+		// The value of a resource name of a kind, 0 when there is none.
 		internal static int Value(string kind, string name)
 		{
 			Load();
-			if (!values.TryGetValue(kind, out var map))
-				return 0;
-			if (map.TryGetValue(name, out var value))
-				return value;
-			return map.FirstOrDefault(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase)).Value;
+			return values.TryGetValue(kind, out var map) && map.TryGetValue(name, out var value) ? value : 0;
 		}
 
 		internal static string Name(int value)
@@ -70,11 +65,11 @@ namespace Android.Content.Res
 			return names.TryGetValue(value, out var name) ? name : null;
 		}
 
-		// "@+id/x", "@id/x", "@android:id/x", "@drawable/x" → the value.
+		// "@+id/x", "@drawable/x" → the value.
 		internal static int Reference(string reference)
 		{
 			var slash = reference.IndexOf('/');
-			var kind = reference.Substring(0, slash).TrimStart('@', '+').Replace("android:", "");
+			var kind = reference.Substring(0, slash).TrimStart('@', '+');
 			return Value(kind, reference.Substring(slash + 1));
 		}
 
@@ -93,17 +88,10 @@ namespace Android.Content.Res
 			return XDocument.Load(path, LoadOptions.SetLineInfo).Root;
 		}
 
-		// "#RGB", "#ARGB", "#RRGGBB", "#AARRGGBB" or "@color/name" from values/*.xml.
+		// "#AARRGGBB".
 		internal static Color Color(string value)
 		{
-			if (value.StartsWith("@"))
-				return NamedColor(value.Substring(value.IndexOf('/') + 1));
-			var hex = value.TrimStart('#');
-			if (hex.Length <= 4)
-				hex = string.Concat(hex.Select(c => new string(c, 2)));
-			if (hex.Length == 6)
-				hex = "FF" + hex;
-			return new Color(unchecked((int)uint.Parse(hex, NumberStyles.HexNumber)));
+			return new Color(unchecked((int)uint.Parse(value.TrimStart('#'), NumberStyles.HexNumber)));
 		}
 
 		internal static Color NamedColor(string name)
@@ -123,47 +111,16 @@ namespace Android.Content.Res
 			return result;
 		}
 
-		// A drawable by reference ("@drawable/x", "@color/x", "#hex") or by id: <shape> is a GradientDrawable, <color> a ColorDrawable, anything else (art) a blank placeholder.
+		// A drawable by reference ("@drawable/x") or by id: <shape> is a GradientDrawable, <color> a ColorDrawable.
 		internal static Drawable Drawable(string value)
 		{
-			return value.StartsWith("@drawable/") ? Drawable(Reference(value)) : new ColorDrawable(Color(value));
+			return Drawable(Reference(value));
 		}
 
 		internal static Drawable Drawable(int id)
 		{
-			var name = Name(id);
-			var path = name == null ? null : Path("drawable", name);
-			Drawable drawable;
-			if (path == null || !File.Exists(path))
-				drawable = new PlaceholderDrawable();
-			else
-			{
-				var root = XDocument.Load(path).Root;
-				if (root.Name.LocalName == "shape")
-				{
-					var shape = new GradientDrawable();
-					var solid = (string)root.Element("solid")?.Attribute(AndroidNs + "color");
-					if (solid != null)
-						shape.SetColor(Color(solid));
-					var stroke = root.Element("stroke");
-					if (stroke != null)
-						shape.SetStroke(Dimension((string)stroke.Attribute(AndroidNs + "width")), Color((string)stroke.Attribute(AndroidNs + "color")));
-					drawable = shape;
-				}
-				else if (root.Name.LocalName == "color")
-					drawable = new ColorDrawable(Color((string)root.Attribute(AndroidNs + "color")));
-				else
-					drawable = new PlaceholderDrawable();
-			}
-			return drawable;
-		}
-
-		// "2dp" → pixels at the display's density.
-		static int Dimension(string value)
-		{
-			var number = new string(value.TakeWhile(c => char.IsDigit(c) || c == '.').ToArray());
-			var dp = float.Parse(number, CultureInfo.InvariantCulture);
-			return (int)(value.EndsWith("px") ? dp : dp * Resources.System.DisplayMetrics.Density);
+			var root = Xml("drawable", id);
+			return root.Name.LocalName == "shape" ? new GradientDrawable() : new ColorDrawable(Color((string)root.Attribute(AndroidNs + "color")));
 		}
 	}
 }

@@ -21,9 +21,4 @@ namespace Android.Graphics.Drawables
 
 		public void SetStroke(int width, int color) { }
 	}
-
-	// Art the app ships as a blank placeholder.
-	internal sealed class PlaceholderDrawable : Drawable
-	{
-	}
 }
