@@ -156,7 +156,7 @@ namespace Android.Content
 		}
 	}
 
-	// A WHERE clause as the app writes it: columns, ? parameters (taken in order), literals, = != <> < <= > >=, AND, OR, NOT and parentheses.
+	// A WHERE clause as the app writes it: column = ? terms (the parameters taken in order), AND, OR and parentheses.
 	internal sealed class Selection
 	{
 		readonly List<string> tokens = new List<string>();
@@ -166,30 +166,19 @@ namespace Android.Content
 
 		Selection(string text, string[] args, IDictionary<string, object> row)
 		{
-			this.args = args ?? new string[0];
+			this.args = args;
 			this.row = row;
 			for (var i = 0; i < text.Length;)
 			{
 				var c = text[i];
 				if (char.IsWhiteSpace(c))
 					i++;
-				else if (char.IsLetterOrDigit(c) || c == '_' || c == '.')
+				else if (char.IsLetterOrDigit(c) || c == '_')
 				{
 					var start = i;
-					while (i < text.Length && (char.IsLetterOrDigit(text[i]) || text[i] == '_' || text[i] == '.'))
+					while (i < text.Length && (char.IsLetterOrDigit(text[i]) || text[i] == '_'))
 						i++;
 					tokens.Add(text.Substring(start, i - start));
-				}
-				else if (c == '\'')
-				{
-					var end = text.IndexOf('\'', i + 1);
-					tokens.Add(text.Substring(i, end - i + 1));
-					i = end + 1;
-				}
-				else if (i + 1 < text.Length && (text.Substring(i, 2) == "<=" || text.Substring(i, 2) == ">=" || text.Substring(i, 2) == "!=" || text.Substring(i, 2) == "<>"))
-				{
-					tokens.Add(text.Substring(i, 2));
-					i += 2;
 				}
 				else
 				{
@@ -210,11 +199,9 @@ namespace Android.Content
 			return result;
 		}
 
-		string Peek { get { return position < tokens.Count ? tokens[position] : null; } }
-
 		bool Take(string token)
 		{
-			if (!string.Equals(Peek, token, StringComparison.OrdinalIgnoreCase))
+			if (position >= tokens.Count || tokens[position] != token)
 				return false;
 			position++;
 			return true;
@@ -230,16 +217,14 @@ namespace Android.Content
 
 		bool And()
 		{
-			var result = Not();
+			var result = Term();
 			while (Take("AND"))
-				result = Not() & result;
+				result = Term() & result;
 			return result;
 		}
 
-		bool Not()
+		bool Term()
 		{
-			if (Take("NOT"))
-				return !Not();
 			if (Take("("))
 			{
 				var result = Or();
@@ -248,19 +233,9 @@ namespace Android.Content
 				return result;
 			}
 			var left = Operand();
-			var op = tokens[position++];
-			var compared = Compare(left, Operand());
-			switch (op)
-			{
-				case "=": return compared == 0;
-				case "!=":
-				case "<>": return compared != 0;
-				case "<": return compared < 0;
-				case "<=": return compared <= 0;
-				case ">": return compared > 0;
-				case ">=": return compared >= 0;
-				default: throw new ArgumentException("Unknown operator " + op + " in selection");
-			}
+			if (!Take("="))
+				throw new ArgumentException("Expected = in selection");
+			return Convert.ToString(left, CultureInfo.InvariantCulture) == Convert.ToString(Operand(), CultureInfo.InvariantCulture);
 		}
 
 		object Operand()
@@ -268,24 +243,9 @@ namespace Android.Content
 			var token = tokens[position++];
 			if (token == "?")
 				return args[nextArg++];
-			if (token.StartsWith("'"))
-				return token.Trim('\'');
-			if (char.IsDigit(token[0]))
-				return token;
-			var column = row.Keys.FirstOrDefault(k => string.Equals(k, token, StringComparison.OrdinalIgnoreCase));
-			if (column == null)
+			if (!row.TryGetValue(token, out var value))
 				throw new ArgumentException("No such column: " + token);
-			return row[column];
-		}
-
-		// Numbers compare as numbers, anything else as text.
-		static int Compare(object left, object right)
-		{
-			var l = Convert.ToString(left, CultureInfo.InvariantCulture);
-			var r = Convert.ToString(right, CultureInfo.InvariantCulture);
-			if (double.TryParse(l, NumberStyles.Float, CultureInfo.InvariantCulture, out var a) && double.TryParse(r, NumberStyles.Float, CultureInfo.InvariantCulture, out var b))
-				return a.CompareTo(b);
-			return string.CompareOrdinal(l, r);
+			return value;
 		}
 	}
 }
