@@ -65,8 +65,7 @@ namespace Android.Content
 
 		internal static Provider For(Android.Net.Uri uri)
 		{
-			var authority = uri.Authority;
-			if (authority == null || !providers.TryGetValue(authority, out var provider))
+			if (!providers.TryGetValue(uri.Authority, out var provider))
 				throw new ArgumentException("Unknown URL " + uri);
 			return provider;
 		}
@@ -75,7 +74,7 @@ namespace Android.Content
 		(Table Table, long? Id) Target(Android.Net.Uri uri)
 		{
 			var segments = uri.PathSegments;
-			if (segments.Length == 0 || !tables.TryGetValue(segments[0], out var table))
+			if (!tables.TryGetValue(segments[0], out var table))
 				throw new ArgumentException("Unknown URL " + uri);
 			return (table, segments.Length > 1 ? long.Parse(segments[1], CultureInfo.InvariantCulture) : (long?)null);
 		}
@@ -303,51 +302,14 @@ namespace Android.Net
 
 		public static Uri Parse(string uriString) { return new Uri(uriString); }
 
-		// content://authority/a/b → "authority"; null for opaque URIs such as tel:555 or geo:0,0?q=...
-		internal string Authority
-		{
-			get
-			{
-				var rest = Hierarchical;
-				if (rest == null || !rest.StartsWith("//"))
-					return null;
-				var slash = rest.IndexOf('/', 2);
-				return slash < 0 ? rest.Substring(2) : rest.Substring(2, slash - 2);
-			}
-		}
+		// content://authority/a/b → "authority", and the path segments a, b.
+		internal string Authority { get { return Parts[0]; } }
 
-		internal string[] PathSegments
-		{
-			get
-			{
-				var rest = Hierarchical;
-				if (rest == null)
-					return new string[0];
-				if (rest.StartsWith("//"))
-				{
-					var slash = rest.IndexOf('/', 2);
-					rest = slash < 0 ? "" : rest.Substring(slash);
-				}
-				return rest.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-			}
-		}
+		internal string[] PathSegments { get { return Parts.Skip(1).ToArray(); } }
 
 		public string LastPathSegment { get { return PathSegments.LastOrDefault(); } }
 
-		// The part after "scheme:" without query or fragment, when it is a path.
-		string Hierarchical
-		{
-			get
-			{
-				var rest = text;
-				var end = rest.IndexOfAny(new[] { '?', '#' });
-				if (end >= 0)
-					rest = rest.Substring(0, end);
-				var colon = rest.IndexOf(':');
-				rest = colon >= 0 ? rest.Substring(colon + 1) : rest;
-				return rest.StartsWith("/") ? rest : null;
-			}
-		}
+		string[] Parts { get { return text.Substring(text.IndexOf("//") + 2).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries); } }
 
 		public override string ToString() { return text; }
 	}
