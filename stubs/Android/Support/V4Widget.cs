@@ -23,7 +23,7 @@ namespace Android.Support.V4.Widget
 			this.to = to;
 		}
 
-		public override int Count { get { return cursor?.Count ?? 0; } }
+		public override int Count { get { return cursor.Count; } }
 
 		public override Java.Lang.Object GetItem(int position)
 		{
@@ -34,8 +34,7 @@ namespace Android.Support.V4.Widget
 		public override long GetItemId(int position)
 		{
 			cursor.MoveToPosition(position);
-			var id = cursor.GetColumnIndex("_id");
-			return id < 0 ? position : cursor.GetInt(id);
+			return cursor.GetInt(cursor.GetColumnIndex("_id"));
 		}
 
 		public override global::Android.Views.View GetView(int position, global::Android.Views.View convertView, global::Android.Views.ViewGroup parent)
@@ -43,11 +42,7 @@ namespace Android.Support.V4.Widget
 			var view = convertView ?? new global::Android.Views.LayoutInflater(context).Inflate(layout, parent, false);
 			cursor.MoveToPosition(position);
 			for (var i = 0; i < from.Length; i++)
-			{
-				var column = cursor.GetColumnIndex(from[i]);
-				if (view.FindViewById(to[i]) is TextView text)
-					text.Text = column < 0 ? "" : cursor.GetString(column);
-			}
+				view.FindViewById<TextView>(to[i]).Text = cursor.GetString(cursor.GetColumnIndex(from[i]));
 			return view;
 		}
 	}
