@@ -53,7 +53,7 @@ namespace Android.Views
 			return view;
 		}
 
-		// "TextView" is Android.Widget.TextView (or Android.Views.View); "android.support.v4.view.ViewPager" is Android.Support.V4.View.ViewPager; an app's own view keeps its full name.
+		// "TextView" is Android.Widget.TextView (or Android.Views.View); "android.support.v4.view.ViewPager" is Android.Support.V4.View.ViewPager.
 		static Type ViewType(XElement element)
 		{
 			var name = element.Name.LocalName;
@@ -61,12 +61,10 @@ namespace Android.Views
 			{
 				if (types.TryGetValue(name, out var cached))
 					return cached;
-				var parts = name.Split('.');
 				var candidates = name.Contains(".")
-					? new[] { name, string.Join(".", parts.Select((s, i) => i == parts.Length - 1 ? s : char.ToUpperInvariant(s[0]) + s.Substring(1))) }
+					? new[] { string.Join(".", name.Split('.').Select(s => char.ToUpperInvariant(s[0]) + s.Substring(1))) }
 					: new[] { "Android.Widget." + name, "Android.Views." + name };
-				var type = candidates.Select(c => typeof(View).Assembly.GetType(c) ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(c)).FirstOrDefault(t => t != null))
-					.FirstOrDefault(t => t != null && typeof(View).IsAssignableFrom(t));
+				var type = candidates.Select(c => typeof(View).Assembly.GetType(c)).FirstOrDefault(t => t != null);
 				if (type == null)
 					throw new InflateException(Where(element) + "Error inflating class " + name);
 				return types[name] = type;
