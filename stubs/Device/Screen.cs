@@ -77,7 +77,7 @@ namespace Device
 			if (view is SearchView search)
 				text += Quote(search.Query);
 			else if (view is TextView label)
-				text += label.Text.Length == 0 && label.Hint != null ? " hint" + Quote(label.Hint) : Quote(label.Text);
+				text += Quote(label.Text);
 			if (view is CompoundButton button && button.Checked)
 				text += " checked";
 			if (view is ImageView image && image.ImageResource != 0)

@@ -111,20 +111,9 @@ namespace Android.Views
 				if (Id == 0)
 					Console.Error.WriteLine("layout: no Resource.Id for " + id);
 			}
-			switch (attribute("visibility"))
-			{
-				case "gone":
-					visibility = ViewStates.Gone;
-					break;
-				case "invisible":
-					visibility = ViewStates.Invisible;
-					break;
-			}
 			var background = attribute("background");
 			if (background != null)
 				Background = ResourceTable.Drawable(background);
-			if (attribute("enabled") == "false")
-				Enabled = false;
 			LayoutGravity = attribute("layout_gravity");
 		}
 

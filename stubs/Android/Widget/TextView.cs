@@ -27,8 +27,6 @@ namespace Android.Widget
 			set { text = value ?? ""; }
 		}
 
-		internal string Hint { get; set; }
-
 		public Typeface Typeface { get; set; }
 
 		public TextUtils.TruncateAt Ellipsize { get; set; }
@@ -49,7 +47,6 @@ namespace Android.Widget
 		{
 			base.Apply(attribute);
 			text = attribute("text") ?? "";
-			Hint = attribute("hint");
 		}
 
 		public class EditorActionEventArgs : EventArgs
@@ -101,12 +98,6 @@ namespace Android.Widget
 
 		// A tap toggles before the click handlers run.
 		internal void Toggle() { Checked = !Checked; }
-
-		internal override void Apply(Func<string, string> attribute)
-		{
-			base.Apply(attribute);
-			isChecked = attribute("checked") == "true";
-		}
 
 		public class CheckedChangeEventArgs : EventArgs
 		{
