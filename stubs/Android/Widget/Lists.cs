@@ -84,7 +84,6 @@ namespace Android.Widget
 	public class ListView : AdapterView
 	{
 		IListAdapter adapter;
-		int headers;
 
 		public ListView(Context context) : base(context) { }
 
@@ -106,13 +105,13 @@ namespace Android.Widget
 			}
 		}
 
-		// Header views come before the adapter's rows and count in the positions.
+		// Header views (a list's only children) come before the adapter's rows and count in the positions.
 		public void AddHeaderView(View v)
 		{
-			AddView(v, headers++);
+			AddView(v);
 		}
 
-		public int HeaderViewsCount { get { return headers; } }
+		public int HeaderViewsCount { get { return Children.Count; } }
 
 		internal override void Layout()
 		{
@@ -123,7 +122,7 @@ namespace Android.Widget
 			Rows.Clear();
 			for (var i = 0; adapter != null && i < adapter.Count; i++)
 			{
-				var label = (i + headers).ToString();
+				var label = (i + HeaderViewsCount).ToString();
 				var type = adapter.GetItemViewType(i);
 				Rows.Add((label, adapter.GetView(i, Reuse(old, label, type), this), type));
 			}
@@ -136,7 +135,7 @@ namespace Android.Widget
 			if (row.View != null && row.View.HasClickHandlers)
 				row.View.PerformClick();
 			else
-				PerformItemClick(row.View, position, position >= headers && adapter != null ? adapter.GetItemId(position - headers) : -1);
+				PerformItemClick(row.View, position, position >= HeaderViewsCount ? adapter.GetItemId(position - HeaderViewsCount) : -1);
 		}
 	}
 
