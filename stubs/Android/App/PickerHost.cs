@@ -29,7 +29,7 @@ namespace Android.App
 		public static IEnumerable<string> Describe()
 		{
 			foreach (var e in open.ToArray())
-				yield return e.Describe != null ? e.Describe() : e.Kind + " picker";
+				yield return e.Describe();
 		}
 
 		public static bool Pick(string kind, double[] values)
