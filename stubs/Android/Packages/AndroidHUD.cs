@@ -11,7 +11,7 @@ namespace AndroidHUD
 		// The status shown, null when no HUD is.
 		internal static string Showing;
 
-		public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black, TimeSpan? timeout = null, Action clickCallback = null, bool centered = true, Action cancelCallback = null)
+		public void Show(Context context, string status = null, int progress = -1, MaskType maskType = MaskType.Black, TimeSpan? timeout = null)
 		{
 			Showing = status + (progress >= 0 ? " " + progress + "%" : "");
 			Console.WriteLine("progress: " + Showing);
