@@ -3,9 +3,6 @@ namespace Android.Graphics.Drawables
 {
 	public abstract class Drawable : Java.Lang.Object
 	{
-		// The resource it was loaded from, 0 when made in code.
-		internal int ResourceId;
-
 		public int Alpha { get; set; } = 255;
 	}
 
@@ -19,20 +16,9 @@ namespace Android.Graphics.Drawables
 	public class GradientDrawable : Drawable
 	{
 		internal Color Color;
-		internal Color StrokeColor;
-		internal int StrokeWidth;
 
 		public void SetColor(int argb) { Color = new Color(argb); }
 
-		public void SetStroke(int width, int color)
-		{
-			StrokeWidth = width;
-			StrokeColor = new Color(color);
-		}
-	}
-
-	// Art the app ships as a blank placeholder.
-	internal sealed class PlaceholderDrawable : Drawable
-	{
+		public void SetStroke(int width, int color) { }
 	}
 }

@@ -41,8 +41,6 @@ namespace Android.Support.V4.App
 
 		protected DialogFragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-		public global::Android.App.Dialog Dialog { get { return FragmentDialog; } }
-
 		// A binding's object shows the Java object it stands for, as the JNI call does.
 		public virtual void Show(FragmentManager manager, string tag)
 		{
@@ -114,11 +112,7 @@ namespace Android.Support.V4.View
 		Java.Lang.Object page;
 		int current;
 
-		public ViewPager(global::Android.Content.Context context) : base(context) { }
-
 		public ViewPager(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-
-		protected ViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public PagerAdapter Adapter
 		{
@@ -174,11 +168,7 @@ namespace Android.Support.V4.Widget
 	{
 		readonly System.Collections.Generic.HashSet<global::Android.Views.View> open = new System.Collections.Generic.HashSet<global::Android.Views.View>();
 
-		public DrawerLayout(global::Android.Content.Context context) : base(context) { }
-
 		public DrawerLayout(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-
-		protected DrawerLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public void OpenDrawer(global::Android.Views.View drawerView)
 		{

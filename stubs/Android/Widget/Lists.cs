@@ -45,26 +45,24 @@ namespace Android.Widget
 		{
 			if (ItemClick == null)
 				return false;
-			ItemClick(this, new ItemClickEventArgs(this, view, position, id));
+			ItemClick(this, new ItemClickEventArgs(view, position, id));
 			return true;
 		}
 
-		internal void RaiseItemSelected(View view, int position, long id)
+		internal void RaiseItemSelected(int position)
 		{
-			ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, id));
+			ItemSelected?.Invoke(this, new ItemSelectedEventArgs(position));
 		}
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+			public ItemClickEventArgs(View view, int position, long id)
 			{
-				Parent = parent;
 				View = view;
 				Position = position;
 				Id = id;
 			}
 
-			public AdapterView Parent { get; }
 			public View View { get; }
 			public int Position { get; }
 			public long Id { get; }
@@ -72,18 +70,9 @@ namespace Android.Widget
 
 		public class ItemSelectedEventArgs : EventArgs
 		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
-			{
-				Parent = parent;
-				View = view;
-				Position = position;
-				Id = id;
-			}
+			public ItemSelectedEventArgs(int position) { Position = position; }
 
-			public AdapterView Parent { get; }
-			public View View { get; }
 			public int Position { get; }
-			public long Id { get; }
 		}
 
 		public interface IOnItemClickListener : IJavaObject
@@ -95,7 +84,6 @@ namespace Android.Widget
 	public class ListView : AdapterView
 	{
 		IListAdapter adapter;
-		int headers;
 
 		public ListView(Context context) : base(context) { }
 
@@ -117,13 +105,13 @@ namespace Android.Widget
 			}
 		}
 
-		// Header views come before the adapter's rows and count in the positions.
+		// Header views (a list's only children) come before the adapter's rows and count in the positions.
 		public void AddHeaderView(View v)
 		{
-			AddView(v, headers++);
+			AddView(v);
 		}
 
-		public int HeaderViewsCount { get { return headers; } }
+		public int HeaderViewsCount { get { return Children.Count; } }
 
 		internal override void Layout()
 		{
@@ -134,7 +122,7 @@ namespace Android.Widget
 			Rows.Clear();
 			for (var i = 0; adapter != null && i < adapter.Count; i++)
 			{
-				var label = (i + headers).ToString();
+				var label = (i + HeaderViewsCount).ToString();
 				var type = adapter.GetItemViewType(i);
 				Rows.Add((label, adapter.GetView(i, Reuse(old, label, type), this), type));
 			}
@@ -147,7 +135,7 @@ namespace Android.Widget
 			if (row.View != null && row.View.HasClickHandlers)
 				row.View.PerformClick();
 			else
-				PerformItemClick(row.View, position, position >= headers && adapter != null ? adapter.GetItemId(position - headers) : -1);
+				PerformItemClick(row.View, position, position >= HeaderViewsCount ? adapter.GetItemId(position - HeaderViewsCount) : -1);
 		}
 	}
 
@@ -156,11 +144,7 @@ namespace Android.Widget
 		IExpandableListAdapter adapter;
 		readonly HashSet<int> expanded = new HashSet<int>();
 
-		public ExpandableListView(Context context) : base(context) { }
-
 		public ExpandableListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected ExpandableListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public void SetAdapter(IExpandableListAdapter adapter)
 		{
@@ -215,27 +199,19 @@ namespace Android.Widget
 			if (row.View.HasClickHandlers)
 				row.View.PerformClick();
 			else
-				ChildClick?.Invoke(this, new ChildClickEventArgs(false, this, row.View, groupPosition, childPosition, adapter.GetChildId(groupPosition, childPosition)));
+				ChildClick?.Invoke(this, new ChildClickEventArgs(groupPosition, childPosition));
 		}
 
 		public class ChildClickEventArgs : EventArgs
 		{
-			public ChildClickEventArgs(bool handled, ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+			public ChildClickEventArgs(int groupPosition, int childPosition)
 			{
-				Handled = handled;
-				Parent = parent;
-				ClickedView = clickedView;
 				GroupPosition = groupPosition;
 				ChildPosition = childPosition;
-				Id = id;
 			}
 
-			public bool Handled { get; set; }
-			public ExpandableListView Parent { get; }
-			public View ClickedView { get; }
 			public int GroupPosition { get; }
 			public int ChildPosition { get; }
-			public long Id { get; }
 		}
 	}
 
@@ -245,11 +221,7 @@ namespace Android.Widget
 		ISpinnerAdapter adapter;
 		int selected = -1, reported = -1;
 
-		public Spinner(Context context) : base(context) { }
-
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public ISpinnerAdapter Adapter
 		{
@@ -291,7 +263,7 @@ namespace Android.Widget
 			{
 				reported = selected;
 				if (selected >= 0)
-					RaiseItemSelected(Rows[selected].View, selected, adapter.GetItemId(selected));
+					RaiseItemSelected(selected);
 			}
 		}
 	}

@@ -27,17 +27,13 @@ namespace Android.Widget
 			set { text = value ?? ""; }
 		}
 
-		internal string Hint { get; set; }
-
-		internal Color? TextColor { get; private set; }
-
 		public Typeface Typeface { get; set; }
 
 		public TextUtils.TruncateAt Ellipsize { get; set; }
 
 		public IMovementMethod MovementMethod { get; set; }
 
-		public void SetTextColor(Color color) { TextColor = color; }
+		public void SetTextColor(Color color) { }
 
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
@@ -51,7 +47,6 @@ namespace Android.Widget
 		{
 			base.Apply(attribute);
 			text = attribute("text") ?? "";
-			Hint = attribute("hint");
 		}
 
 		public class EditorActionEventArgs : EventArgs
@@ -70,11 +65,7 @@ namespace Android.Widget
 
 	public class EditText : TextView
 	{
-		public EditText(Context context) : base(context) { }
-
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class Button : TextView
@@ -83,19 +74,13 @@ namespace Android.Widget
 		public Button(Context context) : base(context) { Background = new Android.Graphics.Drawables.GradientDrawable(); }
 
 		public Button(Context context, IAttributeSet attrs) : this(context) { }
-
-		protected Button(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public abstract class CompoundButton : Button
 	{
 		bool isChecked;
 
-		protected CompoundButton(Context context) : base(context) { }
-
 		protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected CompoundButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public bool Checked
 		{
@@ -114,12 +99,6 @@ namespace Android.Widget
 		// A tap toggles before the click handlers run.
 		internal void Toggle() { Checked = !Checked; }
 
-		internal override void Apply(Func<string, string> attribute)
-		{
-			base.Apply(attribute);
-			isChecked = attribute("checked") == "true";
-		}
-
 		public class CheckedChangeEventArgs : EventArgs
 		{
 			public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
@@ -130,20 +109,12 @@ namespace Android.Widget
 
 	public class CheckBox : CompoundButton
 	{
-		public CheckBox(Context context) : base(context) { }
-
 		public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class Switch : CompoundButton
 	{
-		public Switch(Context context) : base(context) { }
-
 		public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected Switch(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public class ImageView : View
@@ -152,23 +123,15 @@ namespace Android.Widget
 
 		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-		// The drawable resource shown, and the URL the image loader was given for it.
+		// The drawable resource shown.
 		internal int ImageResource { get; private set; }
-
-		internal string Url { get; set; }
 
 		public void SetImageResource(int resId) { ImageResource = resId; }
 	}
 
 	public class SearchView : LinearLayout
 	{
-		public SearchView(Context context) : base(context) { }
-
 		public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		protected SearchView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
 		public string Query { get; private set; } = "";
 
@@ -184,36 +147,18 @@ namespace Android.Widget
 			if (query != Query)
 			{
 				Query = query;
-				QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, query));
+				QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs());
 			}
 			if (submit)
-				QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(false, query));
+				QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs());
 		}
 
 		public class QueryTextChangeEventArgs : EventArgs
 		{
-			public QueryTextChangeEventArgs(bool handled, string newText)
-			{
-				Handled = handled;
-				NewText = newText;
-			}
-
-			public bool Handled { get; set; }
-
-			public string NewText { get; }
 		}
 
 		public class QueryTextSubmitEventArgs : EventArgs
 		{
-			public QueryTextSubmitEventArgs(bool handled, string query)
-			{
-				Handled = handled;
-				Query = query;
-			}
-
-			public bool Handled { get; set; }
-
-			public string Query { get; }
 		}
 	}
 
