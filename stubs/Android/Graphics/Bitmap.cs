@@ -42,9 +42,15 @@ namespace Android.Graphics
 
 	public class Paint : Java.Lang.Object
 	{
+		MaskFilter maskFilter;
+
 		public Color Color { get; set; }
 
-		public MaskFilter SetMaskFilter(MaskFilter maskfilter) { return maskfilter; }
+		public MaskFilter SetMaskFilter(MaskFilter maskfilter)
+		{
+			maskFilter = maskfilter;
+			return maskfilter;
+		}
 	}
 
 	public class MaskFilter : Java.Lang.Object

@@ -16,9 +16,15 @@ namespace Android.Graphics.Drawables
 	public class GradientDrawable : Drawable
 	{
 		internal Color Color;
+		internal Color StrokeColor;
+		internal int StrokeWidth;
 
 		public void SetColor(int argb) { Color = new Color(argb); }
 
-		public void SetStroke(int width, int color) { }
+		public void SetStroke(int width, int color)
+		{
+			StrokeWidth = width;
+			StrokeColor = new Color(color);
+		}
 	}
 }

@@ -6,14 +6,16 @@ namespace Android.Graphics
 {
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface() { }
+		internal readonly string Path;
+
+		Typeface(string path) { Path = path; }
 
 		public static Typeface CreateFromAsset(AssetManager mgr, string path)
 		{
 			var file = mgr.Open(path);
 			if (!File.Exists(file))
 				throw new FileNotFoundException("Font asset not found " + path, file);
-			return new Typeface();
+			return new Typeface(path);
 		}
 	}
 }

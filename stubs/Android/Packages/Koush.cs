@@ -1,4 +1,4 @@
-// Stand-in for Koush UrlImageViewHelper: the ImageView shows the placeholder resource (nothing is downloaded or drawn).
+// Stand-in for Koush UrlImageViewHelper: the ImageView keeps the image's URL and shows the placeholder resource (nothing is downloaded or drawn).
 using Android.Widget;
 
 namespace Koush
@@ -7,6 +7,7 @@ namespace Koush
 	{
 		public static void SetUrlDrawable(this ImageView imageView, string url, int defaultResource)
 		{
+			imageView.Url = url;
 			imageView.SetImageResource(defaultResource);
 		}
 	}

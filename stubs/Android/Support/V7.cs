@@ -18,9 +18,11 @@ namespace Android.Support.V7.App
 		// The Up button, which the device presses with `menu home`.
 		internal bool HomeAsUp { get; private set; }
 
+		internal bool ShowTitle { get; private set; } = true;
+
 		public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { HomeAsUp = showHomeAsUp; }
 
-		public void SetDisplayShowTitleEnabled(bool showTitle) { }
+		public void SetDisplayShowTitleEnabled(bool showTitle) { ShowTitle = showTitle; }
 	}
 }
 

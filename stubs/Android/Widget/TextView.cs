@@ -27,13 +27,15 @@ namespace Android.Widget
 			set { text = value ?? ""; }
 		}
 
+		internal Color? TextColor { get; private set; }
+
 		public Typeface Typeface { get; set; }
 
 		public TextUtils.TruncateAt Ellipsize { get; set; }
 
 		public IMovementMethod MovementMethod { get; set; }
 
-		public void SetTextColor(Color color) { }
+		public void SetTextColor(Color color) { TextColor = color; }
 
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
@@ -123,8 +125,10 @@ namespace Android.Widget
 
 		public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-		// The drawable resource shown.
+		// The drawable resource shown, and the URL the image loader was given for it.
 		internal int ImageResource { get; private set; }
+
+		internal string Url { get; set; }
 
 		public void SetImageResource(int resId) { ImageResource = resId; }
 	}
