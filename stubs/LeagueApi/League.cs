@@ -207,10 +207,13 @@ namespace LeagueApi
 			return result;
 		}
 
+		/// <summary>
+		/// Games come in the order they are played.
+		/// </summary>
 		public List<GameDto> GetGames(int userId, Func<GameDto, bool> filter)
 		{
 			var user = FindUser(userId);
-			return Games.Select(x => ToDto(x, user)).Where(filter).ToList();
+			return Games.Select(x => ToDto(x, user)).Where(filter).OrderBy(x => x.DateTime).ToList();
 		}
 
 		/// <summary>

@@ -134,7 +134,7 @@ namespace VALDATRO.Tests
 				var screens = RunOnSoccerSchedule(phone, "tap btnEditEvent 2", "tap btnEventDate", $"pick date {today.Year + 2} 1 1",
 					"tap btnEventDate", $"pick date {today.Year} {today.Month} {today.Day}", "tap btnEventTime", "pick time 23 59", "tap btnEventBus", "pick time 21 0",
 					"tap btnEventLocation", "type searchVw dun", "item listVwFacilities 1", "menu menu_done", "check checkboxTwitter", "tap btnEventSave", "dialog positive",
-					"tap btnEditEvent 2", "tap btnEventPostpone", "dialog positive", "tap btnEditEvent 2", "tap btnEventReschedule", "dialog positive");
+					"tap btnEditEvent 1", "tap btnEventPostpone", "dialog positive", "tap btnEditEvent 1", "tap btnEventReschedule", "dialog positive");
 
 				Assert.Contains("[btnEventLocation] Button \"Cedar Ridge Sports Park\"", screens[1]);
 				Assert.Contains("[btnEventBus] Button \"2:30pm\"", screens[1]);
@@ -144,7 +144,7 @@ namespace VALDATRO.Tests
 				Assert.Contains("[btnEventLocation] Button \"Dunmore Memorial Field\"", screens[13]);
 				Assert.Contains("\"Are you sure you want to edit this event?\"", screens[15]);
 				Assert.Contains("opened: android.intent.action.VIEW https://twitter.com/intent/tweet?text=", screens[16]);
-				Assert.Contains($"2: \"{today.Month}/{today.Day}/{today:yy} - 11:59 PM\" \"@Cedar Rdg HS\"", screens[16]);
+				Assert.Contains($"1: \"{today.Month}/{today.Day}/{today:yy} - 11:59 PM\" \"@Cedar Rdg HS\"", screens[16]);
 				Assert.Contains("[btnEventBus] Button \"9pm\"", screens[17]);
 				Assert.Contains("[btnEventLocation] Button \"Dunmore Memorial Field\"", screens[17]);
 				Assert.Contains("toast: The game has been postponed.", screens[19]);
