@@ -23,11 +23,7 @@ namespace VALDATRO.Mobile.Droid.UI
 			for (var i = 0; i < tabs.Length; i++)
 			{
 				var position = i;
-				tabs[i].Click += (sender, e) =>
-				{
-					pager.CurrentItem = position;
-					SelectTab(tabs, position);
-				};
+				tabs[i].Click += (sender, e) => pager.CurrentItem = position;
 			}
 			SelectTab(tabs, 0);
 		}
