@@ -79,10 +79,7 @@ namespace VALDATRO.Mobile.Droid.Activities
 
 		protected void SetCustomFonts(Typeface typeface, params TextView[] textViews)
 		{
-			foreach (var textView in textViews)
-			{
-				textView.SetCustomFont(typeface);
-			}
+			TextViewExtensions.SetCustomFonts(typeface, textViews);
 		}
 
 		/// <summary>

@@ -9,5 +9,16 @@ namespace Torvevik.Core.Mobile.Droid.Extensions
 		{
 			textView.Typeface = typeface;
 		}
+
+		/// <summary>
+		/// The one loop behind the SetCustomFonts of the activities, fragments and list cells.
+		/// </summary>
+		public static void SetCustomFonts(Typeface typeface, params TextView[] textViews)
+		{
+			foreach (var textView in textViews)
+			{
+				textView.SetCustomFont(typeface);
+			}
+		}
 	}
 }

@@ -25,10 +25,7 @@ namespace Torvevik.Core.Mobile.Droid.UI.ListViewAdapters
 
 		protected void SetCustomFonts(Typeface typeface, params TextView[] textViews)
 		{
-			foreach (var textView in textViews)
-			{
-				textView.SetCustomFont(typeface);
-			}
+			TextViewExtensions.SetCustomFonts(typeface, textViews);
 		}
 	}
 
