@@ -101,8 +101,16 @@ namespace Torvevik.Core.Mobile.Droid.UI.ListViewAdapters
 				if (position < 0 || position >= Count || GetItemViewType(position) == 0)
 					return default(TObject);
 
-				return Items[position - SectionHeaders.Count(x => x.Key < position)];
+				return ItemAt(position);
 			}
+		}
+
+		/// <summary>
+		/// The item on an item row: the row position less the header rows above it.
+		/// </summary>
+		TObject ItemAt(int position)
+		{
+			return Items[position - SectionHeaders.Count(x => x.Key < position)];
 		}
 
 		public override View GetView(int position, View convertView, ViewGroup parent)
@@ -133,7 +141,7 @@ namespace Torvevik.Core.Mobile.Droid.UI.ListViewAdapters
 				view.Tag = cell;
 			}
 
-			cell.BindItem(Items[position - SectionHeaders.Count(x => x.Key < position)]);
+			cell.BindItem(ItemAt(position));
 			return view;
 		}
 	}
