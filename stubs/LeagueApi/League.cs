@@ -374,11 +374,12 @@ namespace LeagueApi
 		}
 
 		/// <summary>
-		/// A deleted entry removes the infraction of that person and type; any other replaces it.
+		/// A deleted entry removes the infraction of that person and type; any other replaces it. Deleted entries go
+		/// first, as an edit comes as the edited entry and a deleted copy of the old one.
 		/// </summary>
 		void RecordInfractions(Game game, int apiTeamId, List<InfractionDto> infractions)
 		{
-			foreach (var infraction in infractions)
+			foreach (var infraction in infractions.OrderBy(x => !x.IsDeleted))
 			{
 				var teamId = infraction.TeamId != 0 ? infraction.TeamId : apiTeamId;
 				Infractions.RemoveAll(x => x.EventId == game.ApiId && x.TeamId == teamId && x.ApiPersonId == infraction.ApiPersonId && x.ApiTypeId == infraction.ApiTypeId);

@@ -101,13 +101,25 @@ namespace RestSharp.Portable
 		/// </summary>
 		public bool IgnoreResponseStatusCode { get; set; }
 
+		/// <summary>
+		/// A connection that can't be made throws a WebException with the ConnectFailure status.
+		/// </summary>
 		public async Task<IRestResponse> Execute(IRestRequest request, CancellationToken ct)
 		{
 			var url = baseUrl.TrimEnd('/') + "/" + request.Resource.TrimStart('/');
 			using (var message = new HttpRequestMessage(request.Method, url))
 			{
 				message.Content = ((RestRequest)request).CreateContent();
-				using (var response = await httpClient.SendAsync(message, ct))
+				HttpResponseMessage sent;
+				try
+				{
+					sent = await httpClient.SendAsync(message, ct);
+				}
+				catch (HttpRequestException e) when (e.HttpRequestError == HttpRequestError.ConnectionError)
+				{
+					throw new WebException(e.Message, e, WebExceptionStatus.ConnectFailure, null);
+				}
+				using (var response = sent)
 				{
 					if (!IgnoreResponseStatusCode)
 						response.EnsureSuccessStatusCode();

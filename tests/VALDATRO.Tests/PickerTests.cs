@@ -131,6 +131,10 @@ namespace VALDATRO.Tests
 			Assert.Equal("GMT+5:30", kolkata.GetGmtDisplayName(host));
 			Assert.Equal("Etc/UTC", utc.Get(utc.DefaultTimeZoneIndex).MTzId);
 			Assert.Equal("Eastern Daylight Time  GMT-4 \u2600", new TimeZonePickerUtils(host).GetGmtDisplayName(host, "America/New_York", july, false));
+			// Built for a past date or for time 0 (now) too; St John's (-3:30 in winter) is listed under GMT-3.
+			var winter = new TimeZoneData(host, "America/St_Johns", new DateTimeOffset(2001, 1, 15, 12, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds());
+			Assert.Contains(winter.DefaultTimeZoneIndex, winter.GetTimeZonesByOffset(-3).Select(x => x.IntValue()));
+			Assert.True(new TimeZoneData(host, "Europe/Oslo", 0).Size() > 0);
 		}
 
 		[Fact]
@@ -140,6 +144,8 @@ namespace VALDATRO.Tests
 			recurrence.Parse("FREQ=WEEKLY;INTERVAL=2;BYDAY=MO,WE;COUNT=5");
 
 			Assert.Equal("Every 2 weeks on Mon, Wed; for 5 times", EventRecurrenceFormatter.GetRepeatString(host, null, recurrence, true));
+			recurrence.Parse("FREQ=DAILY");
+			Assert.Equal("Daily", EventRecurrenceFormatter.GetRepeatString(host, null, recurrence, true));
 		}
 
 		[Fact]

@@ -25,10 +25,15 @@ namespace Com.Zennovia.Betterpickers.Recurrencepicker
 		[JavaMember("<init>", "()V")]
 		public EventRecurrence() { }
 
-		// "FREQ=WEEKLY;INTERVAL=2;BYDAY=MO,2WE;UNTIL=20250131T000000Z;COUNT=5;BYMONTHDAY=3"; other parts are kept out.
+		// "FREQ=WEEKLY;INTERVAL=2;BYDAY=MO,2WE;UNTIL=20250131T000000Z;COUNT=5;BYMONTHDAY=3"; other parts are kept out. It starts from a cleared rule.
 		[JavaMember("parse", "(Ljava/lang/String;)V")]
 		public void Parse(string recur)
 		{
+			Freq = null;
+			Interval = Count = 0;
+			Until = null;
+			ByDay.Clear();
+			ByMonthDay.Clear();
 			foreach (var part in recur.Replace("RRULE:", "").Split(';', StringSplitOptions.RemoveEmptyEntries))
 			{
 				var pair = part.Split('=');

@@ -57,14 +57,15 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 
 		int OffsetAt(long millis) { return (int)zone.GetUtcOffset(At(millis)).TotalMilliseconds; }
 
-		// Steps a day at a time (a zone whose offset stays a whole year has no DST), then halves the day the offset changes to the second.
+		// Steps a day at a time for a year (a zone whose offset stays a whole year has no DST) and, once a change is found, for a year
+		// a change sought; then halves the day the offset changes to the second.
 		int[] FindTransitions()
 		{
 			var found = new List<int>();
 			if (!zone.SupportsDaylightSavingTime)
 				return found.ToArray();
 			const long day = 86400000;
-			for (long t = Time; found.Count < NumOfTransitions && (found.Count > 0 || t < Time + 366 * day); t += day)
+			for (long t = Time; found.Count < NumOfTransitions && t < Time + (found.Count > 0 ? NumOfTransitions : 1) * 366 * day; t += day)
 			{
 				if (OffsetAt(t) == OffsetAt(t + day))
 					continue;
@@ -138,12 +139,12 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 
 		readonly List<TimeZoneInfo> zones = new List<TimeZoneInfo>();
 
-		// The zones of the system's tz database that belong to a country (zone.tab), the default one always among them.
+		// The zones of the system's tz database that belong to a country (zone.tab), the default one always among them; time 0 stands for now.
 		[JavaMember("<init>", "(Landroid/content/Context;Ljava/lang/String;J)V")]
 		public TimeZoneData(Context context, string defaultTimeZoneId, long timeMillis)
 		{
 			DefaultTimeZoneId = defaultTimeZoneId ?? System.TimeZoneInfo.Local.Id;
-			TimeZoneInfo.Time = timeMillis;
+			TimeZoneInfo.Time = timeMillis != 0 ? timeMillis : DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 			TimeZoneInfo.Is24HourFormat = Is24HourFormat;
 			const string table = "/usr/share/zoneinfo/zone.tab";
 			var countries = File.Exists(table)
@@ -191,12 +192,12 @@ namespace Com.Zennovia.Betterpickers.Timezonepicker
 		[JavaMember("findIndexByTimeZoneIdSlow", "(Ljava/lang/String;)I")]
 		public int FindIndexByTimeZoneIdSlow(string id) { return zones.FindIndex(z => z.TzId == id); }
 
-		// Positions of the zones whose offset now is offsetHr whole hours (half hours fall to the hour below).
+		// Positions of the zones whose offset now is offsetHr whole hours (half hours fall to the hour nearer GMT).
 		[JavaMember("getTimeZonesByOffset", "(I)Ljava/util/ArrayList;")]
 		public List<Java.Lang.Integer> GetTimeZonesByOffset(int offsetHr)
 		{
 			return Enumerable.Range(0, zones.Count)
-				.Where(i => (int)Math.Floor(zones[i].GetNowOffsetMillis() / (double)HourMillis) == offsetHr)
+				.Where(i => zones[i].GetNowOffsetMillis() / HourMillis == offsetHr)
 				.Select(i => new Java.Lang.Integer(i)).ToList();
 		}
 
