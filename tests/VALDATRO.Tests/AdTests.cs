@@ -67,7 +67,8 @@ namespace VALDATRO.Tests
 				var screens = RunOnSoccerSchedule(phone, "tap tab_past", "tap btnEditScore 1", "tap btnHomeInfractions",
 					"tap buttonViewInfraction", "select spinnerPlayer 1", "tap btnSave", "tap buttonViewInfraction", "tap btnSave",
 					"item listviewEditInfractions 1", "select spinnerType 3", "tap btnSave", "item listviewEditInfractions 2", "tap btnDelete", "tap buttonSave",
-					"type editTxtHomeScore 3", "tap btnSave", "dialog positive", "tap btnEditScore 1", "tap btnHomeInfractions");
+					"type editTxtHomeScore 3", "tap btnSave", "dialog positive", "tap btnEditScore 1", "tap btnHomeInfractions",
+					"item listviewEditInfractions 1", "tap btnSave", "tap buttonSave", "tap btnSave", "dialog positive", "tap btnEditScore 1", "tap btnHomeInfractions");
 
 				Assert.Contains("2: \"Novak, Eli\" \"Infraction\" \"Unsporting behaviour \" \"Flag\" \"Y\"", screens[8]);
 				Assert.Contains("1: \"Ortega, Sam\" \"Infraction\" \"Violent conduct \" \"Flag\" \"R\"", screens[13]);
@@ -77,6 +78,8 @@ namespace VALDATRO.Tests
 				Assert.Contains("[editTxtHomeScore] EditText \"3.0\"", screens[18]);
 				Assert.Contains("1: \"Ortega, Sam\" \"Infraction\" \"Violent conduct \"", screens[19]);
 				Assert.DoesNotContain("Novak", screens[19]);
+				// Saved again unchanged, the infraction stays.
+				Assert.Contains("1: \"Ortega, Sam\" \"Infraction\" \"Violent conduct \"", screens[26]);
 			}
 		}
 
@@ -121,6 +124,22 @@ namespace VALDATRO.Tests
 				Assert.Contains("toast: Please enter a valid away score.", screens[4]);
 				Assert.DoesNotContain("dialog", screens[4]);
 				Assert.Contains("\"You have not input any infractions. Are you sure you want to submit this score?\"", screens[6]);
+			}
+		}
+
+		[Fact]
+		public void EditEventTweetsNoBusTimeForAGameWithoutOneAndNeedsALocation()
+		{
+			using (var server = new LeagueApiServer())
+			using (var phone = new Phone(server))
+			{
+				var screens = RunOnSoccerSchedule(phone, "tap btnEditEvent 1", "check checkboxTwitter", "tap btnEventSave", "dialog positive",
+					"tap btnEditEvent 2", "tap btnEventLocation", "item listVwFacilities 5", "menu menu_done", "tap btnEventSave");
+
+				Assert.Contains("has%20been%20edited%20to%20", screens[4]);
+				Assert.DoesNotContain("bus", screens[4]);
+				Assert.Contains("[btnEventLocation] Button \"Location\"", screens[8]);
+				Assert.Contains("toast: Please select a location", screens[9]);
 			}
 		}
 

@@ -86,9 +86,10 @@ namespace VALDATRO.Tests
 		public void ScoreTextAndWinnerFollowLowScoreWins()
 		{
 			var service = new GameCellService();
-			var golf = new GameDto { HomeScoreDecimal = 72.50m, AwayScoreDecimal = 80m, LowScoreWins = true };
+			var golf = new GameDto { HomeScoreDecimal = 72.50m, AwayScoreDecimal = 80.0m, LowScoreWins = true, HomeSchool = "Home", AwaySchool = "Away", DateType = GameDateType.Past };
 
 			Assert.Equal("72.5", service.GetHomeScoreText(golf));
+			Assert.EndsWith("\nHome defeats Away\n72.5 to 80.", new GameShareService().GetShareDescription(golf));
 			Assert.Equal("-", service.GetAwayScoreText(new GameDto()));
 			Assert.True(service.ShouldBoldHomeTeam(golf));
 			Assert.False(service.ShouldBoldAwayTeam(golf));

@@ -49,6 +49,8 @@ namespace VALDATRO.Tests
 				Assert.False(server.League.FindUser(1).DeviceTokenSubmitted);
 				phone.Run();
 				var token = server.League.FindUser(1).DeviceToken;
+				// The server holds another token (the one before the device's instance id was reset): the kept one is sent again.
+				server.League.FindUser(1).DeviceToken = "old";
 				phone.Run();
 
 				Assert.True(server.League.FindUser(1).DeviceTokenSubmitted);

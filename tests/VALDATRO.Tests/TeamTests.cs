@@ -34,6 +34,7 @@ namespace VALDATRO.Tests
 				Assert.Matches("All\" <star_on>.*\n.*2: .* <star_on>\n.*3: .* <star_on>", screens[2]);
 				Assert.Matches("All\" <star_off>.*\n.*2: .* <star_on>\n.*3: .* <star_off>", screens[3]);
 				Assert.Matches("All\" <star_off>.*\n.*2: .* <star_on>\n.*3: .* <star_off>", restarted[0]);
+				Assert.Equal(new[] { 5 }, server.League.FindUser(1).Games);
 			}
 		}
 
@@ -43,17 +44,20 @@ namespace VALDATRO.Tests
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
-				var screens = Team(phone, 2, 2, "tap Cal_Add 1", "tap Cal_Btn_Add 1", "tap Cal_Add 1", "tap RelativeCheckboxContainer 3", "tap Cal_Btn_Add 1", "item itemListV 0");
+				server.League.Games.Single(x => x.ApiId == 5).IsPostponed = true;
+				var screens = Team(phone, 2, 2, "tap Cal_Add 1", "tap Cal_Btn_Add 1", "tap Cal_Add 1", "tap RelativeCheckboxContainer 2", "tap RelativeCheckboxContainer 3",
+					"tap Cal_Btn_Add 1", "item itemListV 0");
 
 				Assert.Matches("\"X\" \"Add Selected\" \"Select All\".*\n.*2: <checkbox_blue_off>", screens[1]);
 				Assert.Contains("\"+\" \"Add to Calendar\"", screens[2]);
 				Assert.DoesNotContain("dialog", screens[2]);
-				Assert.Contains("3: <checkbox_blue_on>", screens[4]);
-				Assert.Contains("dialog \"Choose a Calendar\"\n  [itemListV] ListView\n    0: \"Personal\"", screens[5]);
-				Assert.Contains("content: events +1 calendar_id=\"1\" title=\"Cedar Ridge High School vs Ashford High School\"", screens[6]);
-				Assert.DoesNotContain("events +2", screens[6]);
-				Assert.Contains("toast: Complete", screens[6]);
-				Assert.DoesNotContain("dialog", screens[6]);
+				Assert.Contains("3: <checkbox_blue_on>", screens[5]);
+				Assert.Contains("dialog \"Choose a Calendar\"\n  [itemListV] ListView\n    0: \"Personal\"", screens[6]);
+				// The postponed game is left out, as the success text says.
+				Assert.Contains("content: events +1 calendar_id=\"1\" title=\"Cedar Ridge High School vs Ashford High School\"", screens[7]);
+				Assert.DoesNotContain("events +2", screens[7]);
+				Assert.Contains("toast: Complete / You have selected one or more postponed events.", screens[7]);
+				Assert.DoesNotContain("dialog", screens[7]);
 			}
 		}
 
@@ -63,12 +67,14 @@ namespace VALDATRO.Tests
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
-				var screens = Team(phone, 2, 2, "item listVwTeamSchedule 2", "tap vwCenterPanel", "back");
+				var screens = Team(phone, 2, 2, "item listVwTeamSchedule 2", "tap vwCenterPanel", "back", "select team_scoreboard_pager 1");
 
 				Assert.Contains("== Game Details ==", screens[1]);
 				Assert.Contains("[txtAwayTeam] TextView \"Cedar\"", screens[1]);
 				Assert.Contains("[imgFavIcon] ImageView <star_on>", screens[2]);
 				Assert.Matches("2: \"@Ashford HS\" \"Cedar Rdg HS\" .* <star_on>", screens[3]);
+				// The game's scoreboard card, the page beside the shown one, shows the star too.
+				Assert.Contains("[imgFavIcon] ImageView <star_on>", screens[4]);
 			}
 		}
 

@@ -38,17 +38,18 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 
 			// On equal scores, the home score is printed for both sides.
 			if (game.HomeScoreDecimal == game.AwayScoreDecimal) {
-				return string.Format ("{0}\n{1} ties with {2}\n{3} to {3}.", date, game.HomeSchool, game.AwaySchool, game.HomeScoreDecimal);
+				return string.Format ("{0}\n{1} ties with {2}\n{3:0.###} to {3:0.###}.", date, game.HomeSchool, game.AwaySchool, game.HomeScoreDecimal);
 			}
 
-			// The higher score is always treated as the winner here, whatever LowScoreWins says.
-			// For example, home 3 and away 7 gives "away defeats home, 7 to 3".
-			var winner = game.HomeScoreDecimal > game.AwayScoreDecimal ? game.HomeSchool : game.AwaySchool;
-			var loser = game.HomeScoreDecimal > game.AwayScoreDecimal ? game.AwaySchool : game.HomeSchool;
-			var winnerScore = Math.Max (game.HomeScoreDecimal.Value, game.AwayScoreDecimal.Value);
-			var loserScore = Math.Min (game.HomeScoreDecimal.Value, game.AwayScoreDecimal.Value);
+			// The higher score wins, or the lower one when LowScoreWins is set.
+			// For example, home 3 and away 7 gives "away defeats home, 7 to 3", or with LowScoreWins "home defeats away, 3 to 7".
+			var homeWins = (game.HomeScoreDecimal > game.AwayScoreDecimal) != game.LowScoreWins;
+			var winner = homeWins ? game.HomeSchool : game.AwaySchool;
+			var loser = homeWins ? game.AwaySchool : game.HomeSchool;
+			var winnerScore = homeWins ? game.HomeScoreDecimal.Value : game.AwayScoreDecimal.Value;
+			var loserScore = homeWins ? game.AwayScoreDecimal.Value : game.HomeScoreDecimal.Value;
 
-			return string.Format ("{0}\n{1} defeats {2}\n{3} to {4}.", date, winner, loser, winnerScore, loserScore);
+			return string.Format ("{0}\n{1} defeats {2}\n{3:0.###} to {4:0.###}.", date, winner, loser, winnerScore, loserScore);
 		}
 
 		string GetUpcomingGameMessage (GameDto game)

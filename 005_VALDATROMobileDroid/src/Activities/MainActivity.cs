@@ -67,7 +67,7 @@ namespace VALDATRO.Mobile.Droid.Activities
 
 			// The push token that the instance id service kept is sent at each start until the server has it.
 			var deviceToken = Container.GetInstance<IKeyValueStorageService>().GetByKey(AppSettings.DeviceTokenKey);
-			if (!App.User.DeviceTokenSubmitted && deviceToken != null)
+			if (deviceToken != null && (!App.User.DeviceTokenSubmitted || deviceToken != App.User.DeviceToken))
 			{
 				await HttpMediator.Execute(new RegisterDeviceTokenCommand { UserId = App.User.Id, DeviceToken = deviceToken });
 			}

@@ -191,6 +191,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             // this screen resumes.
             if (!Facilities.Any(x => x.IsSelected))
             {
+                SelectedFacility = null;
                 btnLoc.Text = "Location";
                 return;
             }
@@ -339,9 +340,8 @@ namespace VALDATRO.Mobile.Droid.Ad
             // this runs.
             var gameEvent = eventService.GetEditEventCommand(game, SelectedDate, SelectedTime, SelectedFacility.ApiId, SelectedBusTime, originalBusTime);
 
-            // Compares the nullable selection against the original; when the game had no bus time,
-            // originalBusTime is MinValue while SelectedBusTime stays null, so the two differ.
-            var busTimeHasChanged = !SelectedBusTime.Equals(originalBusTime);
+            // The bus time has changed only when one is selected and it differs from the original.
+            var busTimeHasChanged = SelectedBusTime.HasValue && SelectedBusTime.Value != originalBusTime;
             // The share message is built before the request so it reflects the values that were
             // submitted.
             var shareMessage = GetSocialShareMessage(GameStatus.Edited, includeBusMessage: busTimeHasChanged);

@@ -85,9 +85,9 @@ namespace VALDATRO.Mobile.Droid.Dialogs
         private void AccountClicked(object sender, AdapterView.ItemClickEventArgs e)
         {
             // The list position maps directly to a calendar id, so the adapter order must match
-            // the helper's account order.
+            // the helper's account order. Postponed games are left out, as the success text says.
             var calendarId = calendarHelper.GetCalendarIdAtIndex(e.Position);
-            calendarHelper.InsertGames(calendarId, games, AddToCalendarSuccess);
+            calendarHelper.InsertGames(calendarId, games.Where(x => !x.IsPostponed).ToList(), AddToCalendarSuccess);
         }
 
         private void AddToCalendarSuccess()

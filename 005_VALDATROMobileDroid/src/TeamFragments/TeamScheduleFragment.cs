@@ -127,10 +127,11 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
       NullStaticMembersInChildrenActivities();
 
       // Favorite changes made on another screen are queued in App.GamesToRefresh and applied here
-      // on return.
+      // on return, posted so that the scoreboard cards, which resume after this fragment, are
+      // subscribed to the refresh message first.
       if (App.ShouldReloadScheduleTable)
       {
-        ReloadTable();
+        listVwSchedule.Post(ReloadTable);
       }
     }
 
@@ -323,9 +324,9 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
 
     private void FavoriteAllGames(bool isAllFavorited)
     {
-      // Every game id is passed, past games included, while the local update below goes through
+      // Only the upcoming games' ids are passed, as the local update below goes through
       // FavoriteAllUpcomingGames.
-      MultipleGameFavoriteTapped(games.Select(y => y.ApiId).ToList(), isAllFavorited, ReloadTable);
+      MultipleGameFavoriteTapped(games.Where(y => y.DateType == GameDateType.Upcoming).Select(y => y.ApiId).ToList(), isAllFavorited, ReloadTable);
       scheduleService.FavoriteAllUpcomingGames(games, isAllFavorited);
     }
   }

@@ -61,7 +61,7 @@ namespace Android.Support.V4.App
 		internal override void DialogDismissed() { OnDismiss(FragmentDialog); }
 	}
 
-	// Each page is a fragment of the manager, added into the pager when shown and detached (its view destroyed) when another page is shown.
+	// Each page is a fragment of the manager, added into the pager when it comes within reach and detached (its view destroyed) when it goes out of it.
 	public abstract class FragmentPagerAdapter : global::Android.Support.V4.View.PagerAdapter
 	{
 		readonly FragmentManager manager;
@@ -91,6 +91,8 @@ namespace Android.Support.V4.App
 		{
 			manager.BeginTransaction().Detach((Fragment)item).CommitNow();
 		}
+
+		internal override bool IsViewFromObject(global::Android.Views.View view, Java.Lang.Object item) { return ((Fragment)item).View == view; }
 	}
 }
 
@@ -103,13 +105,15 @@ namespace Android.Support.V4.View
 		internal abstract Java.Lang.Object Instantiate(global::Android.Views.ViewGroup container, int position);
 
 		internal abstract void Destroy(global::Android.Views.ViewGroup container, int position, Java.Lang.Object item);
+
+		internal abstract bool IsViewFromObject(global::Android.Views.View view, Java.Lang.Object item);
 	}
 
-	// Shows its current page only; a swipe is the device's `select ID POSITION`.
+	// Shows its current page only, and keeps the pages beside it instantiated too, as Android's offscreen page limit of one does; a swipe is the device's `select ID POSITION`.
 	public class ViewPager : global::Android.Views.ViewGroup
 	{
+		readonly System.Collections.Generic.Dictionary<int, Java.Lang.Object> pages = new System.Collections.Generic.Dictionary<int, Java.Lang.Object>();
 		PagerAdapter adapter;
-		Java.Lang.Object page;
 		int current;
 
 		public ViewPager(global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs) { }
@@ -119,11 +123,12 @@ namespace Android.Support.V4.View
 			get { return adapter; }
 			set
 			{
-				DestroyPage();
+				foreach (var page in pages)
+					adapter.Destroy(this, page.Key, page.Value);
+				pages.Clear();
 				adapter = value;
 				current = 0;
-				if (adapter != null && adapter.Count > 0)
-					page = adapter.Instantiate(this, current);
+				Populate();
 			}
 		}
 
@@ -134,9 +139,8 @@ namespace Android.Support.V4.View
 			{
 				if (adapter == null || value == current || value < 0 || value >= adapter.Count)
 					return;
-				DestroyPage();
 				current = value;
-				page = adapter.Instantiate(this, current);
+				Populate();
 				PageSelected?.Invoke(this, new PageSelectedEventArgs(value));
 			}
 		}
@@ -145,11 +149,28 @@ namespace Android.Support.V4.View
 
 		internal int PageCount { get { return adapter?.Count ?? 0; } }
 
-		void DestroyPage()
+		internal override System.Collections.Generic.IEnumerable<global::Android.Views.View> Shown
 		{
-			if (page != null)
-				adapter.Destroy(this, current, page);
-			page = null;
+			get
+			{
+				pages.TryGetValue(current, out var page);
+				return Children.FindAll(child => page != null && adapter.IsViewFromObject(child, page));
+			}
+		}
+
+		// Destroys the pages out of reach of the current one, then instantiates the current page and those beside it.
+		void Populate()
+		{
+			foreach (var position in new System.Collections.Generic.List<int>(pages.Keys))
+				if (Math.Abs(position - current) > 1)
+				{
+					adapter.Destroy(this, position, pages[position]);
+					pages.Remove(position);
+				}
+			var count = adapter?.Count ?? 0;
+			foreach (var position in new[] { current, current - 1, current + 1 })
+				if (position >= 0 && position < count && !pages.ContainsKey(position))
+					pages[position] = adapter.Instantiate(this, position);
 		}
 
 		public class PageSelectedEventArgs : EventArgs

@@ -83,6 +83,13 @@ namespace Android.Views
 
 		public void SetOnClickListener(IOnClickListener l) { clickListener = l; }
 
+		// Runs the action on the main thread once the callbacks queued before it have run.
+		public bool Post(Action action)
+		{
+			ActivityThread.Post(action);
+			return true;
+		}
+
 		public void ClearFocus() { }
 
 		public void SetBackgroundResource(int resid) { Background = ResourceTable.Drawable(resid); }
