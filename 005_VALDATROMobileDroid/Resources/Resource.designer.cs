@@ -10,1004 +10,1004 @@
 
 namespace VALDATRO.Mobile.Droid
 {
-	
-	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
-	public partial class Resource
-	{
-		
-		public partial class Color
-		{
-			
-			// aapt resource value: 0x7F0A0000
-			public const int dark_gray = 2131361792;
-			
-			// aapt resource value: 0x7F0A0001
-			public const int light_gray = 2131361793;
-			
-			// aapt resource value: 0x7F0A0002
-			public const int ValdatroColorGray = 2131361794;
-			
-			// aapt resource value: 0x7F0A0003
-			public const int ValdatroColorInk = 2131361795;
-			
-			private Color()
-			{
-			}
-		}
-		
-		public partial class Drawable
-		{
-			
-			// aapt resource value: 0x7F020000
-			public const int appicon = 2130837504;
-			
-			// aapt resource value: 0x7F020001
-			public const int csl_btn_valdatro_primary = 2130837505;
-			
-			// aapt resource value: 0x7F020002
-			public const int Icon_Baseball = 2130837506;
-			
-			// aapt resource value: 0x7F020003
-			public const int Icon_Basketball = 2130837507;
-			
-			// aapt resource value: 0x7F020004
-			public const int Icon_Cheer = 2130837508;
-			
-			// aapt resource value: 0x7F020005
-			public const int Icon_Cross_Country = 2130837509;
-			
-			// aapt resource value: 0x7F020006
-			public const int Icon_Football = 2130837510;
-			
-			// aapt resource value: 0x7F020007
-			public const int Icon_Golf = 2130837511;
-			
-			// aapt resource value: 0x7F020008
-			public const int Icon_Gymnastics = 2130837512;
-			
-			// aapt resource value: 0x7F020009
-			public const int Icon_Hockey = 2130837513;
-			
-			// aapt resource value: 0x7F02000A
-			public const int Icon_Lacrosse = 2130837514;
-			
-			// aapt resource value: 0x7F02000B
-			public const int Icon_Ski = 2130837515;
-			
-			// aapt resource value: 0x7F02000C
-			public const int Icon_Soccer = 2130837516;
-			
-			// aapt resource value: 0x7F02000D
-			public const int Icon_Softball = 2130837517;
-			
-			// aapt resource value: 0x7F02000E
-			public const int Icon_Swimming = 2130837518;
-			
-			// aapt resource value: 0x7F02000F
-			public const int Icon_Tennis = 2130837519;
-			
-			// aapt resource value: 0x7F020010
-			public const int Icon_Volleyball = 2130837520;
-			
-			// aapt resource value: 0x7F020011
-			public const int Icon_Wrestling = 2130837521;
-			
-			// aapt resource value: 0x7F020012
-			public const int no_image = 2130837522;
-			
-			// aapt resource value: 0x7F020013
-			public const int shape_color_circle = 2130837523;
-			
-			// aapt resource value: 0x7F020014
-			public const int shape_outline_button = 2130837524;
-			
-			// aapt resource value: 0x7F020015
-			public const int snow = 2130837525;
-			
-			// aapt resource value: 0x7F020016
-			public const int tabs_widget_ic_valdatro_logo_blue = 2130837526;
-			
-			// aapt resource value: 0x7F020017
-			public const int white = 2130837527;
-			
-			// aapt resource value: 0x7F020055
-			public const int cell_last_row_background = 2130837589;
-			
-			// aapt resource value: 0x7F0200DC
-			public const int checkbox_blue_off = 2130837724;
-			
-			// aapt resource value: 0x7F0200DD
-			public const int checkbox_blue_on = 2130837725;
-			
-			// aapt resource value: 0x7F02014E
-			public const int loading = 2130837838;
-			
-			// aapt resource value: 0x7F02018A
-			public const int select_all_off = 2130837898;
-			
-			// aapt resource value: 0x7F02018B
-			public const int select_all_on = 2130837899;
-			
-			// aapt resource value: 0x7F02019E
-			public const int star_off = 2130837918;
-			
-			// aapt resource value: 0x7F02019F
-			public const int star_on = 2130837919;
-			
-			// aapt resource value: 0x7F0201BB
-			public const int white_with_bottom_border = 2130837947;
-			
-			private Drawable()
-			{
-			}
-		}
-		
-		public partial class Id
-		{
-			
-			// aapt resource value: 0x7F0C0000
-			public const int ViewTeamBar = 2131492864;
-			
-			// aapt resource value: 0x7F0C0001
-			public const int TextSport = 2131492865;
-			
-			// aapt resource value: 0x7F0C0002
-			public const int ImageSportIcon = 2131492866;
-			
-			// aapt resource value: 0x7F0C0003
-			public const int RelativeHomeColor = 2131492867;
-			
-			// aapt resource value: 0x7F0C0004
-			public const int ImageHomeSchoolLogo = 2131492868;
-			
-			// aapt resource value: 0x7F0C0005
-			public const int RelativeAwayColor = 2131492869;
-			
-			// aapt resource value: 0x7F0C0006
-			public const int ImageAwaySchoolLogo = 2131492870;
-			
-			// aapt resource value: 0x7F0C0007
-			public const int TextDate = 2131492871;
-			
-			// aapt resource value: 0x7F0C0008
-			public const int TextTime = 2131492872;
-			
-			// aapt resource value: 0x7F0C0009
-			public const int TextHomeName = 2131492873;
-			
-			// aapt resource value: 0x7F0C000A
-			public const int TextAwayName = 2131492874;
-			
-			// aapt resource value: 0x7F0C000B
-			public const int LinearFavContainer = 2131492875;
-			
-			// aapt resource value: 0x7F0C000C
-			public const int ImageFavIcon = 2131492876;
-			
-			// aapt resource value: 0x7F0C000D
-			public const int RelativeCheckboxContainer = 2131492877;
-			
-			// aapt resource value: 0x7F0C000E
-			public const int ImageCheckbox = 2131492878;
-			
-			// aapt resource value: 0x7F0C000F
-			public const int LinearContainer = 2131492879;
-			
-			// aapt resource value: 0x7F0C0010
-			public const int LinearScoreContainer = 2131492880;
-			
-			// aapt resource value: 0x7F0C0011
-			public const int TextHomeScore = 2131492881;
-			
-			// aapt resource value: 0x7F0C0012
-			public const int TextAwayScore = 2131492882;
-			
-			// aapt resource value: 0x7F0C0013
-			public const int TextName = 2131492883;
-			
-			// aapt resource value: 0x7F0C0014
-			public const int ButtonShare = 2131492884;
-			
-			// aapt resource value: 0x7F0C0015
-			public const int TextLabel = 2131492885;
-			
-			// aapt resource value: 0x7F0C0016
-			public const int SwitchEnabled = 2131492886;
-			
-			// aapt resource value: 0x7F0C0340
-			public const int listVwNotifications = 2131493696;
-			
-			// aapt resource value: 0x7F0C0017
-			public const int RelativeCircle = 2131492887;
-			
-			// aapt resource value: 0x7F0C0018
-			public const int ImageCoachWhistle = 2131492888;
-			
-			// aapt resource value: 0x7F0C0019
-			public const int TextNumber = 2131492889;
-			
-			// aapt resource value: 0x7F0C001A
-			public const int ImageChevron = 2131492890;
-			
-			// aapt resource value: 0x7F0C001B
-			public const int TextValue = 2131492891;
-			
-			// aapt resource value: 0x7F0C001C
-			public const int TextSchoolName = 2131492892;
-			
-			// aapt resource value: 0x7F0C001D
-			public const int TextTeamName = 2131492893;
-			
-			// aapt resource value: 0x7F0C001E
-			public const int TextSchool = 2131492894;
-			
-			// aapt resource value: 0x7F0C001F
-			public const int TextWins = 2131492895;
-			
-			// aapt resource value: 0x7F0C0020
-			public const int TextLosses = 2131492896;
-			
-			// aapt resource value: 0x7F0C0021
-			public const int TextTies = 2131492897;
-			
-			// aapt resource value: 0x7F0C0022
-			public const int TextPct = 2131492898;
-			
-			// aapt resource value: 0x7F0C0023
-			public const int TextPF = 2131492899;
-			
-			// aapt resource value: 0x7F0C0024
-			public const int TextPA = 2131492900;
-			
-			// aapt resource value: 0x7F0C0025
-			public const int vwHomeColor = 2131492901;
-			
-			// aapt resource value: 0x7F0C0026
-			public const int imgHomeLogo = 2131492902;
-			
-			// aapt resource value: 0x7F0C0027
-			public const int vwAwayColor = 2131492903;
-			
-			// aapt resource value: 0x7F0C0028
-			public const int imgAwayLogo = 2131492904;
-			
-			// aapt resource value: 0x7F0C0029
-			public const int txtDateTime = 2131492905;
-			
-			// aapt resource value: 0x7F0C002A
-			public const int txtHomeName = 2131492906;
-			
-			// aapt resource value: 0x7F0C002B
-			public const int txtAwayName = 2131492907;
-			
-			// aapt resource value: 0x7F0C002C
-			public const int txtHomeScore = 2131492908;
-			
-			// aapt resource value: 0x7F0C002D
-			public const int txtAwayScore = 2131492909;
-			
-			// aapt resource value: 0x7F0C002E
-			public const int btnEditScore = 2131492910;
-			
-			// aapt resource value: 0x7F0C002F
-			public const int btnEditRecap = 2131492911;
-			
-			// aapt resource value: 0x7F0C0030
-			public const int btnEditEvent = 2131492912;
-			
-			// aapt resource value: 0x7F0C0031
-			public const int txtPlayerName = 2131492913;
-			
-			// aapt resource value: 0x7F0C0032
-			public const int txtInfractionPointTitle = 2131492914;
-			
-			// aapt resource value: 0x7F0C0033
-			public const int txtInfractionPoint = 2131492915;
-			
-			// aapt resource value: 0x7F0C0034
-			public const int txtInfractionFlagTitle = 2131492916;
-			
-			// aapt resource value: 0x7F0C0035
-			public const int txtInfractionFlag = 2131492917;
-			
-			// aapt resource value: 0x7F0C0036
-			public const int txtInfractionInfoTitle = 2131492918;
-			
-			// aapt resource value: 0x7F0C0037
-			public const int txtInfractionInfo = 2131492919;
-			
-			// aapt resource value: 0x7F0C0038
-			public const int txtName = 2131492920;
-			
-			// aapt resource value: 0x7F0C0039
-			public const int imgCheck = 2131492921;
-			
-			// aapt resource value: 0x7F0C003A
-			public const int txtType = 2131492922;
-			
-			// aapt resource value: 0x7F0C003B
-			public const int txtCalTitle = 2131492923;
-			
-			// aapt resource value: 0x7F0C003C
-			public const int txtCalAccount = 2131492924;
-			
-			// aapt resource value: 0x7F0C003D
-			public const int eventDateTitle = 2131492925;
-			
-			// aapt resource value: 0x7F0C003E
-			public const int btnEventDate = 2131492926;
-			
-			// aapt resource value: 0x7F0C003F
-			public const int eventTimeTitle = 2131492927;
-			
-			// aapt resource value: 0x7F0C0040
-			public const int btnEventTime = 2131492928;
-			
-			// aapt resource value: 0x7F0C0041
-			public const int eventLocTitle = 2131492929;
-			
-			// aapt resource value: 0x7F0C0042
-			public const int btnEventLocation = 2131492930;
-			
-			// aapt resource value: 0x7F0C0043
-			public const int eventBusTitle = 2131492931;
-			
-			// aapt resource value: 0x7F0C0044
-			public const int btnEventBus = 2131492932;
-			
-			// aapt resource value: 0x7F0C0045
-			public const int checkboxTwitter = 2131492933;
-			
-			// aapt resource value: 0x7F0C0046
-			public const int btnEventSave = 2131492934;
-			
-			// aapt resource value: 0x7F0C0047
-			public const int btnEventPostpone = 2131492935;
-			
-			// aapt resource value: 0x7F0C0048
-			public const int btnEventReschedule = 2131492936;
-			
-			// aapt resource value: 0x7F0C0049
-			public const int btnEventCancel = 2131492937;
-			
-			// aapt resource value: 0x7F0C004A
-			public const int txtPlayerTitle = 2131492938;
-			
-			// aapt resource value: 0x7F0C004B
-			public const int spinnerPlayer = 2131492939;
-			
-			// aapt resource value: 0x7F0C004C
-			public const int txtTypeTitle = 2131492940;
-			
-			// aapt resource value: 0x7F0C004D
-			public const int spinnerType = 2131492941;
-			
-			// aapt resource value: 0x7F0C004E
-			public const int btnSave = 2131492942;
-			
-			// aapt resource value: 0x7F0C004F
-			public const int btnDelete = 2131492943;
-			
-			// aapt resource value: 0x7F0C0050
-			public const int btnCancel = 2131492944;
-			
-			// aapt resource value: 0x7F0C0051
-			public const int listviewEditInfractions = 2131492945;
-			
-			// aapt resource value: 0x7F0C0052
-			public const int buttonViewInfraction = 2131492946;
-			
-			// aapt resource value: 0x7F0C0053
-			public const int buttonSave = 2131492947;
-			
-			// aapt resource value: 0x7F0C0054
-			public const int buttonCancel = 2131492948;
-			
-			// aapt resource value: 0x7F0C0055
-			public const int editTxtRecap = 2131492949;
-			
-			// aapt resource value: 0x7F0C0056
-			public const int listVwTeams = 2131492950;
-			
-			// aapt resource value: 0x7F0C0057
-			public const int vwSelectAll = 2131492951;
-			
-			// aapt resource value: 0x7F0C0058
-			public const int imgCheckbox = 2131492952;
-			
-			// aapt resource value: 0x7F0C0059
-			public const int listVwFacilities = 2131492953;
-			
-			// aapt resource value: 0x7F0C005A
-			public const int searchVw = 2131492954;
-			
-			// aapt resource value: 0x7F0C005B
-			public const int vw_login = 2131492955;
-			
-			// aapt resource value: 0x7F0C005C
-			public const int txt_username = 2131492956;
-			
-			// aapt resource value: 0x7F0C005D
-			public const int edit_txt_username = 2131492957;
-			
-			// aapt resource value: 0x7F0C005E
-			public const int txt_password = 2131492958;
-			
-			// aapt resource value: 0x7F0C005F
-			public const int edit_txt_password = 2131492959;
-			
-			// aapt resource value: 0x7F0C0060
-			public const int btn_login = 2131492960;
-			
-			// aapt resource value: 0x7F0C0061
-			public const int vw_logout = 2131492961;
-			
-			// aapt resource value: 0x7F0C0062
-			public const int txt_message = 2131492962;
-			
-			// aapt resource value: 0x7F0C0063
-			public const int btn_logout = 2131492963;
-			
-			// aapt resource value: 0x7F0C0064
-			public const int tab_upcoming = 2131492964;
-			
-			// aapt resource value: 0x7F0C0065
-			public const int tab_past = 2131492965;
-			
-			// aapt resource value: 0x7F0C0066
-			public const int no_schedule_message = 2131492966;
-			
-			// aapt resource value: 0x7F0C0067
-			public const int ad_game_schedule_list_view = 2131492967;
-			
-			// aapt resource value: 0x7F0C0068
-			public const int ad_btn_search = 2131492968;
-			
-			// aapt resource value: 0x7F0C0069
-			public const int school_spinner = 2131492969;
-			
-			// aapt resource value: 0x7F0C006A
-			public const int btn_teams = 2131492970;
-			
-			// aapt resource value: 0x7F0C006B
-			public const int school_list_view = 2131492971;
-			
-			// aapt resource value: 0x7F0C006C
-			public const int search_view = 2131492972;
-			
-			// aapt resource value: 0x7F0C006D
-			public const int txt_header = 2131492973;
-			
-			// aapt resource value: 0x7F0C006E
-			public const int btn_ok = 2131492974;
-			
-			// aapt resource value: 0x7F0C006F
-			public const int vwColor = 2131492975;
-			
-			// aapt resource value: 0x7F0C0070
-			public const int imgLogo = 2131492976;
-			
-			// aapt resource value: 0x7F0C0071
-			public const int txtAddress = 2131492977;
-			
-			// aapt resource value: 0x7F0C0072
-			public const int txtPhone = 2131492978;
-			
-			// aapt resource value: 0x7F0C0073
-			public const int txtDistrict = 2131492979;
-			
-			// aapt resource value: 0x7F0C0074
-			public const int txtLeague = 2131492980;
-			
-			// aapt resource value: 0x7F0C0075
-			public const int btnWebsite = 2131492981;
-			
-			// aapt resource value: 0x7F0C0076
-			public const int SchoolCalendar_Txt_Message = 2131492982;
-			
-			// aapt resource value: 0x7F0C0077
-			public const int SchoolCalendar_Vw_List = 2131492983;
-			
-			// aapt resource value: 0x7F0C0078
-			public const int Cal_Spinner_Months = 2131492984;
-			
-			// aapt resource value: 0x7F0C0079
-			public const int listVwAdministrators = 2131492985;
-			
-			// aapt resource value: 0x7F0C007A
-			public const int txtSectionName = 2131492986;
-			
-			// aapt resource value: 0x7F0C007B
-			public const int schoolSportsListVw = 2131492987;
-			
-			// aapt resource value: 0x7F0C007C
-			public const int txtRosterMessage = 2131492988;
-			
-			// aapt resource value: 0x7F0C007D
-			public const int teamRosterListVw = 2131492989;
-			
-			// aapt resource value: 0x7F0C007E
-			public const int txtTeamScheduleMessage = 2131492990;
-			
-			// aapt resource value: 0x7F0C007F
-			public const int listVwTeamSchedule = 2131492991;
-			
-			// aapt resource value: 0x7F0C0080
-			public const int imgFavIcon = 2131492992;
-			
-			// aapt resource value: 0x7F0C0081
-			public const int txtHomeTeam = 2131492993;
-			
-			// aapt resource value: 0x7F0C0082
-			public const int txtAwayTeam = 2131492994;
-			
-			// aapt resource value: 0x7F0C0083
-			public const int txtFinalScore = 2131492995;
-			
-			// aapt resource value: 0x7F0C0084
-			public const int vwCenterPanel = 2131492996;
-			
-			// aapt resource value: 0x7F0C0085
-			public const int txtDate = 2131492997;
-			
-			// aapt resource value: 0x7F0C0086
-			public const int txtTime = 2131492998;
-			
-			// aapt resource value: 0x7F0C0087
-			public const int vwBottomPanel = 2131492999;
-			
-			// aapt resource value: 0x7F0C0088
-			public const int txtLocation = 2131493000;
-			
-			// aapt resource value: 0x7F0C0089
-			public const int txtDeparture = 2131493001;
-			
-			// aapt resource value: 0x7F0C008A
-			public const int txtW = 2131493002;
-			
-			// aapt resource value: 0x7F0C008B
-			public const int txtWins = 2131493003;
-			
-			// aapt resource value: 0x7F0C008C
-			public const int txtL = 2131493004;
-			
-			// aapt resource value: 0x7F0C008D
-			public const int txtLosses = 2131493005;
-			
-			// aapt resource value: 0x7F0C008E
-			public const int txtT = 2131493006;
-			
-			// aapt resource value: 0x7F0C008F
-			public const int txtTies = 2131493007;
-			
-			// aapt resource value: 0x7F0C0090
-			public const int txtHomeLabel = 2131493008;
-			
-			// aapt resource value: 0x7F0C0091
-			public const int txtAwayLabel = 2131493009;
-			
-			// aapt resource value: 0x7F0C0092
-			public const int itemListV = 2131493010;
-			
-			// aapt resource value: 0x7F0C0093
-			public const int menu_done = 2131493011;
-			
-			// aapt resource value: 0x7F0C00D9
-			public const int AdminCell_Vw_Container = 2131493081;
-			
-			// aapt resource value: 0x7F0C00DA
-			public const int AdminCell_Txt_Name = 2131493082;
-			
-			// aapt resource value: 0x7F0C00DB
-			public const int AdminCell_Txt_Position = 2131493083;
-			
-			// aapt resource value: 0x7F0C00DC
-			public const int AdminCell_Vw_Contact = 2131493084;
-			
-			// aapt resource value: 0x7F0C00DD
-			public const int AdminCell_Btn_Contact = 2131493085;
-			
-			// aapt resource value: 0x7F0C015A
-			public const int DrawerItemCell_Txt_Title = 2131493210;
-			
-			// aapt resource value: 0x7F0C01B9
-			public const int SchoolCell_Vw_Container = 2131493305;
-			
-			// aapt resource value: 0x7F0C01BA
-			public const int SchoolCell_Vw_Color = 2131493306;
-			
-			// aapt resource value: 0x7F0C01BB
-			public const int SchoolCell_Txt_Name = 2131493307;
-			
-			// aapt resource value: 0x7F0C01BC
-			public const int SchoolCell_Vw_Fav = 2131493308;
-			
-			// aapt resource value: 0x7F0C01BD
-			public const int SchoolCell_Img_Fav = 2131493309;
-			
-			// aapt resource value: 0x7F0C01C9
-			public const int SportCell_Img_Fav = 2131493321;
-			
-			// aapt resource value: 0x7F0C01CA
-			public const int SportCell_Img_Icon = 2131493322;
-			
-			// aapt resource value: 0x7F0C01CB
-			public const int SportCell_Txt_Name = 2131493323;
-			
-			// aapt resource value: 0x7F0C01CE
-			public const int CustomHeaderCell_Txt_HeaderItem = 2131493326;
-			
-			// aapt resource value: 0x7F0C01CF
-			public const int CustomHeaderCell_Txt_SubHeading = 2131493327;
-			
-			// aapt resource value: 0x7F0C01D4
-			public const int TeamCell_Vw_Container = 2131493332;
-			
-			// aapt resource value: 0x7F0C01D5
-			public const int TeamCell_Img_Icon = 2131493333;
-			
-			// aapt resource value: 0x7F0C01D6
-			public const int TeamCell_Txt_Name = 2131493334;
-			
-			// aapt resource value: 0x7F0C01D7
-			public const int TeamCell_Vw_Fav = 2131493335;
-			
-			// aapt resource value: 0x7F0C01D8
-			public const int TeamCell_Img_Fav = 2131493336;
-			
-			// aapt resource value: 0x7F0C01E1
-			public const int Cal_Vw_FavAll = 2131493345;
-			
-			// aapt resource value: 0x7F0C01E2
-			public const int Cal_Txt_FavAll = 2131493346;
-			
-			// aapt resource value: 0x7F0C01E3
-			public const int Cal_Img_FavAll = 2131493347;
-			
-			// aapt resource value: 0x7F0C01E4
-			public const int Cal_Add = 2131493348;
-			
-			// aapt resource value: 0x7F0C01E5
-			public const int Cal_Txt_Plus = 2131493349;
-			
-			// aapt resource value: 0x7F0C01E6
-			public const int Cal_Txt_Add = 2131493350;
-			
-			// aapt resource value: 0x7F0C01E7
-			public const int Cal_Btn_Add = 2131493351;
-			
-			// aapt resource value: 0x7F0C01E8
-			public const int Cal_Txt_SelectAll = 2131493352;
-			
-			// aapt resource value: 0x7F0C01E9
-			public const int Cal_Img_SelectAll = 2131493353;
-			
-			// aapt resource value: 0x7F0C0300
-			public const int toolbar = 2131493632;
-			
-			// aapt resource value: 0x7F0C0301
-			public const int toolbar_title = 2131493633;
-			
-			// aapt resource value: 0x7F0C0302
-			public const int toolbar_content = 2131493634;
-			
-			// aapt resource value: 0x7F0C0303
-			public const int drawer_layout = 2131493635;
-			
-			// aapt resource value: 0x7F0C0304
-			public const int content_frame = 2131493636;
-			
-			// aapt resource value: 0x7F0C0305
-			public const int drawer_list = 2131493637;
-			
-			// aapt resource value: 0x7F0C0306
-			public const int tab_sports = 2131493638;
-			
-			// aapt resource value: 0x7F0C0307
-			public const int tab_calendar = 2131493639;
-			
-			// aapt resource value: 0x7F0C0308
-			public const int tab_administrators = 2131493640;
-			
-			// aapt resource value: 0x7F0C0309
-			public const int school_pager = 2131493641;
-			
-			// aapt resource value: 0x7F0C030A
-			public const int tab_schedule = 2131493642;
-			
-			// aapt resource value: 0x7F0C030B
-			public const int tab_roster = 2131493643;
-			
-			// aapt resource value: 0x7F0C030C
-			public const int tab_standings = 2131493644;
-			
-			// aapt resource value: 0x7F0C030D
-			public const int tab_news = 2131493645;
-			
-			// aapt resource value: 0x7F0C030E
-			public const int tab_documents = 2131493646;
-			
-			// aapt resource value: 0x7F0C030F
-			public const int tab_forms = 2131493647;
-			
-			// aapt resource value: 0x7F0C0310
-			public const int team_pager = 2131493648;
-			
-			// aapt resource value: 0x7F0C0311
-			public const int game_details_scoreboard = 2131493649;
-			
-			// aapt resource value: 0x7F0C0312
-			public const int btn_share = 2131493650;
-			
-			// aapt resource value: 0x7F0C0313
-			public const int team_scoreboard_pager = 2131493651;
-			
-			// aapt resource value: 0x7F0C0314
-			public const int listVwStandings = 2131493652;
-			
-			// aapt resource value: 0x7F0C0315
-			public const int txtStandingsMessage = 2131493653;
-			
-			// aapt resource value: 0x7F0C0316
-			public const int listVwDocuments = 2131493654;
-			
-			// aapt resource value: 0x7F0C0317
-			public const int txtDocumentsMessage = 2131493655;
-			
-			// aapt resource value: 0x7F0C0318
-			public const int txtHomeSchool = 2131493656;
-			
-			// aapt resource value: 0x7F0C0319
-			public const int txtAwaySchool = 2131493657;
-			
-			// aapt resource value: 0x7F0C031A
-			public const int editTxtHomeScore = 2131493658;
-			
-			// aapt resource value: 0x7F0C031B
-			public const int editTxtAwayScore = 2131493659;
-			
-			// aapt resource value: 0x7F0C031C
-			public const int checkboxLowScoreWins = 2131493660;
-			
-			// aapt resource value: 0x7F0C031D
-			public const int btnHomeInfractions = 2131493661;
-			
-			// aapt resource value: 0x7F0C031E
-			public const int btnAwayInfractions = 2131493662;
-			
-			// aapt resource value: 0x7F0C031F
-			public const int TextMonthName = 2131493663;
-			
-			private Id()
-			{
-			}
-		}
-		
-		public partial class Layout
-		{
-			
-			// aapt resource value: 0x7F030000
-			public const int activity_ad_edit_infraction_detail = 2130903040;
-			
-			// aapt resource value: 0x7F030001
-			public const int activity_ad_edit_recap = 2130903041;
-			
-			// aapt resource value: 0x7F030002
-			public const int activity_ad_facility_select = 2130903042;
-			
-			// aapt resource value: 0x7F030003
-			public const int activity_ad_team_select = 2130903043;
-			
-			// aapt resource value: 0x7F030004
-			public const int activity_edit_event = 2130903044;
-			
-			// aapt resource value: 0x7F030005
-			public const int activity_edit_infractions = 2130903045;
-			
-			// aapt resource value: 0x7F030006
-			public const int ad_game_schedule = 2130903046;
-			
-			// aapt resource value: 0x7F030007
-			public const int ad_schedule_header = 2130903047;
-			
-			// aapt resource value: 0x7F030008
-			public const int administratorcell = 2130903048;
-			
-			// aapt resource value: 0x7F030009
-			public const int baseschoolfragment_administrators = 2130903049;
-			
-			// aapt resource value: 0x7F03000A
-			public const int CalendarCell = 2130903050;
-			
-			// aapt resource value: 0x7F03000B
-			public const int CalendarMonthHeaderView = 2130903051;
-			
-			// aapt resource value: 0x7F03000C
-			public const int cell_card_infractions = 2130903052;
-			
-			// aapt resource value: 0x7F03000D
-			public const int cell_school = 2130903053;
-			
-			// aapt resource value: 0x7F03000E
-			public const int CellDisplayGame = 2130903054;
-			
-			// aapt resource value: 0x7F03000F
-			public const int dialog_calendar_account = 2130903055;
-			
-			// aapt resource value: 0x7F030010
-			public const int DocumentCell = 2130903056;
-			
-			// aapt resource value: 0x7F030011
-			public const int FacilityPickerCell = 2130903057;
-			
-			// aapt resource value: 0x7F030012
-			public const int fragment_school_sports = 2130903058;
-			
-			// aapt resource value: 0x7F030013
-			public const int fragment_team_scoreboard = 2130903059;
-			
-			// aapt resource value: 0x7F030014
-			public const int GameCell = 2130903060;
-			
-			// aapt resource value: 0x7F030015
-			public const int header_school = 2130903061;
-			
-			// aapt resource value: 0x7F030016
-			public const int list_item_ad_facility = 2130903062;
-			
-			// aapt resource value: 0x7F030017
-			public const int list_item_ad_team_select = 2130903063;
-			
-			// aapt resource value: 0x7F030018
-			public const int list_item_ad_team_select_header = 2130903064;
-			
-			// aapt resource value: 0x7F030019
-			public const int list_item_infraction_type_picker_row = 2130903065;
-			
-			// aapt resource value: 0x7F03001A
-			public const int list_item_picker_row = 2130903066;
-			
-			// aapt resource value: 0x7F03001B
-			public const int list_item_search_header = 2130903067;
-			
-			// aapt resource value: 0x7F03001C
-			public const int list_item_single_header = 2130903068;
-			
-			// aapt resource value: 0x7F03001D
-			public const int ListCellCalendar = 2130903069;
-			
-			// aapt resource value: 0x7F03001E
-			public const int NotificationPreferenceCell = 2130903070;
-			
-			// aapt resource value: 0x7F030120
-			public const int NotificationsFragment = 2130903328;
-			
-			// aapt resource value: 0x7F03001F
-			public const int RosterItemCell = 2130903071;
-			
-			// aapt resource value: 0x7F030020
-			public const int RosterItemStatCell = 2130903072;
-			
-			// aapt resource value: 0x7F030021
-			public const int SchoolCalendarFragment = 2130903073;
-			
-			// aapt resource value: 0x7F030022
-			public const int SchoolPickerCell = 2130903074;
-			
-			// aapt resource value: 0x7F030023
-			public const int tab_school_list = 2130903075;
-			
-			// aapt resource value: 0x7F030024
-			public const int tab_school_list_header = 2130903076;
-			
-			// aapt resource value: 0x7F030025
-			public const int TeamPickerCell = 2130903077;
-			
-			// aapt resource value: 0x7F030026
-			public const int TeamRosterFragment = 2130903078;
-			
-			// aapt resource value: 0x7F030027
-			public const int TeamScheduleFragment = 2130903079;
-			
-			// aapt resource value: 0x7F030028
-			public const int cell_administrator = 2130903080;
-			
-			// aapt resource value: 0x7F030029
-			public const int TeamStandingCell = 2130903081;
-			
-			// aapt resource value: 0x7F03002A
-			public const int TextView = 2130903082;
-			
-			// aapt resource value: 0x7F03002B
-			public const int view_infraction_cell = 2130903083;
-			
-			// aapt resource value: 0x7F03002C
-			public const int ViewAdLogin = 2130903084;
-			
-			// aapt resource value: 0x7F03002D
-			public const int ViewNotificationDetails = 2130903085;
-			
-			// aapt resource value: 0x7F030050
-			public const int NavigationDrawerItemCell = 2130903120;
-			
-			// aapt resource value: 0x7F030073
-			public const int SchoolCell = 2130903155;
-			
-			// aapt resource value: 0x7F03007C
-			public const int SportCell = 2130903164;
-			
-			// aapt resource value: 0x7F03007F
-			public const int TableSectionHeader = 2130903167;
-			
-			// aapt resource value: 0x7F030081
-			public const int TableSubheadingHeader = 2130903169;
-			
-			// aapt resource value: 0x7F030083
-			public const int TeamCell = 2130903171;
-			
-			// aapt resource value: 0x7F030087
-			public const int UpcomingGamesHeader = 2130903175;
-			
-			// aapt resource value: 0x7F030100
-			public const int activity_toolbar = 2130903296;
-			
-			// aapt resource value: 0x7F030101
-			public const int activity_main = 2130903297;
-			
-			// aapt resource value: 0x7F030102
-			public const int activity_school = 2130903298;
-			
-			// aapt resource value: 0x7F030103
-			public const int activity_team = 2130903299;
-			
-			// aapt resource value: 0x7F030104
-			public const int activity_game_details = 2130903300;
-			
-			// aapt resource value: 0x7F030105
-			public const int header_team = 2130903301;
-			
-			// aapt resource value: 0x7F030106
-			public const int TeamStandingsFragment = 2130903302;
-			
-			// aapt resource value: 0x7F030107
-			public const int TeamDocumentsFragment = 2130903303;
-			
-			// aapt resource value: 0x7F030108
-			public const int activity_ad_edit_score = 2130903304;
-			
-			// aapt resource value: 0x7F030109
-			public const int MonthPickerCell = 2130903305;
-			
-			private Layout()
-			{
-			}
-		}
-		
-		public partial class Menu
-		{
-			
-			// aapt resource value: 0x7F0D0000
-			public const int done_menu = 2131558400;
-			
-			private Menu()
-			{
-			}
-		}
-		
-		public partial class Style
-		{
-			
-			// aapt resource value: 0x7F0B0000
-			public const int BetterPickersDialogFragment = 2131427328;
-			
-			// aapt resource value: 0x7F0B0001
-			public const int BetterPickersDialogFragment_Light = 2131427329;
-			
-			private Style()
-			{
-			}
-		}
-	}
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+    public partial class Resource
+    {
+        
+        public partial class Color
+        {
+            
+            // aapt resource value: 0x7F0A0000
+            public const int dark_gray = 2131361792;
+            
+            // aapt resource value: 0x7F0A0001
+            public const int light_gray = 2131361793;
+            
+            // aapt resource value: 0x7F0A0002
+            public const int ValdatroColorGray = 2131361794;
+            
+            // aapt resource value: 0x7F0A0003
+            public const int ValdatroColorInk = 2131361795;
+            
+            private Color()
+            {
+            }
+        }
+        
+        public partial class Drawable
+        {
+            
+            // aapt resource value: 0x7F020000
+            public const int appicon = 2130837504;
+            
+            // aapt resource value: 0x7F020001
+            public const int csl_btn_valdatro_primary = 2130837505;
+            
+            // aapt resource value: 0x7F020002
+            public const int Icon_Baseball = 2130837506;
+            
+            // aapt resource value: 0x7F020003
+            public const int Icon_Basketball = 2130837507;
+            
+            // aapt resource value: 0x7F020004
+            public const int Icon_Cheer = 2130837508;
+            
+            // aapt resource value: 0x7F020005
+            public const int Icon_Cross_Country = 2130837509;
+            
+            // aapt resource value: 0x7F020006
+            public const int Icon_Football = 2130837510;
+            
+            // aapt resource value: 0x7F020007
+            public const int Icon_Golf = 2130837511;
+            
+            // aapt resource value: 0x7F020008
+            public const int Icon_Gymnastics = 2130837512;
+            
+            // aapt resource value: 0x7F020009
+            public const int Icon_Hockey = 2130837513;
+            
+            // aapt resource value: 0x7F02000A
+            public const int Icon_Lacrosse = 2130837514;
+            
+            // aapt resource value: 0x7F02000B
+            public const int Icon_Ski = 2130837515;
+            
+            // aapt resource value: 0x7F02000C
+            public const int Icon_Soccer = 2130837516;
+            
+            // aapt resource value: 0x7F02000D
+            public const int Icon_Softball = 2130837517;
+            
+            // aapt resource value: 0x7F02000E
+            public const int Icon_Swimming = 2130837518;
+            
+            // aapt resource value: 0x7F02000F
+            public const int Icon_Tennis = 2130837519;
+            
+            // aapt resource value: 0x7F020010
+            public const int Icon_Volleyball = 2130837520;
+            
+            // aapt resource value: 0x7F020011
+            public const int Icon_Wrestling = 2130837521;
+            
+            // aapt resource value: 0x7F020012
+            public const int no_image = 2130837522;
+            
+            // aapt resource value: 0x7F020013
+            public const int shape_color_circle = 2130837523;
+            
+            // aapt resource value: 0x7F020014
+            public const int shape_outline_button = 2130837524;
+            
+            // aapt resource value: 0x7F020015
+            public const int snow = 2130837525;
+            
+            // aapt resource value: 0x7F020016
+            public const int tabs_widget_ic_valdatro_logo_blue = 2130837526;
+            
+            // aapt resource value: 0x7F020017
+            public const int white = 2130837527;
+            
+            // aapt resource value: 0x7F020055
+            public const int cell_last_row_background = 2130837589;
+            
+            // aapt resource value: 0x7F0200DC
+            public const int checkbox_blue_off = 2130837724;
+            
+            // aapt resource value: 0x7F0200DD
+            public const int checkbox_blue_on = 2130837725;
+            
+            // aapt resource value: 0x7F02014E
+            public const int loading = 2130837838;
+            
+            // aapt resource value: 0x7F02018A
+            public const int select_all_off = 2130837898;
+            
+            // aapt resource value: 0x7F02018B
+            public const int select_all_on = 2130837899;
+            
+            // aapt resource value: 0x7F02019E
+            public const int star_off = 2130837918;
+            
+            // aapt resource value: 0x7F02019F
+            public const int star_on = 2130837919;
+            
+            // aapt resource value: 0x7F0201BB
+            public const int white_with_bottom_border = 2130837947;
+            
+            private Drawable()
+            {
+            }
+        }
+        
+        public partial class Id
+        {
+            
+            // aapt resource value: 0x7F0C0000
+            public const int ViewTeamBar = 2131492864;
+            
+            // aapt resource value: 0x7F0C0001
+            public const int TextSport = 2131492865;
+            
+            // aapt resource value: 0x7F0C0002
+            public const int ImageSportIcon = 2131492866;
+            
+            // aapt resource value: 0x7F0C0003
+            public const int RelativeHomeColor = 2131492867;
+            
+            // aapt resource value: 0x7F0C0004
+            public const int ImageHomeSchoolLogo = 2131492868;
+            
+            // aapt resource value: 0x7F0C0005
+            public const int RelativeAwayColor = 2131492869;
+            
+            // aapt resource value: 0x7F0C0006
+            public const int ImageAwaySchoolLogo = 2131492870;
+            
+            // aapt resource value: 0x7F0C0007
+            public const int TextDate = 2131492871;
+            
+            // aapt resource value: 0x7F0C0008
+            public const int TextTime = 2131492872;
+            
+            // aapt resource value: 0x7F0C0009
+            public const int TextHomeName = 2131492873;
+            
+            // aapt resource value: 0x7F0C000A
+            public const int TextAwayName = 2131492874;
+            
+            // aapt resource value: 0x7F0C000B
+            public const int LinearFavContainer = 2131492875;
+            
+            // aapt resource value: 0x7F0C000C
+            public const int ImageFavIcon = 2131492876;
+            
+            // aapt resource value: 0x7F0C000D
+            public const int RelativeCheckboxContainer = 2131492877;
+            
+            // aapt resource value: 0x7F0C000E
+            public const int ImageCheckbox = 2131492878;
+            
+            // aapt resource value: 0x7F0C000F
+            public const int LinearContainer = 2131492879;
+            
+            // aapt resource value: 0x7F0C0010
+            public const int LinearScoreContainer = 2131492880;
+            
+            // aapt resource value: 0x7F0C0011
+            public const int TextHomeScore = 2131492881;
+            
+            // aapt resource value: 0x7F0C0012
+            public const int TextAwayScore = 2131492882;
+            
+            // aapt resource value: 0x7F0C0013
+            public const int TextName = 2131492883;
+            
+            // aapt resource value: 0x7F0C0014
+            public const int ButtonShare = 2131492884;
+            
+            // aapt resource value: 0x7F0C0015
+            public const int TextLabel = 2131492885;
+            
+            // aapt resource value: 0x7F0C0016
+            public const int SwitchEnabled = 2131492886;
+            
+            // aapt resource value: 0x7F0C0340
+            public const int listVwNotifications = 2131493696;
+            
+            // aapt resource value: 0x7F0C0017
+            public const int RelativeCircle = 2131492887;
+            
+            // aapt resource value: 0x7F0C0018
+            public const int ImageCoachWhistle = 2131492888;
+            
+            // aapt resource value: 0x7F0C0019
+            public const int TextNumber = 2131492889;
+            
+            // aapt resource value: 0x7F0C001A
+            public const int ImageChevron = 2131492890;
+            
+            // aapt resource value: 0x7F0C001B
+            public const int TextValue = 2131492891;
+            
+            // aapt resource value: 0x7F0C001C
+            public const int TextSchoolName = 2131492892;
+            
+            // aapt resource value: 0x7F0C001D
+            public const int TextTeamName = 2131492893;
+            
+            // aapt resource value: 0x7F0C001E
+            public const int TextSchool = 2131492894;
+            
+            // aapt resource value: 0x7F0C001F
+            public const int TextWins = 2131492895;
+            
+            // aapt resource value: 0x7F0C0020
+            public const int TextLosses = 2131492896;
+            
+            // aapt resource value: 0x7F0C0021
+            public const int TextTies = 2131492897;
+            
+            // aapt resource value: 0x7F0C0022
+            public const int TextPct = 2131492898;
+            
+            // aapt resource value: 0x7F0C0023
+            public const int TextPF = 2131492899;
+            
+            // aapt resource value: 0x7F0C0024
+            public const int TextPA = 2131492900;
+            
+            // aapt resource value: 0x7F0C0025
+            public const int vwHomeColor = 2131492901;
+            
+            // aapt resource value: 0x7F0C0026
+            public const int imgHomeLogo = 2131492902;
+            
+            // aapt resource value: 0x7F0C0027
+            public const int vwAwayColor = 2131492903;
+            
+            // aapt resource value: 0x7F0C0028
+            public const int imgAwayLogo = 2131492904;
+            
+            // aapt resource value: 0x7F0C0029
+            public const int txtDateTime = 2131492905;
+            
+            // aapt resource value: 0x7F0C002A
+            public const int txtHomeName = 2131492906;
+            
+            // aapt resource value: 0x7F0C002B
+            public const int txtAwayName = 2131492907;
+            
+            // aapt resource value: 0x7F0C002C
+            public const int txtHomeScore = 2131492908;
+            
+            // aapt resource value: 0x7F0C002D
+            public const int txtAwayScore = 2131492909;
+            
+            // aapt resource value: 0x7F0C002E
+            public const int btnEditScore = 2131492910;
+            
+            // aapt resource value: 0x7F0C002F
+            public const int btnEditRecap = 2131492911;
+            
+            // aapt resource value: 0x7F0C0030
+            public const int btnEditEvent = 2131492912;
+            
+            // aapt resource value: 0x7F0C0031
+            public const int txtPlayerName = 2131492913;
+            
+            // aapt resource value: 0x7F0C0032
+            public const int txtInfractionPointTitle = 2131492914;
+            
+            // aapt resource value: 0x7F0C0033
+            public const int txtInfractionPoint = 2131492915;
+            
+            // aapt resource value: 0x7F0C0034
+            public const int txtInfractionFlagTitle = 2131492916;
+            
+            // aapt resource value: 0x7F0C0035
+            public const int txtInfractionFlag = 2131492917;
+            
+            // aapt resource value: 0x7F0C0036
+            public const int txtInfractionInfoTitle = 2131492918;
+            
+            // aapt resource value: 0x7F0C0037
+            public const int txtInfractionInfo = 2131492919;
+            
+            // aapt resource value: 0x7F0C0038
+            public const int txtName = 2131492920;
+            
+            // aapt resource value: 0x7F0C0039
+            public const int imgCheck = 2131492921;
+            
+            // aapt resource value: 0x7F0C003A
+            public const int txtType = 2131492922;
+            
+            // aapt resource value: 0x7F0C003B
+            public const int txtCalTitle = 2131492923;
+            
+            // aapt resource value: 0x7F0C003C
+            public const int txtCalAccount = 2131492924;
+            
+            // aapt resource value: 0x7F0C003D
+            public const int eventDateTitle = 2131492925;
+            
+            // aapt resource value: 0x7F0C003E
+            public const int btnEventDate = 2131492926;
+            
+            // aapt resource value: 0x7F0C003F
+            public const int eventTimeTitle = 2131492927;
+            
+            // aapt resource value: 0x7F0C0040
+            public const int btnEventTime = 2131492928;
+            
+            // aapt resource value: 0x7F0C0041
+            public const int eventLocTitle = 2131492929;
+            
+            // aapt resource value: 0x7F0C0042
+            public const int btnEventLocation = 2131492930;
+            
+            // aapt resource value: 0x7F0C0043
+            public const int eventBusTitle = 2131492931;
+            
+            // aapt resource value: 0x7F0C0044
+            public const int btnEventBus = 2131492932;
+            
+            // aapt resource value: 0x7F0C0045
+            public const int checkboxTwitter = 2131492933;
+            
+            // aapt resource value: 0x7F0C0046
+            public const int btnEventSave = 2131492934;
+            
+            // aapt resource value: 0x7F0C0047
+            public const int btnEventPostpone = 2131492935;
+            
+            // aapt resource value: 0x7F0C0048
+            public const int btnEventReschedule = 2131492936;
+            
+            // aapt resource value: 0x7F0C0049
+            public const int btnEventCancel = 2131492937;
+            
+            // aapt resource value: 0x7F0C004A
+            public const int txtPlayerTitle = 2131492938;
+            
+            // aapt resource value: 0x7F0C004B
+            public const int spinnerPlayer = 2131492939;
+            
+            // aapt resource value: 0x7F0C004C
+            public const int txtTypeTitle = 2131492940;
+            
+            // aapt resource value: 0x7F0C004D
+            public const int spinnerType = 2131492941;
+            
+            // aapt resource value: 0x7F0C004E
+            public const int btnSave = 2131492942;
+            
+            // aapt resource value: 0x7F0C004F
+            public const int btnDelete = 2131492943;
+            
+            // aapt resource value: 0x7F0C0050
+            public const int btnCancel = 2131492944;
+            
+            // aapt resource value: 0x7F0C0051
+            public const int listviewEditInfractions = 2131492945;
+            
+            // aapt resource value: 0x7F0C0052
+            public const int buttonViewInfraction = 2131492946;
+            
+            // aapt resource value: 0x7F0C0053
+            public const int buttonSave = 2131492947;
+            
+            // aapt resource value: 0x7F0C0054
+            public const int buttonCancel = 2131492948;
+            
+            // aapt resource value: 0x7F0C0055
+            public const int editTxtRecap = 2131492949;
+            
+            // aapt resource value: 0x7F0C0056
+            public const int listVwTeams = 2131492950;
+            
+            // aapt resource value: 0x7F0C0057
+            public const int vwSelectAll = 2131492951;
+            
+            // aapt resource value: 0x7F0C0058
+            public const int imgCheckbox = 2131492952;
+            
+            // aapt resource value: 0x7F0C0059
+            public const int listVwFacilities = 2131492953;
+            
+            // aapt resource value: 0x7F0C005A
+            public const int searchVw = 2131492954;
+            
+            // aapt resource value: 0x7F0C005B
+            public const int vw_login = 2131492955;
+            
+            // aapt resource value: 0x7F0C005C
+            public const int txt_username = 2131492956;
+            
+            // aapt resource value: 0x7F0C005D
+            public const int edit_txt_username = 2131492957;
+            
+            // aapt resource value: 0x7F0C005E
+            public const int txt_password = 2131492958;
+            
+            // aapt resource value: 0x7F0C005F
+            public const int edit_txt_password = 2131492959;
+            
+            // aapt resource value: 0x7F0C0060
+            public const int btn_login = 2131492960;
+            
+            // aapt resource value: 0x7F0C0061
+            public const int vw_logout = 2131492961;
+            
+            // aapt resource value: 0x7F0C0062
+            public const int txt_message = 2131492962;
+            
+            // aapt resource value: 0x7F0C0063
+            public const int btn_logout = 2131492963;
+            
+            // aapt resource value: 0x7F0C0064
+            public const int tab_upcoming = 2131492964;
+            
+            // aapt resource value: 0x7F0C0065
+            public const int tab_past = 2131492965;
+            
+            // aapt resource value: 0x7F0C0066
+            public const int no_schedule_message = 2131492966;
+            
+            // aapt resource value: 0x7F0C0067
+            public const int ad_game_schedule_list_view = 2131492967;
+            
+            // aapt resource value: 0x7F0C0068
+            public const int ad_btn_search = 2131492968;
+            
+            // aapt resource value: 0x7F0C0069
+            public const int school_spinner = 2131492969;
+            
+            // aapt resource value: 0x7F0C006A
+            public const int btn_teams = 2131492970;
+            
+            // aapt resource value: 0x7F0C006B
+            public const int school_list_view = 2131492971;
+            
+            // aapt resource value: 0x7F0C006C
+            public const int search_view = 2131492972;
+            
+            // aapt resource value: 0x7F0C006D
+            public const int txt_header = 2131492973;
+            
+            // aapt resource value: 0x7F0C006E
+            public const int btn_ok = 2131492974;
+            
+            // aapt resource value: 0x7F0C006F
+            public const int vwColor = 2131492975;
+            
+            // aapt resource value: 0x7F0C0070
+            public const int imgLogo = 2131492976;
+            
+            // aapt resource value: 0x7F0C0071
+            public const int txtAddress = 2131492977;
+            
+            // aapt resource value: 0x7F0C0072
+            public const int txtPhone = 2131492978;
+            
+            // aapt resource value: 0x7F0C0073
+            public const int txtDistrict = 2131492979;
+            
+            // aapt resource value: 0x7F0C0074
+            public const int txtLeague = 2131492980;
+            
+            // aapt resource value: 0x7F0C0075
+            public const int btnWebsite = 2131492981;
+            
+            // aapt resource value: 0x7F0C0076
+            public const int SchoolCalendar_Txt_Message = 2131492982;
+            
+            // aapt resource value: 0x7F0C0077
+            public const int SchoolCalendar_Vw_List = 2131492983;
+            
+            // aapt resource value: 0x7F0C0078
+            public const int Cal_Spinner_Months = 2131492984;
+            
+            // aapt resource value: 0x7F0C0079
+            public const int listVwAdministrators = 2131492985;
+            
+            // aapt resource value: 0x7F0C007A
+            public const int txtSectionName = 2131492986;
+            
+            // aapt resource value: 0x7F0C007B
+            public const int schoolSportsListVw = 2131492987;
+            
+            // aapt resource value: 0x7F0C007C
+            public const int txtRosterMessage = 2131492988;
+            
+            // aapt resource value: 0x7F0C007D
+            public const int teamRosterListVw = 2131492989;
+            
+            // aapt resource value: 0x7F0C007E
+            public const int txtTeamScheduleMessage = 2131492990;
+            
+            // aapt resource value: 0x7F0C007F
+            public const int listVwTeamSchedule = 2131492991;
+            
+            // aapt resource value: 0x7F0C0080
+            public const int imgFavIcon = 2131492992;
+            
+            // aapt resource value: 0x7F0C0081
+            public const int txtHomeTeam = 2131492993;
+            
+            // aapt resource value: 0x7F0C0082
+            public const int txtAwayTeam = 2131492994;
+            
+            // aapt resource value: 0x7F0C0083
+            public const int txtFinalScore = 2131492995;
+            
+            // aapt resource value: 0x7F0C0084
+            public const int vwCenterPanel = 2131492996;
+            
+            // aapt resource value: 0x7F0C0085
+            public const int txtDate = 2131492997;
+            
+            // aapt resource value: 0x7F0C0086
+            public const int txtTime = 2131492998;
+            
+            // aapt resource value: 0x7F0C0087
+            public const int vwBottomPanel = 2131492999;
+            
+            // aapt resource value: 0x7F0C0088
+            public const int txtLocation = 2131493000;
+            
+            // aapt resource value: 0x7F0C0089
+            public const int txtDeparture = 2131493001;
+            
+            // aapt resource value: 0x7F0C008A
+            public const int txtW = 2131493002;
+            
+            // aapt resource value: 0x7F0C008B
+            public const int txtWins = 2131493003;
+            
+            // aapt resource value: 0x7F0C008C
+            public const int txtL = 2131493004;
+            
+            // aapt resource value: 0x7F0C008D
+            public const int txtLosses = 2131493005;
+            
+            // aapt resource value: 0x7F0C008E
+            public const int txtT = 2131493006;
+            
+            // aapt resource value: 0x7F0C008F
+            public const int txtTies = 2131493007;
+            
+            // aapt resource value: 0x7F0C0090
+            public const int txtHomeLabel = 2131493008;
+            
+            // aapt resource value: 0x7F0C0091
+            public const int txtAwayLabel = 2131493009;
+            
+            // aapt resource value: 0x7F0C0092
+            public const int itemListV = 2131493010;
+            
+            // aapt resource value: 0x7F0C0093
+            public const int menu_done = 2131493011;
+            
+            // aapt resource value: 0x7F0C00D9
+            public const int AdminCell_Vw_Container = 2131493081;
+            
+            // aapt resource value: 0x7F0C00DA
+            public const int AdminCell_Txt_Name = 2131493082;
+            
+            // aapt resource value: 0x7F0C00DB
+            public const int AdminCell_Txt_Position = 2131493083;
+            
+            // aapt resource value: 0x7F0C00DC
+            public const int AdminCell_Vw_Contact = 2131493084;
+            
+            // aapt resource value: 0x7F0C00DD
+            public const int AdminCell_Btn_Contact = 2131493085;
+            
+            // aapt resource value: 0x7F0C015A
+            public const int DrawerItemCell_Txt_Title = 2131493210;
+            
+            // aapt resource value: 0x7F0C01B9
+            public const int SchoolCell_Vw_Container = 2131493305;
+            
+            // aapt resource value: 0x7F0C01BA
+            public const int SchoolCell_Vw_Color = 2131493306;
+            
+            // aapt resource value: 0x7F0C01BB
+            public const int SchoolCell_Txt_Name = 2131493307;
+            
+            // aapt resource value: 0x7F0C01BC
+            public const int SchoolCell_Vw_Fav = 2131493308;
+            
+            // aapt resource value: 0x7F0C01BD
+            public const int SchoolCell_Img_Fav = 2131493309;
+            
+            // aapt resource value: 0x7F0C01C9
+            public const int SportCell_Img_Fav = 2131493321;
+            
+            // aapt resource value: 0x7F0C01CA
+            public const int SportCell_Img_Icon = 2131493322;
+            
+            // aapt resource value: 0x7F0C01CB
+            public const int SportCell_Txt_Name = 2131493323;
+            
+            // aapt resource value: 0x7F0C01CE
+            public const int CustomHeaderCell_Txt_HeaderItem = 2131493326;
+            
+            // aapt resource value: 0x7F0C01CF
+            public const int CustomHeaderCell_Txt_SubHeading = 2131493327;
+            
+            // aapt resource value: 0x7F0C01D4
+            public const int TeamCell_Vw_Container = 2131493332;
+            
+            // aapt resource value: 0x7F0C01D5
+            public const int TeamCell_Img_Icon = 2131493333;
+            
+            // aapt resource value: 0x7F0C01D6
+            public const int TeamCell_Txt_Name = 2131493334;
+            
+            // aapt resource value: 0x7F0C01D7
+            public const int TeamCell_Vw_Fav = 2131493335;
+            
+            // aapt resource value: 0x7F0C01D8
+            public const int TeamCell_Img_Fav = 2131493336;
+            
+            // aapt resource value: 0x7F0C01E1
+            public const int Cal_Vw_FavAll = 2131493345;
+            
+            // aapt resource value: 0x7F0C01E2
+            public const int Cal_Txt_FavAll = 2131493346;
+            
+            // aapt resource value: 0x7F0C01E3
+            public const int Cal_Img_FavAll = 2131493347;
+            
+            // aapt resource value: 0x7F0C01E4
+            public const int Cal_Add = 2131493348;
+            
+            // aapt resource value: 0x7F0C01E5
+            public const int Cal_Txt_Plus = 2131493349;
+            
+            // aapt resource value: 0x7F0C01E6
+            public const int Cal_Txt_Add = 2131493350;
+            
+            // aapt resource value: 0x7F0C01E7
+            public const int Cal_Btn_Add = 2131493351;
+            
+            // aapt resource value: 0x7F0C01E8
+            public const int Cal_Txt_SelectAll = 2131493352;
+            
+            // aapt resource value: 0x7F0C01E9
+            public const int Cal_Img_SelectAll = 2131493353;
+            
+            // aapt resource value: 0x7F0C0300
+            public const int toolbar = 2131493632;
+            
+            // aapt resource value: 0x7F0C0301
+            public const int toolbar_title = 2131493633;
+            
+            // aapt resource value: 0x7F0C0302
+            public const int toolbar_content = 2131493634;
+            
+            // aapt resource value: 0x7F0C0303
+            public const int drawer_layout = 2131493635;
+            
+            // aapt resource value: 0x7F0C0304
+            public const int content_frame = 2131493636;
+            
+            // aapt resource value: 0x7F0C0305
+            public const int drawer_list = 2131493637;
+            
+            // aapt resource value: 0x7F0C0306
+            public const int tab_sports = 2131493638;
+            
+            // aapt resource value: 0x7F0C0307
+            public const int tab_calendar = 2131493639;
+            
+            // aapt resource value: 0x7F0C0308
+            public const int tab_administrators = 2131493640;
+            
+            // aapt resource value: 0x7F0C0309
+            public const int school_pager = 2131493641;
+            
+            // aapt resource value: 0x7F0C030A
+            public const int tab_schedule = 2131493642;
+            
+            // aapt resource value: 0x7F0C030B
+            public const int tab_roster = 2131493643;
+            
+            // aapt resource value: 0x7F0C030C
+            public const int tab_standings = 2131493644;
+            
+            // aapt resource value: 0x7F0C030D
+            public const int tab_news = 2131493645;
+            
+            // aapt resource value: 0x7F0C030E
+            public const int tab_documents = 2131493646;
+            
+            // aapt resource value: 0x7F0C030F
+            public const int tab_forms = 2131493647;
+            
+            // aapt resource value: 0x7F0C0310
+            public const int team_pager = 2131493648;
+            
+            // aapt resource value: 0x7F0C0311
+            public const int game_details_scoreboard = 2131493649;
+            
+            // aapt resource value: 0x7F0C0312
+            public const int btn_share = 2131493650;
+            
+            // aapt resource value: 0x7F0C0313
+            public const int team_scoreboard_pager = 2131493651;
+            
+            // aapt resource value: 0x7F0C0314
+            public const int listVwStandings = 2131493652;
+            
+            // aapt resource value: 0x7F0C0315
+            public const int txtStandingsMessage = 2131493653;
+            
+            // aapt resource value: 0x7F0C0316
+            public const int listVwDocuments = 2131493654;
+            
+            // aapt resource value: 0x7F0C0317
+            public const int txtDocumentsMessage = 2131493655;
+            
+            // aapt resource value: 0x7F0C0318
+            public const int txtHomeSchool = 2131493656;
+            
+            // aapt resource value: 0x7F0C0319
+            public const int txtAwaySchool = 2131493657;
+            
+            // aapt resource value: 0x7F0C031A
+            public const int editTxtHomeScore = 2131493658;
+            
+            // aapt resource value: 0x7F0C031B
+            public const int editTxtAwayScore = 2131493659;
+            
+            // aapt resource value: 0x7F0C031C
+            public const int checkboxLowScoreWins = 2131493660;
+            
+            // aapt resource value: 0x7F0C031D
+            public const int btnHomeInfractions = 2131493661;
+            
+            // aapt resource value: 0x7F0C031E
+            public const int btnAwayInfractions = 2131493662;
+            
+            // aapt resource value: 0x7F0C031F
+            public const int TextMonthName = 2131493663;
+            
+            private Id()
+            {
+            }
+        }
+        
+        public partial class Layout
+        {
+            
+            // aapt resource value: 0x7F030000
+            public const int activity_ad_edit_infraction_detail = 2130903040;
+            
+            // aapt resource value: 0x7F030001
+            public const int activity_ad_edit_recap = 2130903041;
+            
+            // aapt resource value: 0x7F030002
+            public const int activity_ad_facility_select = 2130903042;
+            
+            // aapt resource value: 0x7F030003
+            public const int activity_ad_team_select = 2130903043;
+            
+            // aapt resource value: 0x7F030004
+            public const int activity_edit_event = 2130903044;
+            
+            // aapt resource value: 0x7F030005
+            public const int activity_edit_infractions = 2130903045;
+            
+            // aapt resource value: 0x7F030006
+            public const int ad_game_schedule = 2130903046;
+            
+            // aapt resource value: 0x7F030007
+            public const int ad_schedule_header = 2130903047;
+            
+            // aapt resource value: 0x7F030008
+            public const int administratorcell = 2130903048;
+            
+            // aapt resource value: 0x7F030009
+            public const int baseschoolfragment_administrators = 2130903049;
+            
+            // aapt resource value: 0x7F03000A
+            public const int CalendarCell = 2130903050;
+            
+            // aapt resource value: 0x7F03000B
+            public const int CalendarMonthHeaderView = 2130903051;
+            
+            // aapt resource value: 0x7F03000C
+            public const int cell_card_infractions = 2130903052;
+            
+            // aapt resource value: 0x7F03000D
+            public const int cell_school = 2130903053;
+            
+            // aapt resource value: 0x7F03000E
+            public const int CellDisplayGame = 2130903054;
+            
+            // aapt resource value: 0x7F03000F
+            public const int dialog_calendar_account = 2130903055;
+            
+            // aapt resource value: 0x7F030010
+            public const int DocumentCell = 2130903056;
+            
+            // aapt resource value: 0x7F030011
+            public const int FacilityPickerCell = 2130903057;
+            
+            // aapt resource value: 0x7F030012
+            public const int fragment_school_sports = 2130903058;
+            
+            // aapt resource value: 0x7F030013
+            public const int fragment_team_scoreboard = 2130903059;
+            
+            // aapt resource value: 0x7F030014
+            public const int GameCell = 2130903060;
+            
+            // aapt resource value: 0x7F030015
+            public const int header_school = 2130903061;
+            
+            // aapt resource value: 0x7F030016
+            public const int list_item_ad_facility = 2130903062;
+            
+            // aapt resource value: 0x7F030017
+            public const int list_item_ad_team_select = 2130903063;
+            
+            // aapt resource value: 0x7F030018
+            public const int list_item_ad_team_select_header = 2130903064;
+            
+            // aapt resource value: 0x7F030019
+            public const int list_item_infraction_type_picker_row = 2130903065;
+            
+            // aapt resource value: 0x7F03001A
+            public const int list_item_picker_row = 2130903066;
+            
+            // aapt resource value: 0x7F03001B
+            public const int list_item_search_header = 2130903067;
+            
+            // aapt resource value: 0x7F03001C
+            public const int list_item_single_header = 2130903068;
+            
+            // aapt resource value: 0x7F03001D
+            public const int ListCellCalendar = 2130903069;
+            
+            // aapt resource value: 0x7F03001E
+            public const int NotificationPreferenceCell = 2130903070;
+            
+            // aapt resource value: 0x7F030120
+            public const int NotificationsFragment = 2130903328;
+            
+            // aapt resource value: 0x7F03001F
+            public const int RosterItemCell = 2130903071;
+            
+            // aapt resource value: 0x7F030020
+            public const int RosterItemStatCell = 2130903072;
+            
+            // aapt resource value: 0x7F030021
+            public const int SchoolCalendarFragment = 2130903073;
+            
+            // aapt resource value: 0x7F030022
+            public const int SchoolPickerCell = 2130903074;
+            
+            // aapt resource value: 0x7F030023
+            public const int tab_school_list = 2130903075;
+            
+            // aapt resource value: 0x7F030024
+            public const int tab_school_list_header = 2130903076;
+            
+            // aapt resource value: 0x7F030025
+            public const int TeamPickerCell = 2130903077;
+            
+            // aapt resource value: 0x7F030026
+            public const int TeamRosterFragment = 2130903078;
+            
+            // aapt resource value: 0x7F030027
+            public const int TeamScheduleFragment = 2130903079;
+            
+            // aapt resource value: 0x7F030028
+            public const int cell_administrator = 2130903080;
+            
+            // aapt resource value: 0x7F030029
+            public const int TeamStandingCell = 2130903081;
+            
+            // aapt resource value: 0x7F03002A
+            public const int TextView = 2130903082;
+            
+            // aapt resource value: 0x7F03002B
+            public const int view_infraction_cell = 2130903083;
+            
+            // aapt resource value: 0x7F03002C
+            public const int ViewAdLogin = 2130903084;
+            
+            // aapt resource value: 0x7F03002D
+            public const int ViewNotificationDetails = 2130903085;
+            
+            // aapt resource value: 0x7F030050
+            public const int NavigationDrawerItemCell = 2130903120;
+            
+            // aapt resource value: 0x7F030073
+            public const int SchoolCell = 2130903155;
+            
+            // aapt resource value: 0x7F03007C
+            public const int SportCell = 2130903164;
+            
+            // aapt resource value: 0x7F03007F
+            public const int TableSectionHeader = 2130903167;
+            
+            // aapt resource value: 0x7F030081
+            public const int TableSubheadingHeader = 2130903169;
+            
+            // aapt resource value: 0x7F030083
+            public const int TeamCell = 2130903171;
+            
+            // aapt resource value: 0x7F030087
+            public const int UpcomingGamesHeader = 2130903175;
+            
+            // aapt resource value: 0x7F030100
+            public const int activity_toolbar = 2130903296;
+            
+            // aapt resource value: 0x7F030101
+            public const int activity_main = 2130903297;
+            
+            // aapt resource value: 0x7F030102
+            public const int activity_school = 2130903298;
+            
+            // aapt resource value: 0x7F030103
+            public const int activity_team = 2130903299;
+            
+            // aapt resource value: 0x7F030104
+            public const int activity_game_details = 2130903300;
+            
+            // aapt resource value: 0x7F030105
+            public const int header_team = 2130903301;
+            
+            // aapt resource value: 0x7F030106
+            public const int TeamStandingsFragment = 2130903302;
+            
+            // aapt resource value: 0x7F030107
+            public const int TeamDocumentsFragment = 2130903303;
+            
+            // aapt resource value: 0x7F030108
+            public const int activity_ad_edit_score = 2130903304;
+            
+            // aapt resource value: 0x7F030109
+            public const int MonthPickerCell = 2130903305;
+            
+            private Layout()
+            {
+            }
+        }
+        
+        public partial class Menu
+        {
+            
+            // aapt resource value: 0x7F0D0000
+            public const int done_menu = 2131558400;
+            
+            private Menu()
+            {
+            }
+        }
+        
+        public partial class Style
+        {
+            
+            // aapt resource value: 0x7F0B0000
+            public const int BetterPickersDialogFragment = 2131427328;
+            
+            // aapt resource value: 0x7F0B0001
+            public const int BetterPickersDialogFragment_Light = 2131427329;
+            
+            private Style()
+            {
+            }
+        }
+    }
 }
 #pragma warning restore 1591

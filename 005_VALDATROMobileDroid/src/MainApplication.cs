@@ -18,39 +18,39 @@ using VALDATRO.Mobile.Droid.PlatformServices;
 
 namespace VALDATRO.Mobile.Droid
 {
-	/// <summary>
-	/// Runs before any screen: builds the container that every screen and service resolves from.
-	/// The server's base URL comes from VALDATRO_API_URL when it is set.
-	/// </summary>
-	[Application]
-	public class MainApplication : Application
-	{
-		public MainApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
-		{
-		}
+    /// <summary>
+    /// Runs before any screen: builds the container that every screen and service resolves from.
+    /// The server's base URL comes from VALDATRO_API_URL when it is set.
+    /// </summary>
+    [Application]
+    public class MainApplication : Application
+    {
+        public MainApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
 
-		public override void OnCreate()
-		{
-			base.OnCreate();
-			AppState.Application = this;
+        public override void OnCreate()
+        {
+            base.OnCreate();
+            AppState.Application = this;
 
-			var container = new Container();
-			IoC.Container = container;
+            var container = new Container();
+            IoC.Container = container;
 
-			var apiUrl = Environment.GetEnvironmentVariable("VALDATRO_API_URL") ?? AppSettings.ApiUrl;
-			CoreCommonConfiguration.Configure(container, apiUrl, FilesDir.AbsolutePath, null, new[] { typeof(CoreCommonConfiguration).Assembly, typeof(App).Assembly });
-			container.RegisterCommonVALDATRO();
-			container.Register<GameShareService>();
-			container.Register<DocumentsShareService>();
+            var apiUrl = Environment.GetEnvironmentVariable("VALDATRO_API_URL") ?? AppSettings.ApiUrl;
+            CoreCommonConfiguration.Configure(container, apiUrl, FilesDir.AbsolutePath, null, new[] { typeof(CoreCommonConfiguration).Assembly, typeof(App).Assembly });
+            container.RegisterCommonVALDATRO();
+            container.Register<GameShareService>();
+            container.Register<DocumentsShareService>();
 
-			container.RegisterSingleton<IAlertView, AlertView>();
-			container.RegisterSingleton<IKeyValueStorageService, KeyValueStorageService>();
-			container.RegisterSingleton<IFileStorageService, FileStorageService>();
-			container.RegisterSingleton<IConnectivity>(() => CrossConnectivity.Current);
-			container.RegisterSingleton<IMessenger, Messenger>();
+            container.RegisterSingleton<IAlertView, AlertView>();
+            container.RegisterSingleton<IKeyValueStorageService, KeyValueStorageService>();
+            container.RegisterSingleton<IFileStorageService, FileStorageService>();
+            container.RegisterSingleton<IConnectivity>(() => CrossConnectivity.Current);
+            container.RegisterSingleton<IMessenger, Messenger>();
 
-			AppCenter.Start(AppSettings.AppCenterApiKeyAndroid, typeof(Analytics), typeof(Crashes));
-			App.Configure(container.GetInstance<IConnectivity>(), container.GetInstance<IMessenger>(), container.GetInstance<ILogger>());
-		}
-	}
+            AppCenter.Start(AppSettings.AppCenterApiKeyAndroid, typeof(Analytics), typeof(Crashes));
+            App.Configure(container.GetInstance<IConnectivity>(), container.GetInstance<IMessenger>(), container.GetInstance<ILogger>());
+        }
+    }
 }

@@ -1,7 +1,7 @@
 namespace Torvevik.Core.Common.Data
 {
-	public interface IIdentifiable
-	{
-		int Id { get; }
-	}
+    public interface IIdentifiable
+    {
+        int Id { get; }
+    }
 }

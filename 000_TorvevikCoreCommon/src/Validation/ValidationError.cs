@@ -2,17 +2,17 @@ using System;
 
 namespace Torvevik.Core.Common.Validation
 {
-	public class ValidationError
-	{
-		public string PropertyName { get; set; }
-		public string ErrorMessage { get; set; }
-	}
+    public class ValidationError
+    {
+        public string PropertyName { get; set; }
+        public string ErrorMessage { get; set; }
+    }
 
-	/// <summary>
-	/// Marks a command that is sent without validation.
-	/// </summary>
-	[AttributeUsage(AttributeTargets.Class)]
-	public class IgnoreValidationAttribute : Attribute
-	{
-	}
+    /// <summary>
+    /// Marks a command that is sent without validation.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class IgnoreValidationAttribute : Attribute
+    {
+    }
 }
