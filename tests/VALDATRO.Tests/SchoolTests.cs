@@ -117,7 +117,7 @@ namespace VALDATRO.Tests
 		}
 
 		[Fact]
-		public async Task OnlyIfNotExistsAsksTheServerOnceAndThenAnswersFromTheCache()
+		public async Task AlwaysAsksTheServerOnceAndThenAnswersFromTheCache()
 		{
 			var query = new GetSchoolAdministratorsFromApiQuery { ApiSchoolId = 2 };
 			List<SchoolAdministratorDto> asked = null, cached = null;
@@ -129,9 +129,9 @@ namespace VALDATRO.Tests
 				container.RegisterInstance<IConnectivity>(new Connected());
 				container.RegisterInstance<IAlertView>(new Alerts());
 				mediator = container.GetInstance<IHttpMediator>();
-				await mediator.Request(query, x => asked = x, CacheRetrievalOption.OnlyIfNotExists);
+				await mediator.Request(query, x => asked = x, CacheRetrievalOption.Always);
 			}
-			await mediator.Request(query, x => cached = x, CacheRetrievalOption.OnlyIfNotExists);
+			await mediator.Request(query, x => cached = x, CacheRetrievalOption.Always);
 
 			Assert.Equal(new[] { "Lang", "Quinn" }, asked.Select(x => x.LastName));
 			Assert.Equal(new[] { "Lang", "Quinn" }, cached.Select(x => x.LastName));

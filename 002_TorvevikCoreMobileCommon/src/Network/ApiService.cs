@@ -93,7 +93,7 @@ namespace Torvevik.Core.Mobile.Common.Network
      
             // Always serves any unexpired cached value before touching the network;
             // OnlyWhenOffline reads the cache only when the device reports no connection.
-            if((cacheOption == CacheRetrievalOption.OnlyWhenOffline && !canReachHost) || cacheOption == CacheRetrievalOption.Always || cacheOption == CacheRetrievalOption.OnlyIfNotExists) 
+            if((cacheOption == CacheRetrievalOption.OnlyWhenOffline && !canReachHost) || cacheOption == CacheRetrievalOption.Always) 
             { 
                 var cachedValue = this.mediator.Request(new GetItemFromCacheQuery<TResult>(cacheKey)); 
                 // A miss, or an expired entry, returns default, so value-type results of zero look
@@ -248,7 +248,7 @@ namespace Torvevik.Core.Mobile.Common.Network
           
             // The raw response text is stored, not the parsed result, so the cache read later
             // deserializes it again as TResult.
-            if (cacheOption == CacheRetrievalOption.Always || cacheOption == CacheRetrievalOption.OnlyWhenOffline || cacheOption == CacheRetrievalOption.OnlyIfNotExists)
+            if (cacheOption == CacheRetrievalOption.Always || cacheOption == CacheRetrievalOption.OnlyWhenOffline)
             {
                 logger.Log($"AddItemToCacheCommand Key:{cacheKey}, Seconds: {(cacheDuration.HasValue ? cacheDuration.Value.TotalSeconds.ToString() : "Infinite")}");
 

@@ -125,7 +125,7 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
                     sections = administratorService.CreateSections(response);
                     adapter.SetSections(sections);
                     adapter.NotifyDataSetChanged();
-                }, CacheRetrievalOption.OnlyIfNotExists);
+                }, CacheRetrievalOption.Always);
             Progress.Dismiss(this.Activity);
         }
 

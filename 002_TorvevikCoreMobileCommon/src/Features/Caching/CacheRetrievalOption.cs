@@ -16,10 +16,6 @@ namespace Torvevik.Core.Mobile.Common.Features.Caching
         /// <summary>
         /// Only retrieve from cache if network is unavailable.
         /// </summary>
-        OnlyWhenOffline,
-        /// <summary>
-        /// Retrieve from cache when an entry exists; otherwise request and cache the answer.
-        /// </summary>
-        OnlyIfNotExists
+        OnlyWhenOffline
     }
 }
