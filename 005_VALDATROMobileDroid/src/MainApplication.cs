@@ -45,7 +45,6 @@ namespace VALDATRO.Mobile.Droid
 
             container.RegisterSingleton<IAlertView, AlertView>();
             container.RegisterSingleton<IKeyValueStorageService, KeyValueStorageService>();
-            container.RegisterSingleton<IFileStorageService, FileStorageService>();
             container.RegisterSingleton<IConnectivity>(() => CrossConnectivity.Current);
             container.RegisterSingleton<IMessenger, Messenger>();
 
