@@ -116,7 +116,7 @@ namespace LeagueApi
 			if (failures != null && failures.Any())
 			{
 				context.Response.StatusCode = StatusCodes.Status400BadRequest;
-				reply = new CommandResultBase { Errors = failures.Select(x => new ValidationError { PropertyName = x.PropertyName, ErrorMessage = x.ErrorMessage }).ToList() };
+				reply = new CommandResultBase { Errors = failures.Select(x => new ValidationError { ErrorMessage = x.ErrorMessage }).ToList() };
 			}
 			else
 			{

@@ -29,7 +29,7 @@ namespace Torvevik.Core.Common.PubSub
         {
             lock (subscriptions)
             {
-                if (subscription != null && subscriptions.TryGetValue(typeof(T), out var list))
+                if (subscriptions.TryGetValue(typeof(T), out var list))
                 {
                     list.Remove(subscription);
                 }

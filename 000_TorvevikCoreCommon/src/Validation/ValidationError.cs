@@ -4,7 +4,6 @@ namespace Torvevik.Core.Common.Validation
 {
     public class ValidationError
     {
-        public string PropertyName { get; set; }
         public string ErrorMessage { get; set; }
     }
 

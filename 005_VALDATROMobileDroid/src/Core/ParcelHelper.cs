@@ -12,12 +12,9 @@ namespace Torvevik.Core.Mobile.Droid
             return JsonConvert.SerializeObject(value);
         }
 
-        /// <summary>
-        /// A missing or empty text gives the type's default.
-        /// </summary>
         public static T FromString<T>(string value)
         {
-            return string.IsNullOrEmpty(value) ? default(T) : JsonConvert.DeserializeObject<T>(value);
+            return JsonConvert.DeserializeObject<T>(value);
         }
     }
 }
