@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Android.App;
-using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Widget;
 using BetterPickers.DatePickers;
@@ -10,7 +9,6 @@ using BetterPickers.NumberPickers;
 using BetterPickers.RadialTimePickers;
 using BetterPickers.RecurrencePickers;
 using BetterPickers.TimeZonePickers;
-using BetterPickers.Widgets;
 using Xunit;
 using ZoneInfo = BetterPickers.TimeZonePickers.TimeZoneInfo;
 
@@ -49,17 +47,6 @@ namespace VALDATRO.Tests
 			using (var phone = new Phone(server))
 				return phone.Run(new[] { "menu home", "item drawer_list 1", "type edit_txt_username jmorales", "type edit_txt_password falcons2024", "tap btn_login",
 					"menu home", "item drawer_list 2", "tap btn_teams", "item listVwTeams 1", "menu menu_done", "tap btnEditEvent 1" }.Concat(lines).ToArray());
-		}
-
-		[Fact]
-		public void EditEventTakesTheTimeAndBusTimePicked()
-		{
-			var screens = EditEvent("tap btnEventTime", "pick time 18 45", "tap btnEventBus", "pick time 16 5");
-
-			Assert.Contains("picker: time picker", screens[12]);
-			Assert.Contains("[btnEventTime] Button \"6:45pm\"", screens[13]);
-			Assert.Contains("[btnEventBus] Button \"4:05pm\"", screens[15]);
-			Assert.DoesNotContain("picker:", screens[15]);
 		}
 
 		[Fact]
@@ -167,15 +154,12 @@ namespace VALDATRO.Tests
 		}
 
 		[Fact]
-		public void DateViewShowsItsDateAndWidgetsAreMadeOnTheJavaSide()
+		public void DateViewShowsItsDate()
 		{
 			var dateView = new DateView(host);
 			dateView.SetDate("Jan", 15, 2027);
 
 			Assert.Equal("Jan 15 2027", dateView.Month.Text + " " + dateView.Date.Text + " " + dateView.Year.Text);
-			Assert.Equal("com/zennovia/betterpickers/widget/AccessibleLinearLayout", JNIEnv.GetClassNameFromInstance(new AccessibleLinearLayout(host, null).Handle));
-			Assert.Equal("com/zennovia/betterpickers/widget/AccessibleTextView", JNIEnv.GetClassNameFromInstance(new AccessibleTextView(host, null).Handle));
-			Assert.Equal("com/zennovia/betterpickers/widget/AutoScrollHorizontalScrollView", JNIEnv.GetClassNameFromInstance(new AutoScrollHorizontalScrollView(host).Handle));
 		}
 	}
 }

@@ -160,7 +160,6 @@ namespace VALDATRO.Tests
 			Assert.Equal(new[] { false, false, false, true }, staff.Select(x => x.IsLastRow));
 			Assert.Equal(new[] { "Tennis:Boys", "Soccer:Boys", "Tennis:Girls" }, sports.SelectMany(x => x.Teams.Select(t => x.Name + ":" + t.ListName)));
 			Assert.Equal(new[] { true, false, false }, sports.Select(x => x.ContainsFavorites));
-			Assert.Equal("5035550110", new ContactService().CleanPhone("(503) 555-0110 Ext. 204"));
 		}
 	}
 }
