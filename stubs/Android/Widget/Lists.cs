@@ -24,6 +24,23 @@ namespace Android.Widget
 
 		internal bool Dirty = true;
 
+		IAdapter adapter;
+
+		// The adapter of the rows; the view binds them again when the adapter reports a change.
+		public IAdapter Adapter
+		{
+			get { return adapter; }
+			set
+			{
+				if (adapter is BaseAdapter old)
+					old.Changed -= Invalidate;
+				adapter = value;
+				if (adapter is BaseAdapter changed)
+					changed.Changed += Invalidate;
+				Invalidate();
+			}
+		}
+
 		internal void Invalidate()
 		{
 			Dirty = true;
@@ -83,27 +100,11 @@ namespace Android.Widget
 
 	public class ListView : AdapterView
 	{
-		IListAdapter adapter;
-
 		public ListView(Context context) : base(context) { }
 
 		public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
 		protected ListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-		public IListAdapter Adapter
-		{
-			get { return adapter; }
-			set
-			{
-				if (adapter is BaseAdapter old)
-					old.Changed -= Invalidate;
-				adapter = value;
-				if (adapter is BaseAdapter changed)
-					changed.Changed += Invalidate;
-				Invalidate();
-			}
-		}
 
 		// Header views (a list's only children) come before the adapter's rows and count in the positions.
 		public void AddHeaderView(View v)
@@ -120,11 +121,11 @@ namespace Android.Widget
 			Dirty = false;
 			var old = Rows.ToList();
 			Rows.Clear();
-			for (var i = 0; adapter != null && i < adapter.Count; i++)
+			for (var i = 0; Adapter != null && i < Adapter.Count; i++)
 			{
 				var label = (i + HeaderViewsCount).ToString();
-				var type = adapter.GetItemViewType(i);
-				Rows.Add((label, adapter.GetView(i, Reuse(old, label, type), this), type));
+				var type = Adapter.GetItemViewType(i);
+				Rows.Add((label, Adapter.GetView(i, Reuse(old, label, type), this), type));
 			}
 		}
 
@@ -135,7 +136,7 @@ namespace Android.Widget
 			if (row.View != null && row.View.HasClickHandlers)
 				row.View.PerformClick();
 			else
-				PerformItemClick(row.View, position, position >= HeaderViewsCount ? adapter.GetItemId(position - HeaderViewsCount) : -1);
+				PerformItemClick(row.View, position, position >= HeaderViewsCount ? Adapter.GetItemId(position - HeaderViewsCount) : -1);
 		}
 	}
 
@@ -218,24 +219,9 @@ namespace Android.Widget
 	// Shows its selected row; ItemSelected is raised on layout whenever the selection differs from the last one reported, as on Android (also for the first row once there is one).
 	public class Spinner : AdapterView
 	{
-		ISpinnerAdapter adapter;
 		int selected = -1, reported = -1;
 
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-		public ISpinnerAdapter Adapter
-		{
-			get { return adapter; }
-			set
-			{
-				if (adapter is BaseAdapter old)
-					old.Changed -= Invalidate;
-				adapter = value;
-				if (adapter is BaseAdapter changed)
-					changed.Changed += Invalidate;
-				Invalidate();
-			}
-		}
 
 		public void SetSelection(int position)
 		{
@@ -252,11 +238,11 @@ namespace Android.Widget
 			Dirty = false;
 			var old = Rows.ToList();
 			Rows.Clear();
-			var count = adapter?.Count ?? 0;
+			var count = Adapter?.Count ?? 0;
 			for (var i = 0; i < count; i++)
 			{
-				var type = adapter.GetItemViewType(i);
-				Rows.Add((i.ToString(), adapter.GetView(i, Reuse(old, i.ToString(), type), this), type));
+				var type = Adapter.GetItemViewType(i);
+				Rows.Add((i.ToString(), Adapter.GetView(i, Reuse(old, i.ToString(), type), this), type));
 			}
 			selected = count == 0 ? -1 : Math.Max(0, Math.Min(selected, count - 1));
 			if (selected != reported)
