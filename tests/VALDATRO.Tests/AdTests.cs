@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using VALDATRO.Mobile.Common.Features.Facilities;
 using Xunit;
 
 namespace VALDATRO.Tests
@@ -119,11 +120,16 @@ namespace VALDATRO.Tests
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
-				var screens = RunOnSoccerSchedule(phone, "tap tab_past", "tap btnEditScore 1", "type editTxtAwayScore 1.2345", "tap btnSave", "type editTxtAwayScore 1.5", "tap btnSave");
+				// Where a comma is the decimal point, the dot typed and the score shown are still read as one.
+				phone.Locale = "es_ES.UTF-8";
+				var screens = RunOnSoccerSchedule(phone, "tap tab_past", "tap btnEditScore 1", "type editTxtAwayScore 1.2345", "tap btnSave", "type editTxtAwayScore 1.5", "tap btnSave",
+					"dialog positive", "tap btnEditScore 1");
 
 				Assert.Contains("toast: Please enter a valid away score.", screens[4]);
 				Assert.DoesNotContain("dialog", screens[4]);
 				Assert.Contains("\"You have not input any infractions. Are you sure you want to submit this score?\"", screens[6]);
+				Assert.Contains("[editTxtHomeScore] EditText \"2.0\"", screens[8]);
+				Assert.Contains("[editTxtAwayScore] EditText \"1.5\"", screens[8]);
 			}
 		}
 
@@ -133,13 +139,17 @@ namespace VALDATRO.Tests
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
+				server.League.Facilities.Add(new FacilityDto { ApiId = 7 });
 				var screens = RunOnSoccerSchedule(phone, "tap btnEditEvent 1", "check checkboxTwitter", "tap btnEventSave", "dialog positive",
-					"tap btnEditEvent 2", "tap btnEventLocation", "item listVwFacilities 5", "menu menu_done", "tap btnEventSave");
+					"tap btnEditEvent 2", "tap btnEventLocation", "item listVwFacilities 5", "type searchVw ce", "menu menu_done", "tap btnEventSave");
 
 				Assert.Contains("has%20been%20edited%20to%20", screens[4]);
 				Assert.DoesNotContain("bus", screens[4]);
-				Assert.Contains("[btnEventLocation] Button \"Location\"", screens[8]);
-				Assert.Contains("toast: Please select a location", screens[9]);
+				// A facility with no name is searched past.
+				Assert.Contains("1: \"Cedar Ridge Sports Park\"", screens[8]);
+				Assert.DoesNotContain("2:", screens[8]);
+				Assert.Contains("[btnEventLocation] Button \"Location\"", screens[9]);
+				Assert.Contains("toast: Please select a location", screens[10]);
 			}
 		}
 

@@ -29,12 +29,19 @@ namespace VALDATRO.Tests
 
 		public string[] RunOffline(params string[] lines) { return Start(true, lines); }
 
+		/// <summary>
+		/// The device's locale (as LC_ALL, e.g. "es_ES.UTF-8"); unset, the machine's own.
+		/// </summary>
+		public string Locale { get; set; }
+
 		string[] Start(bool offline, string[] lines)
 		{
 			var start = offline ? new ProcessStartInfo("unshare", "-n dotnet \"" + device + "\"") : new ProcessStartInfo("dotnet", "\"" + device + "\"");
 			start.RedirectStandardInput = start.RedirectStandardOutput = start.RedirectStandardError = true;
 			start.Environment["VALDATRO_API_URL"] = apiUrl;
 			start.Environment["TMPDIR"] = home;
+			if (Locale != null)
+				start.Environment["LC_ALL"] = Locale;
 			using (var process = Process.Start(start))
 			{
 				process.ErrorDataReceived += (s, e) => { };

@@ -6,6 +6,7 @@ using VALDATRO.Mobile.Common.Features.Games;
 using VALDATRO.Mobile.Common.Features.Infractions;
 using Torvevik.Core.Mobile.Common.PlatformServices;
 using System;
+using System.Globalization;
 
 namespace VALDATRO.Mobile.Apps.Common.Services
 {
@@ -33,14 +34,14 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             // grouping separators and leading dots are rejected.
             Regex regex = new Regex("^[0-9]+(\\.[0-9]{1,3})?$");
 
-            // TryParse uses the current culture, so an input must both parse there and match the
-            // dot-only pattern to pass.
-            if (string.IsNullOrEmpty(homeScore) || !decimal.TryParse(homeScore, out outHome) || !regex.IsMatch(homeScore))
+            // TryParse reads the invariant culture, so the dot that the pattern allows is always the
+            // decimal point.
+            if (string.IsNullOrEmpty(homeScore) || !decimal.TryParse(homeScore, NumberStyles.Number, CultureInfo.InvariantCulture, out outHome) || !regex.IsMatch(homeScore))
             {
                 AlertView.ShowError("Please enter a valid home score. Valid scores consist of numbers with up to 3 decimal places.", "OK");
                 return false;
             }
-            else if (string.IsNullOrEmpty(awayScore) || !decimal.TryParse(awayScore, out outAway) || !regex.IsMatch(awayScore))
+            else if (string.IsNullOrEmpty(awayScore) || !decimal.TryParse(awayScore, NumberStyles.Number, CultureInfo.InvariantCulture, out outAway) || !regex.IsMatch(awayScore))
             {
                 AlertView.ShowError("Please enter a valid away score. Valid scores consist of numbers with up to 3 decimal places.", "OK");
                 return false;
@@ -57,8 +58,8 @@ namespace VALDATRO.Mobile.Apps.Common.Services
         {
             // Rounding to 3 places matches the validation rule, e.g. "12.5" becomes 12.5 and is
             // sent as "12.5".
-            game.HomeScoreDecimal = Math.Round(Convert.ToDecimal(homeScore), 3);
-            game.AwayScoreDecimal = Math.Round(Convert.ToDecimal(awayScore), 3);
+            game.HomeScoreDecimal = Math.Round(Convert.ToDecimal(homeScore, CultureInfo.InvariantCulture), 3);
+            game.AwayScoreDecimal = Math.Round(Convert.ToDecimal(awayScore, CultureInfo.InvariantCulture), 3);
 
             var editScoreCommand = new EditScoreCommand()
             {
@@ -67,8 +68,8 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                 AwayTeamApiId = game.AwayTeamApiId,
                 HomeSchoolApiId = game.HomeSchoolApiId,
                 AwaySchoolApiId = game.AwaySchoolApiId,
-                HomeScore = game.HomeScoreDecimal.Value.ToString(),
-                AwayScore = game.AwayScoreDecimal.Value.ToString(),
+                HomeScore = game.HomeScoreDecimal.Value.ToString(CultureInfo.InvariantCulture),
+                AwayScore = game.AwayScoreDecimal.Value.ToString(CultureInfo.InvariantCulture),
                 LowScoreWins = game.LowScoreWins,
                 HomeInfractions = InfractionService.GetRelevantInfractions(homeInfractions),
                 AwayInfractions = InfractionService.GetRelevantInfractions(awayInfractions),

@@ -20,7 +20,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                 x => new TableViewSection<FacilityDto>()
                 {
                     HeaderTitle = x.Key,
-                    Items = x.OrderBy(t => t.Name.ToUpper()).ToList()
+                    Items = x.OrderBy(t => (t.Name ?? string.Empty).ToUpper()).ToList()
                 }).OrderBy(x => x.HeaderTitle).ToList();
         }
 
@@ -35,7 +35,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             {
                 // Prefix match ignoring case, e.g. "ce" matches "Central Gym" but not "Rice
                 // Field".
-                return facilities.Where(x => x.Name.ToLower().StartsWith(searchText.ToLower())).ToList();
+                return facilities.Where(x => (x.Name ?? string.Empty).ToLower().StartsWith(searchText.ToLower())).ToList();
             }
 
             return facilities;

@@ -140,7 +140,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 			infraction.PersonInfo = string.Empty;
 		}
 
-		public void CancelEditingDetails(InfractionDto originalInfraction, InfractionDto workingInfraction)
+		public void CancelEditingDetails(InfractionDto originalInfraction, ref InfractionDto workingInfraction)
 		{
 			workingInfraction = originalInfraction.Clone ();
 		}

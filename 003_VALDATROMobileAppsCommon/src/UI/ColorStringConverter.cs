@@ -63,9 +63,7 @@ namespace VALDATRO.Mobile.Apps.Common.UI
 		public static ColorWrapper GetColor(string color)
 		{
 			color = color ?? string.Empty;
-			// ToLower uses the current culture, which can change letters such as "I" in some
-			// locales.
-			color = color.ToLower();
+			color = color.ToLowerInvariant();
 			foreach (var item in Dictionary) {
 				if (color.Contains(item.Key)) {
 					return item.Value;

@@ -200,7 +200,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             // Infractions.
             if (Mode == EditMode.Edit)
             {
-                infractionService.CancelEditingDetails(originalInfraction, Infraction);
+                infractionService.CancelEditingDetails(originalInfraction, ref Infraction);
             }
 
             Finish();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
@@ -82,8 +83,8 @@ namespace VALDATRO.Mobile.Droid.Ad
 
             txtHomeSchool.Text = game.HomeSchool;
             txtAwaySchool.Text = game.AwaySchool;
-            editTxtHomeScore.Text = game.HomeScoreDecimal?.ToString();
-            editTxtAwayScore.Text = game.AwayScoreDecimal?.ToString();
+            editTxtHomeScore.Text = game.HomeScoreDecimal?.ToString(CultureInfo.InvariantCulture);
+            editTxtAwayScore.Text = game.AwayScoreDecimal?.ToString(CultureInfo.InvariantCulture);
             checkboxLowScoreWins.Checked = game.LowScoreWins;
             btnHomeInfractions.Visibility = supportsInfractions ? ViewStates.Visible : ViewStates.Gone;
             btnAwayInfractions.Visibility = supportsInfractions ? ViewStates.Visible : ViewStates.Gone;
