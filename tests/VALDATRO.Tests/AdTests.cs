@@ -48,9 +48,12 @@ namespace VALDATRO.Tests
 			using (var server = new LeagueApiServer())
 			using (var phone = new Phone(server))
 			{
+				// Where dates are written with dots, the schedule's dates still are M/d/yy.
+				phone.Locale = "de_DE.UTF-8";
 				var screens = RunOnSoccerSchedule(phone, "tap tab_past");
 
 				Assert.Contains("[btn_teams] Button \"Varsity Boys Soccer Fall\"", screens[0]);
+				Assert.Matches("1: \"\\d+/\\d+/\\d\\d - 4:00 PM\" \"@Ashford HS\"", screens[0]);
 				Assert.Contains("\"@Ashford HS\" \"-\" \"Cedar Rdg HS\" \"-\" \"Edit Score\" disabled \"Edit Recap\" disabled \"Edit Event\"\n", screens[0]);
 				Assert.Contains("\"@Cedar Rdg HS\"", screens[0]);
 				Assert.Contains("\"@Ashford HS\" \"2\" \"Brookline Acad\" \"1\" \"Edit Score\" \"Edit Recap\" \"Edit Event\" disabled", screens[1]);

@@ -71,18 +71,15 @@ namespace VALDATRO.Mobile.Common.Helpers
         private static Dictionary<string, string> abbreviations;
 
 		/// <summary>
-		/// Replaces each key as a plain substring anywhere in the text, so words that only contain
-		/// a key change too, e.g. "Review" becomes "ReVw".
+		/// Replaces each key where it stands as whole words, so "Review" stays as it is.
 		/// </summary>
 		public static string Shorten(this string msg, int? limit = null)
 		{
 			if (string.IsNullOrEmpty(msg))
 				return string.Empty;
 
-			// Dictionary enumeration order is not guaranteed, so overlapping keys such as
-			// "Field"/"Fields" or "Region"/"Regional" can shorten in either form.
 			foreach (var pair in abbreviations)
-                msg = msg.Replace(pair.Key, pair.Value);
+                msg = Regex.Replace(msg, @"(?<!\w)" + Regex.Escape(pair.Key) + @"(?!\w)", pair.Value);
 
 			// Truncates to limit - 3 characters plus "...", giving exactly limit characters; a
 			// limit below 3 makes Substring throw.

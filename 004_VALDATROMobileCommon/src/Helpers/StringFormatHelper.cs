@@ -1,6 +1,7 @@
 namespace VALDATRO.Mobile.Common.Helpers
 {
 	using System;
+	using System.Globalization;
 	using VALDATRO.Mobile.Common.Features.Notifications;
 	using VALDATRO.Mobile.Common.Features.Schools;
 	using VALDATRO.Mobile.Common.Features.Sports;
@@ -12,7 +13,7 @@ namespace VALDATRO.Mobile.Common.Helpers
 		/// </summary>
 		public static string FormatDateString(DateTime dateTime)
 		{
-			var pieces = dateTime.Date.ToString("M/dd/yy").Split('/');
+			var pieces = dateTime.Date.ToString("M/dd/yy", CultureInfo.InvariantCulture).Split('/');
 			pieces[0] = StripLeadingZeros(pieces[0]);
 			pieces[1] = StripLeadingZeros(pieces[1]);
 			return string.Format("{0}/{1}/{2}", pieces[0], pieces[1], pieces[2]);
@@ -32,7 +33,7 @@ namespace VALDATRO.Mobile.Common.Helpers
 		/// </summary>
 		public static string FormatTimeStringLower(DateTime dateTime)
 		{
-			var timeString = dateTime.ToString("hh:mm tt");
+			var timeString = dateTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
 			// Takes the last two characters for the AM/PM marker before the string is trimmed.
 			var result = timeString.Substring(timeString.Length - 2, 2);
 
