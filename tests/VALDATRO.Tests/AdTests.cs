@@ -51,6 +51,9 @@ namespace VALDATRO.Tests
 				// Where dates are written with dots, the schedule's dates still are M/d/yy.
 				phone.Locale = "de_DE.UTF-8";
 				var screens = RunOnSoccerSchedule(phone, "tap tab_past");
+				phone.Run();
+				// Offline, the schools don't load and no tab is picked; leaving the screen is still fine.
+				var offline = phone.RunOffline("menu home", "item drawer_list 2", "menu home", "item drawer_list 0");
 
 				Assert.Contains("[btn_teams] Button \"Varsity Boys Soccer Fall\"", screens[0]);
 				Assert.Matches("1: \"\\d+/\\d+/\\d\\d - 4:00 PM\" \"@Ashford HS\"", screens[0]);
@@ -59,6 +62,8 @@ namespace VALDATRO.Tests
 				Assert.Contains("\"@Ashford HS\" \"2\" \"Brookline Acad\" \"1\" \"Edit Score\" \"Edit Recap\" \"Edit Event\" disabled", screens[1]);
 				Assert.Contains("\"@Dunmore HS\" \"1\" \"Ashford HS\" \"4\"", screens[1]);
 				Assert.DoesNotContain("Cedar Rdg HS", screens[1]);
+				Assert.DoesNotContain("crash", offline[4]);
+				Assert.Contains("[toolbar_title] TextView \"Favorites\"", offline[4]);
 			}
 		}
 

@@ -218,16 +218,15 @@ namespace VALDATRO.Mobile.Droid.Ad
                 try
                 {
                     // The app icon is the placeholder while the image downloads. If the call
-                    // throws, the colour swatch is set but is then hidden by the lines below, so
-                    // the logo view stays visible.
+                    // throws, the colour swatch is shown instead.
                     Koush.UrlImageViewHelper.SetUrlDrawable(imgLogo, url, Resource.Drawable.appicon);
+                    vwColor.Visibility = ViewStates.Gone;
+                    imgLogo.Visibility = ViewStates.Visible;
                 }
                 catch
                 {
                     SetSchoolColor(color, vwColor, imgLogo);
                 }
-                vwColor.Visibility = ViewStates.Gone;
-                imgLogo.Visibility = ViewStates.Visible;
             }
         }
 

@@ -71,10 +71,14 @@ namespace VALDATRO.Mobile.Droid.Cells
 
             SetSchoolColor();
 
-            // The last-row background is set but never reset, so a recycled view can keep it.
+            // The last-row background is for the last row only; a recycled view is set back to white.
             if (CurrentItem.IsLastRow)
             {
                 vwContainer.SetBackgroundResource(2130837589);
+            }
+            else
+            {
+                vwContainer.SetBackgroundResource(Resource.Drawable.white);
             }
         }
 

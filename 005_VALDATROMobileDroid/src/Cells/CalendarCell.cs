@@ -148,15 +148,13 @@ namespace VALDATRO.Mobile.Droid.Cells
 				try
 				{
 					Koush.UrlImageViewHelper.SetUrlDrawable(imgLogo, url, Resource.Drawable.loading);
+					vwColor.Visibility = ViewStates.Gone;
+					imgLogo.Visibility = ViewStates.Visible;
 				}
 				catch
 				{
 					SetSchoolColor(color, vwColor, imgLogo);
 				}
-				// Runs after the catch too, leaving the logo visible and the circle hidden even
-				// when loading threw.
-				vwColor.Visibility = ViewStates.Gone;
-				imgLogo.Visibility = ViewStates.Visible;
 			}
 		}
 

@@ -192,15 +192,13 @@ namespace VALDATRO.Mobile.Droid.Cells
 				{
 					// The loading drawable is shown until the download finishes.
 					Koush.UrlImageViewHelper.SetUrlDrawable(imgLogo, url, Resource.Drawable.loading);
+					vwColor.Visibility = ViewStates.Gone;
+					imgLogo.Visibility = ViewStates.Visible;
 				}
 				catch
 				{
 					SetSchoolColor(color, vwColor, imgLogo);
 				}
-				// These run even after the catch, so a thrown load still ends with the logo view
-				// visible and the colour circle hidden.
-				vwColor.Visibility = ViewStates.Gone;
-				imgLogo.Visibility = ViewStates.Visible;
 			}
 		}
 

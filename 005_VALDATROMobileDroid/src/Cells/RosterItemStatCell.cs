@@ -37,11 +37,14 @@ namespace VALDATRO.Mobile.Droid.Cells
 			txtLabel.Text = CurrentItem.Key + ":";
 			txtValue.Text = CurrentItem.Value;
 
-			// The bordered background is set only for the last row and never reset, so a recycled
-			// view that was once last keeps the border.
+			// The bordered background is for the last row only; a recycled view is set back to white.
 			if (CurrentItem.IsLastRow)
 			{
 				vwContainer.SetBackgroundResource(Resource.Drawable.white_with_bottom_border);
+			}
+			else
+			{
+				vwContainer.SetBackgroundResource(Resource.Drawable.white);
 			}
 		}
 	}

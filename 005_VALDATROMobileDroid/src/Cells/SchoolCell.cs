@@ -108,13 +108,10 @@ namespace VALDATRO.Mobile.Droid.Cells
                 // The second argument is a placeholder drawable shown until the download
                 // completes.
                 imgLogo.SetUrlDrawable(logoUrl, 2130837838);
+                vwSchoolColor.Visibility = ViewStates.Gone;
+                imgLogo.Visibility = ViewStates.Visible;
             }
             catch { SetSchoolColor(); }
-
-            // These run even after the catch, so the logo view is always visible and the swatch
-            // always hidden once a URL is present.
-            vwSchoolColor.Visibility = ViewStates.Gone;
-            imgLogo.Visibility = ViewStates.Visible;
         }
     }
 }

@@ -65,11 +65,14 @@ namespace VALDATRO.Mobile.Droid.Cells
             imgSportIcon.SetImageResource(CurrentItem.TypeName.GetSportIcon());
             imgFavIcon.SetFavoriteIcon(this.CurrentItem.IsFavorited);
 
-            // The background is only set for the last row and never cleared. A recycled view that
-            // was once the last row keeps that background.
+            // The bordered background is for the last row only; a recycled view is set back to white.
             if (CurrentItem.IsLastRow)
             {
                 container.SetBackgroundResource(2130837947);
+            }
+            else
+            {
+                container.SetBackgroundResource(Resource.Drawable.white);
             }
         }
     }

@@ -129,7 +129,9 @@ namespace VALDATRO.Mobile.Droid.Common
                 bool updatingExistingGame = false;
                 if(!string.IsNullOrEmpty(existingCalGameEventId))
                 {
-                    updatingExistingGame = activity.ContentResolver.Query(CalendarContract.Events.ContentUri, new[] { "_id" }, "calendar_id=? AND _id=?", new[] { calendarId.ToString(), existingCalGameEventId }, null).Count > 0;
+                    var existingEvent = activity.ContentResolver.Query(CalendarContract.Events.ContentUri, new[] { "_id" }, "calendar_id=? AND _id=?", new[] { calendarId.ToString(), existingCalGameEventId }, null);
+                    updatingExistingGame = existingEvent.Count > 0;
+                    existingEvent.Close();
                 }
 
                 // Title and description are rebuilt on every call, so an update overwrites any
@@ -218,8 +220,8 @@ namespace VALDATRO.Mobile.Droid.Common
             c.Set(CalendarField.DayOfMonth, day);
             c.Set(CalendarField.HourOfDay, hr);
             c.Set(CalendarField.Minute, min);
-            // The remaining fields, seconds and milliseconds, keep the current time's values, so
-            // the result can be off by up to a minute.
+            c.Set(CalendarField.Second, 0);
+            c.Set(CalendarField.Millisecond, 0);
             c.Set(CalendarField.Month, month);
             c.Set(CalendarField.Year, yr);
             

@@ -146,9 +146,9 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
 
         private void AddressClicked(object sender, EventArgs e)
         {
-            // Spaces become '+' for the geo query string; the newline in the address is left
-            // unchanged.
-            var queryAddress = fullAddress.Replace(' ', '+');
+            // Spaces become '+' for the geo query string; the other characters a query can't hold,
+            // the newline among them, are escaped.
+            var queryAddress = Android.Net.Uri.Encode(fullAddress, " ").Replace(' ', '+');
 
             // show confirm dialog
             var title = "Confirm";

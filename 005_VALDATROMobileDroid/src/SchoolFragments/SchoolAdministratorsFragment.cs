@@ -189,7 +189,14 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
             var phone = contactService.CleanPhone(phoneNumber);
             var uri = Android.Net.Uri.Parse($"tel:{phone}");
             var intent = new Android.Content.Intent(Android.Content.Intent.ActionView, uri);
-            Activity.StartActivity(intent);
+            try
+            {
+                Activity.StartActivity(intent);
+            }
+            catch
+            {
+                AlertView.ShowError(contactService.GetDialFailureMessage(phone));
+            }
         }
 
         private void Email(string email)
@@ -198,7 +205,14 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
             intent.PutExtra(Android.Content.Intent.ExtraEmail, new string[] { email });
             // The message/rfc822 type limits the chooser to apps that handle email.
             intent.SetType("message/rfc822");
-            Activity.StartActivity(intent);
+            try
+            {
+                Activity.StartActivity(intent);
+            }
+            catch
+            {
+                AlertView.ShowError("Failed to open email. Do you have an email application installed?");
+            }
         }
     }
 }

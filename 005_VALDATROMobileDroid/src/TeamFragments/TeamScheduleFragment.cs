@@ -241,9 +241,9 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
           UserId = App.User.Id
         }, response =>
         {
-          // The response is stored even when null or empty; the null check guards the later uses,
-          // and the sections from the previous load stay in the adapter.
-          games = response;
+          // A null response is stored as an empty list; with no games the sections from the
+          // previous load stay in the adapter.
+          games = response ?? new List<GameDto>();
 
           if (games != null && games.Any())
           {

@@ -221,14 +221,13 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
             try
             {
                 imgLogo.SetUrlDrawable(url, Resource.Drawable.no_image);
+                vwColor.Visibility = ViewStates.Gone;
+                imgLogo.Visibility = ViewStates.Visible;
             }
             catch (Exception)
             {
                 SetSchoolColor(color, vwColor, imgLogo);
             }
-
-            vwColor.Visibility = ViewStates.Gone;
-            imgLogo.Visibility = ViewStates.Visible;
         }
 
         private void SetSchoolColor(string color, RelativeLayout vwColor, ImageView imgLogo)
@@ -262,7 +261,7 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
             // e.g. "1 Main St" becomes "1+Main+St".
             var cityStateZip = string.Format("{0}, {1} {2}", game.Facility.City, game.Facility.State, game.Facility.Zip);
             var queryAddress = string.Format("{0}\n{1}", game.Facility.Address1, cityStateZip);
-            var formattedQueryAddress = queryAddress.Replace(' ', '+');
+            var formattedQueryAddress = Android.Net.Uri.Encode(queryAddress, " ").Replace(' ', '+');
 
             AlertBuilder.CreateAlertView(Activity, "Confirm", "Do you want to open the map for " + game.Facility.Name + "?", AlertResponseType.Neutral,
                 () => {

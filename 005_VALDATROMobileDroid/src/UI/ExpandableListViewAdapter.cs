@@ -127,6 +127,6 @@ namespace VALDATRO.Mobile.Droid.UI
             return true;
         }
 
-        public override bool HasStableIds => true;
+        public override bool HasStableIds => false;
     }
 }

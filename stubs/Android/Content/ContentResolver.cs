@@ -262,6 +262,8 @@ namespace Android.Database
 		int GetInt(int columnIndex);
 
 		string GetString(int columnIndex);
+
+		void Close();
 	}
 
 	internal sealed class Cursor : Java.Lang.Object, ICursor
@@ -289,6 +291,9 @@ namespace Android.Database
 		public int GetInt(int columnIndex) { return Convert.ToInt32(rows[position][columnIndex], CultureInfo.InvariantCulture); }
 
 		public string GetString(int columnIndex) { return Convert.ToString(rows[position][columnIndex], CultureInfo.InvariantCulture); }
+
+		// The rows are held in memory, so there is nothing to release.
+		public void Close() { }
 	}
 }
 
@@ -301,6 +306,12 @@ namespace Android.Net
 		Uri(string text) { this.text = text; }
 
 		public static Uri Parse(string uriString) { return new Uri(uriString); }
+
+		// Percent-encodes (UTF-8) all but letters, digits, "-._~" and the characters in allow.
+		public static string Encode(string s, string allow)
+		{
+			return System.Text.RegularExpressions.Regex.Replace(s, "[^" + System.Text.RegularExpressions.Regex.Escape(allow) + "]+", m => System.Uri.EscapeDataString(m.Value));
+		}
 
 		// content://authority/a/b → "authority", and the path segments a, b.
 		internal string Authority { get { return Parts[0]; } }

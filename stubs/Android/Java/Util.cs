@@ -36,7 +36,9 @@ namespace Java.Util
 		Month = 2,
 		DayOfMonth = 5,
 		HourOfDay = 11,
-		Minute = 12
+		Minute = 12,
+		Second = 13,
+		Millisecond = 14
 	}
 
 	// Wall-clock fields in one zone, combined only when the time is read, so they are lenient as in Java (day 31 of February is 3 March).
@@ -44,7 +46,7 @@ namespace Java.Util
 	public class Calendar : Java.Lang.Object
 	{
 		readonly TimeZone zone;
-		readonly int[] fields = new int[13];
+		readonly int[] fields = new int[15];
 		readonly DateTime now;
 
 		Calendar(TimeZone zone)
@@ -56,6 +58,8 @@ namespace Java.Util
 			fields[(int)CalendarField.DayOfMonth] = now.Day;
 			fields[(int)CalendarField.HourOfDay] = now.Hour;
 			fields[(int)CalendarField.Minute] = now.Minute;
+			fields[(int)CalendarField.Second] = now.Second;
+			fields[(int)CalendarField.Millisecond] = now.Millisecond;
 		}
 
 		public static Calendar GetInstance(TimeZone zone) { return new Calendar(zone); }
@@ -67,7 +71,7 @@ namespace Java.Util
 			get
 			{
 				var local = new DateTime(fields[(int)CalendarField.Year], 1, 1).AddMonths(fields[(int)CalendarField.Month]).AddDays(fields[(int)CalendarField.DayOfMonth] - 1)
-					.AddHours(fields[(int)CalendarField.HourOfDay]).AddMinutes(fields[(int)CalendarField.Minute]).AddSeconds(now.Second).AddMilliseconds(now.Millisecond);
+					.AddHours(fields[(int)CalendarField.HourOfDay]).AddMinutes(fields[(int)CalendarField.Minute]).AddSeconds(fields[(int)CalendarField.Second]).AddMilliseconds(fields[(int)CalendarField.Millisecond]);
 				return new DateTimeOffset(System.TimeZoneInfo.ConvertTimeToUtc(local, zone.Info)).ToUnixTimeMilliseconds();
 			}
 		}

@@ -146,6 +146,8 @@ namespace VALDATRO.Mobile.Droid.Activities.Ad
                 kvp.Key.Click += SetSelectedTab;
             }
 
+            UpdateTeamDisplay();
+
             // The flag may be set by other screens and is cleared only by a completed schedule
             // refresh.
             if (App.ShouldRefreshAdSchedule)
@@ -156,8 +158,6 @@ namespace VALDATRO.Mobile.Droid.Activities.Ad
             // The child edit screens take their inputs through static fields, so they are cleared
             // here to stop old game or roster data leaking into the next launch.
             NullStaticMembersInChildrenActivities();
-
-            UpdateTeamDisplay();
 
             // After returning from team selection, the selected team may differ from the last
             // searched one, so the schedule reloads without pressing search.
@@ -241,9 +241,9 @@ namespace VALDATRO.Mobile.Droid.Activities.Ad
             if (editEventSubscription != null)
             { Messenger.Unsubscribe(editEventSubscription); }
 
-            // Saved so the same tab can be restored in OnResume; this has the same
-            // exactly-one-selected rule as CurrentGameDateType.
-            lastSelectedGameDateType = TabDictionary.Single(x => x.Key.Selected).Value;
+            // Saved so the same tab can be restored in OnResume; null while no tab is selected, as
+            // when the school tree has not loaded.
+            lastSelectedGameDateType = TabDictionary.Where(x => x.Key.Selected).Select(x => (GameDateType?)x.Value).SingleOrDefault();
         }
 
         #region Rendering Methods
@@ -351,8 +351,12 @@ namespace VALDATRO.Mobile.Droid.Activities.Ad
                 }
 
                 // Runs on every outcome, including failed login and an empty tree, so a tab is
-                // always selected before anything reads CurrentGameDateType.
-                SetInitialTab();
+                // always selected before anything reads CurrentGameDateType; a tab already picked
+                // stays.
+                if (!TabDictionary.Keys.Any(x => x.Selected))
+                {
+                    SetInitialTab();
+                }
             });
 
             await HttpMediator.Request(new GetFacilitiesQuery(), response => {
