@@ -9,6 +9,7 @@ using SimpleInjector;
 using Torvevik.Core.Mobile.Common.Configuration;
 using Torvevik.Core.Mobile.Common.Features.Caching;
 using Torvevik.Core.Mobile.Common.Mediator;
+using Torvevik.Core.Mobile.Common.Network;
 using Torvevik.Core.Mobile.Common.PlatformServices;
 using VALDATRO.Mobile.Apps.Common.Services;
 using VALDATRO.Mobile.Common.Features.Schools;
@@ -120,7 +121,9 @@ namespace VALDATRO.Tests
 		public async Task AlwaysAsksTheServerOnceAndThenAnswersFromTheCache()
 		{
 			var query = new GetSchoolAdministratorsFromApiQuery { ApiSchoolId = 2 };
+			var bytesQuery = new GetSchoolAdministratorsFromApiQuery { ApiSchoolId = 1 };
 			List<SchoolAdministratorDto> asked = null, cached = null;
+			byte[] bytes = null, cachedBytes = null;
 			IHttpMediator mediator;
 			using (var server = new LeagueApiServer())
 			{
@@ -130,11 +133,16 @@ namespace VALDATRO.Tests
 				container.RegisterInstance<IAlertView>(new Alerts());
 				mediator = container.GetInstance<IHttpMediator>();
 				await mediator.Request(query, x => asked = x, CacheRetrievalOption.Always);
+				await ((IApiService)mediator).Post<byte[]>("request/GetSchoolAdministratorsFromApiQuery", bytesQuery, x => bytes = x, CacheRetrievalOption.Always);
 			}
 			await mediator.Request(query, x => cached = x, CacheRetrievalOption.Always);
+			// A byte[] answer comes back from the cache as the same bytes.
+			await ((IApiService)mediator).Post<byte[]>("request/GetSchoolAdministratorsFromApiQuery", bytesQuery, x => cachedBytes = x, CacheRetrievalOption.Always);
 
 			Assert.Equal(new[] { "Lang", "Quinn" }, asked.Select(x => x.LastName));
 			Assert.Equal(new[] { "Lang", "Quinn" }, cached.Select(x => x.LastName));
+			Assert.NotEmpty(bytes);
+			Assert.Equal(bytes, cachedBytes);
 		}
 
 		[Fact]

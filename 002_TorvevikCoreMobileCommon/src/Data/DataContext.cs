@@ -19,9 +19,10 @@ namespace Torvevik.Core.Mobile.Common.Data
 			lock (DatabaseLocker.SyncRoot)
 			{
 				// The table is created on first use, so no schema setup is needed before a type is
-				// read or saved.
+				// read or saved. The rows are read here, inside the lock, not when the caller
+				// enumerates.
 				this.connection.CreateTable<T>();
-				return this.connection.Table<T>().AsQueryable<T>();
+				return this.connection.Table<T>().ToList().AsQueryable<T>();
 			}
         }
 

@@ -168,6 +168,11 @@ namespace Torvevik.Core.Mobile.Common.Network
                 this.logger.Log(wex.Message);
                 return;
             }
+            catch (OperationCanceledException) when (cancellationToken.IsCancellationRequested)
+            {
+                // A cancelled request ends as cancelled, with no error alert.
+                throw;
+            }
             catch(Exception e) {
 
                 OnRequestException(e);
@@ -247,7 +252,8 @@ namespace Torvevik.Core.Mobile.Common.Network
             }
           
             // The raw response text is stored, not the parsed result, so the cache read later
-            // deserializes it again as TResult.
+            // deserializes it again as TResult; a byte[] result is stored as its JSON (base64) form,
+            // which reads back as the same bytes.
             if (cacheOption == CacheRetrievalOption.Always || cacheOption == CacheRetrievalOption.OnlyWhenOffline)
             {
                 logger.Log($"AddItemToCacheCommand Key:{cacheKey}, Seconds: {(cacheDuration.HasValue ? cacheDuration.Value.TotalSeconds.ToString() : "Infinite")}");
@@ -255,7 +261,7 @@ namespace Torvevik.Core.Mobile.Common.Network
                 this.mediator.Execute(new AddItemToCacheCommand( new CacheItem()
                 {
                     Key = cacheKey,
-                    Value = resultString,
+                    Value = typeof(TResult) == typeof(byte[]) ? JsonConvert.SerializeObject(result) : resultString,
                     ExpireDateUtc = cacheDuration.HasValue ? (DateTime?)DateTime.UtcNow.AddSeconds(cacheDuration.Value.TotalSeconds) : null
                 }));
             }
