@@ -1,6 +1,7 @@
 namespace VALDATRO.Mobile.Common.Helpers
 {
     using System.Collections.Generic;
+    using System.Linq;
     using System.Text.RegularExpressions;
 
     public static class MessageFormatter
@@ -66,9 +67,15 @@ namespace VALDATRO.Mobile.Common.Helpers
 
             abbreviations.Add("Village", "Vlg");
             abbreviations.Add("Ville", "Vl");
+
+            // One pattern for all keys, each only as whole words; built once, as Shorten runs for
+            // every list row.
+            wholeWordKeys = new Regex(@"(?<!\w)(" + string.Join("|", abbreviations.Keys.Select(Regex.Escape)) + @")(?!\w)");
         }
 
         private static Dictionary<string, string> abbreviations;
+
+        private static Regex wholeWordKeys;
 
 		/// <summary>
 		/// Replaces each key where it stands as whole words, so "Review" stays as it is.
@@ -78,8 +85,7 @@ namespace VALDATRO.Mobile.Common.Helpers
 			if (string.IsNullOrEmpty(msg))
 				return string.Empty;
 
-			foreach (var pair in abbreviations)
-                msg = Regex.Replace(msg, @"(?<!\w)" + Regex.Escape(pair.Key) + @"(?!\w)", pair.Value);
+			msg = wholeWordKeys.Replace(msg, m => abbreviations[m.Value]);
 
 			// Truncates to limit - 3 characters plus "...", giving exactly limit characters; a
 			// limit below 3 makes Substring throw.
