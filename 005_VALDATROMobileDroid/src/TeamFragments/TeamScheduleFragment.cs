@@ -245,7 +245,7 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
           // previous load stay in the adapter.
           games = response ?? new List<GameDto>();
 
-          if (games != null && games.Any())
+          if (games.Any())
           {
             sections = scheduleService.CreateSections(response);
             adapter.SetSections(sections);
@@ -277,7 +277,7 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
       {
         txtMessage.Visibility = ViewStates.Gone;
       }
-      else if (games == null || !games.Any())
+      else if (!games.Any())
       {
         txtMessage.Visibility = ViewStates.Visible;
         listVwSchedule.Visibility = ViewStates.Gone;

@@ -47,12 +47,11 @@ namespace Java.Util
 	{
 		readonly TimeZone zone;
 		readonly int[] fields = new int[15];
-		readonly DateTime now;
 
 		Calendar(TimeZone zone)
 		{
 			this.zone = zone;
-			now = System.TimeZoneInfo.ConvertTime(DateTime.UtcNow, zone.Info);
+			var now = System.TimeZoneInfo.ConvertTime(DateTime.UtcNow, zone.Info);
 			fields[(int)CalendarField.Year] = now.Year;
 			fields[(int)CalendarField.Month] = now.Month - 1;
 			fields[(int)CalendarField.DayOfMonth] = now.Day;
