@@ -62,7 +62,7 @@ namespace Torvevik.Core.Mobile.Common.Mediator
             await base.Post(GetEndpoint("request", queryRequest), queryRequest, successAction, cacheOption, cacheDuration);
         }
 
-        public async Task Upload<TResult>(ICommand<TResult> queryRequest, byte[] file, string fileName,
+        public async Task Upload<TResult>(ICommand<TResult> commandRequest, byte[] file, string fileName,
             Action<TResult> successAction = null)
         {
             Action<CommandResultBase<TResult>> successActionWrapper = (result) =>
@@ -70,7 +70,7 @@ namespace Torvevik.Core.Mobile.Common.Mediator
                 successAction?.Invoke(result.Result);
             };
 
-            await base.PostFile(GetEndpoint("upload", queryRequest), queryRequest, file, fileName, successActionWrapper);
+            await base.PostFile(GetEndpoint("upload", commandRequest), commandRequest, file, fileName, successActionWrapper);
         }
 
         string GetEndpoint(string resource, object data)

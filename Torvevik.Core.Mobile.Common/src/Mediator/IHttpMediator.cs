@@ -18,6 +18,6 @@ namespace Torvevik.Core.Mobile.Common.Mediator
         /// duration is given.
         /// </summary>
         Task Request<TResult>(IQuery<TResult> queryRequest, Action<TResult> successAction = null, CacheRetrievalOption cacheOption = CacheRetrievalOption.Never, TimeSpan? cacheDuration = null);
-        Task Upload<TResult>(ICommand<TResult> queryRequest, byte[] file, string fileName, Action<TResult> successAction = null);
+        Task Upload<TResult>(ICommand<TResult> commandRequest, byte[] file, string fileName, Action<TResult> successAction = null);
     }
 }
