@@ -77,8 +77,7 @@ namespace Torvevik.Core.Mobile.Common.Mediator
         {
             // Uses the short type name, so two request types with the same name in different
             // namespaces share one endpoint.
-            var commandType = data.GetType().Name;
-            return resource + "/" + commandType;
+            return resource + "/" + data.GetType().Name;
         }
 
         /// <summary>

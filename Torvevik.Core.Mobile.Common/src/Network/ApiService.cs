@@ -146,7 +146,7 @@ namespace Torvevik.Core.Mobile.Common.Network
             IRestResponse response;
             try
             {
-                response = (await this.client.Execute(request, cancellationToken));
+                response = await this.client.Execute(request, cancellationToken);
             }
             catch (System.Net.WebException wex)
             {
