@@ -38,9 +38,9 @@ namespace VALDATRO.Mobile.Common.Features.Ad
     /// <summary>
     /// Only the game and the two school ids are required; team ids may be zero.
     /// </summary>
-    public class SubmitScoreCommandValidator : AbstractValidator<EditScoreCommand>
+    public class EditScoreCommandValidator : AbstractValidator<EditScoreCommand>
     {
-        public  SubmitScoreCommandValidator()
+        public  EditScoreCommandValidator()
         {
             RuleFor(x => x.GameApiId).NotEmpty();
             RuleFor(x => x.HomeSchoolApiId).NotEmpty();
