@@ -28,14 +28,12 @@ namespace VALDATRO.Mobile.Common.Calendar
 			months.Add(new MonthViewModel() { Number = 11, Name = "November" });
 			months.Add(new MonthViewModel() { Number = 12, Name = "December" });
 
-			var result = months;
-
 			// The "All" entry takes Number 0 and goes first, so list index equals month number
 			// whether or not it is included.
 			if (includeAll)
-				result.Insert(0, new MonthViewModel() { Number = 0, Name = "All" });
+				months.Insert(0, new MonthViewModel() { Number = 0, Name = "All" });
 			
-			return result;
+			return months;
 		}
 	}
 }

@@ -79,8 +79,7 @@ namespace VALDATRO.Mobile.Common.Helpers
             if (url.StartsWith("http://") || url.StartsWith("https://"))
                 return url;
 
-            url = "http://" + url;
-            return url;
+            return "http://" + url;
         }
 
 
