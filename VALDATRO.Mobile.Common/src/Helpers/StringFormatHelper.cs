@@ -35,7 +35,7 @@ namespace VALDATRO.Mobile.Common.Helpers
 		{
 			var timeString = dateTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
 			// Takes the last two characters for the AM/PM marker before the string is trimmed.
-			var result = timeString.Substring(timeString.Length - 2, 2);
+			var amPm = timeString.Substring(timeString.Length - 2, 2);
 
 			timeString = StripLeadingZeros(timeString);
 			timeString = timeString.Substring(0, timeString.Length - 2);
@@ -49,7 +49,7 @@ namespace VALDATRO.Mobile.Common.Helpers
 			if (seps[1] != "00") 
 				finalTimeString += ":" +  seps[1];
 
-			finalTimeString += result.ToLower();
+			finalTimeString += amPm.ToLower();
 
 			return finalTimeString;
 		}
