@@ -32,7 +32,7 @@ namespace BetterPickers.CalendarDatePickers
 			__args [0] = new JValue (p0);
 			// TransferLocalRef hands the returned local reference to the wrapper, so it must not
 			// be deleted here.
-			return global::Java.Lang.Object.GetObject<global::BetterPickers.CalendarDatePickers.MonthView> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_createMonthView_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::BetterPickers.CalendarDatePickers.MonthView> (JNIEnv.CallObjectMethod (Handle, id_createMonthView_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 	}

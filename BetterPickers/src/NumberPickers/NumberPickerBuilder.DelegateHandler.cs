@@ -7,6 +7,6 @@ namespace BetterPickers.NumberPickers {
 		/// <summary>
 		/// Wraps the callback in a new handler object and adds it through the interface overload.
 		/// </summary>
-		public NumberPickerBuilder AddNumberPickerDialogHandler (NumberPickerDialogHandler.DialogCompleteDelegate dialogCompleteHandler) => AddNumberPickerDialogHandler ((NumberPickerDialogFragment.INumberPickerDialogHandler) new NumberPickerDialogHandler (dialogCompleteHandler));
+		public NumberPickerBuilder AddNumberPickerDialogHandler (NumberPickerDialogHandler.DialogCompleteDelegate dialogCompleteHandler) => AddNumberPickerDialogHandler (new NumberPickerDialogHandler (dialogCompleteHandler));
 	}
 }

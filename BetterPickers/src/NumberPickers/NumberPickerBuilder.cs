@@ -97,7 +97,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_addNumberPickerDialogHandler_Lcom_zennovia_betterpickers_numberpicker_NumberPickerDialogFragment_NumberPickerDialogHandler_ == IntPtr.Zero)
 				id_addNumberPickerDialogHandler_Lcom_zennovia_betterpickers_numberpicker_NumberPickerDialogFragment_NumberPickerDialogHandler_ = JNIEnv.GetMethodID (class_ref, "addNumberPickerDialogHandler", "(Lcom/zennovia/betterpickers/numberpicker/NumberPickerDialogFragment$NumberPickerDialogHandler;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) handler);
+			__args [0] = new JValue (handler);
 			// A plain virtual call is used only when the runtime type is exactly this class. For a
 			// managed subclass the Java method is called nonvirtually on the bound Java class,
 			// because a virtual call would dispatch to the subclass's override, whose base call
@@ -133,7 +133,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_removeNumberPickerDialogHandler_Lcom_zennovia_betterpickers_numberpicker_NumberPickerDialogFragment_NumberPickerDialogHandler_ == IntPtr.Zero)
 				id_removeNumberPickerDialogHandler_Lcom_zennovia_betterpickers_numberpicker_NumberPickerDialogFragment_NumberPickerDialogHandler_ = JNIEnv.GetMethodID (class_ref, "removeNumberPickerDialogHandler", "(Lcom/zennovia/betterpickers/numberpicker/NumberPickerDialogFragment$NumberPickerDialogHandler;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) handler);
+			__args [0] = new JValue (handler);
 			if (GetType () == ThresholdType)
 				return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallObjectMethod (Handle, id_removeNumberPickerDialogHandler_Lcom_zennovia_betterpickers_numberpicker_NumberPickerDialogFragment_NumberPickerDialogHandler_, __args), JniHandleOwnership.TransferLocalRef);
 			return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeNumberPickerDialogHandler", "(Lcom/zennovia/betterpickers/numberpicker/NumberPickerDialogFragment$NumberPickerDialogHandler;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -166,7 +166,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_setCurrentNumber_Ljava_lang_Double_ == IntPtr.Zero)
 				id_setCurrentNumber_Ljava_lang_Double_ = JNIEnv.GetMethodID (class_ref, "setCurrentNumber", "(Ljava/lang/Double;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) number);
+			__args [0] = new JValue (number);
 			if (GetType () == ThresholdType)
 				return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallObjectMethod (Handle, id_setCurrentNumber_Ljava_lang_Double_, __args), JniHandleOwnership.TransferLocalRef);
 			return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCurrentNumber", "(Ljava/lang/Double;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -195,7 +195,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_setCurrentNumber_Ljava_lang_Integer_ == IntPtr.Zero)
 				id_setCurrentNumber_Ljava_lang_Integer_ = JNIEnv.GetMethodID (class_ref, "setCurrentNumber", "(Ljava/lang/Integer;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) number);
+			__args [0] = new JValue (number);
 			if (GetType () == ThresholdType)
 				return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallObjectMethod (Handle, id_setCurrentNumber_Ljava_lang_Integer_, __args), JniHandleOwnership.TransferLocalRef);
 			return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCurrentNumber", "(Ljava/lang/Integer;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -254,7 +254,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_setFragmentManager_Landroid_support_v4_app_FragmentManager_ == IntPtr.Zero)
 				id_setFragmentManager_Landroid_support_v4_app_FragmentManager_ = JNIEnv.GetMethodID (class_ref, "setFragmentManager", "(Landroid/support/v4/app/FragmentManager;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) manager);
+			__args [0] = new JValue (manager);
 			if (GetType () == ThresholdType)
 				return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallObjectMethod (Handle, id_setFragmentManager_Landroid_support_v4_app_FragmentManager_, __args), JniHandleOwnership.TransferLocalRef);
 			return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFragmentManager", "(Landroid/support/v4/app/FragmentManager;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -453,7 +453,7 @@ namespace BetterPickers.NumberPickers {
 			if (id_setTargetFragment_Landroid_support_v4_app_Fragment_ == IntPtr.Zero)
 				id_setTargetFragment_Landroid_support_v4_app_Fragment_ = JNIEnv.GetMethodID (class_ref, "setTargetFragment", "(Landroid/support/v4/app/Fragment;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;");
 			JValue[] __args = new JValue[1];
-			__args [0] = new JValue ((IJavaObject) targetFragment);
+			__args [0] = new JValue (targetFragment);
 			if (GetType () == ThresholdType)
 				return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallObjectMethod (Handle, id_setTargetFragment_Landroid_support_v4_app_Fragment_, __args), JniHandleOwnership.TransferLocalRef);
 			return Java.Lang.Object.GetObject<NumberPickerBuilder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTargetFragment", "(Landroid/support/v4/app/Fragment;)Lcom/zennovia/betterpickers/numberpicker/NumberPickerBuilder;"), __args), JniHandleOwnership.TransferLocalRef);

@@ -60,9 +60,9 @@ namespace BetterPickers.RecurrencePickers {
 				id_getRepeatString = JNIEnv.GetStaticMethodID (class_ref, "getRepeatString", "(Landroid/content/Context;Landroid/content/res/Resources;Lcom/zennovia/betterpickers/recurrencepicker/EventRecurrence;Z)Ljava/lang/String;");
 
 			JValue[] args = new JValue [4];
-			args [0] = new JValue ((IJavaObject) context);
-			args [1] = new JValue ((IJavaObject) r);
-			args [2] = new JValue ((IJavaObject) recurrence);
+			args [0] = new JValue (context);
+			args [1] = new JValue (r);
+			args [2] = new JValue (recurrence);
 			args [3] = new JValue (includeEndString);
 			// TransferLocalRef releases the local reference to the returned Java string once it is
 			// converted.
