@@ -53,7 +53,7 @@ namespace BetterPickers.RecurrencePickers {
 		}
 
 		[Register ("getRepeatString", "(Landroid/content/Context;Landroid/content/res/Resources;Lcom/zennovia/betterpickers/recurrencepicker/EventRecurrence;Z)Ljava/lang/String;", "")]
-		public static string GetRepeatString (Android.Content.Context context, Android.Content.Res.Resources r, EventRecurrence recurrence, bool includeEndString)
+		public static string GetRepeatString (Android.Content.Context context, Android.Content.Res.Resources resources, EventRecurrence recurrence, bool includeEndString)
 		{
 			// The method ID is looked up once and reused on later calls.
 			if (id_getRepeatString == IntPtr.Zero)
@@ -61,7 +61,7 @@ namespace BetterPickers.RecurrencePickers {
 
 			JValue[] args = new JValue [4];
 			args [0] = new JValue (context);
-			args [1] = new JValue (r);
+			args [1] = new JValue (resources);
 			args [2] = new JValue (recurrence);
 			args [3] = new JValue (includeEndString);
 			// TransferLocalRef releases the local reference to the returned Java string once it is

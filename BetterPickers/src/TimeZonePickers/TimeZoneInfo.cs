@@ -335,9 +335,9 @@ namespace BetterPickers.TimeZonePickers
 
 		public string GetGmtDisplayName (global::Android.Content.Context context)
 		{
-			global::Java.Lang.ICharSequence r = GetGmtDisplayNameFormatted (context);
+			global::Java.Lang.ICharSequence __result = GetGmtDisplayNameFormatted (context);
 			// A null CharSequence from Java comes back as null, not as an empty string.
-			return r == null ? null : r.ToString ();
+			return __result == null ? null : __result.ToString ();
 		}
 
 		static System.Delegate cb_getGmtDisplayName_Landroid_content_Context_;

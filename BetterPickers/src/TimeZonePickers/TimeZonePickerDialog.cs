@@ -120,13 +120,13 @@ namespace BetterPickers.TimeZonePickers
 		static IntPtr id_setOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zennovia.betterpickers.timezonepicker']/class[@name='TimeZonePickerDialog']/method[@name='setOnTimeZoneSetListener' and count(parameter)=1 and parameter[1][@type='com.zennovia.betterpickers.timezonepicker.TimeZonePickerDialog.OnTimeZoneSetListener']]"
 		[Register ("setOnTimeZoneSetListener", "(Lcom/zennovia/betterpickers/timezonepicker/TimeZonePickerDialog$OnTimeZoneSetListener;)V", "GetSetOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_Handler")]
-		public virtual unsafe void SetOnTimeZoneSetListener (global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener l)
+		public virtual unsafe void SetOnTimeZoneSetListener (global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener listener)
 		{
 			if (id_setOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_ == IntPtr.Zero)
 				id_setOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_ = JNIEnv.GetMethodID (class_ref, "setOnTimeZoneSetListener", "(Lcom/zennovia/betterpickers/timezonepicker/TimeZonePickerDialog$OnTimeZoneSetListener;)V");
 
 			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (l);
+			__args [0] = new JValue (listener);
 			if (GetType () == ThresholdType)
 				JNIEnv.CallVoidMethod  (Handle, id_setOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_, __args);
 			else
@@ -142,11 +142,11 @@ namespace BetterPickers.TimeZonePickers
 			return cb_setOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_;
 		}
 
-		static void n_SetOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_l)
+		static void n_SetOnTimeZoneSetListener_Lcom_zennovia_betterpickers_timezonepicker_TimeZonePickerDialog_OnTimeZoneSetListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
 			global::BetterPickers.TimeZonePickers.TimeZonePickerDialog __this = global::Java.Lang.Object.GetObject<global::BetterPickers.TimeZonePickers.TimeZonePickerDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener l = global::Java.Lang.Object.GetObject<global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener> (native_l, JniHandleOwnership.DoNotTransfer);
-			__this.SetOnTimeZoneSetListener (l);
+			global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener listener = global::Java.Lang.Object.GetObject<global::BetterPickers.TimeZonePickers.TimeZonePickerDialog.IOnTimeZoneSetListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			__this.SetOnTimeZoneSetListener (listener);
 		}
 #pragma warning restore 0169
 

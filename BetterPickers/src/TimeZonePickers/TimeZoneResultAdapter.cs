@@ -62,7 +62,7 @@ namespace BetterPickers.TimeZonePickers
         [Android.Runtime.Register(".ctor", "(Landroid/content/Context;Lcom/zennovia/betterpickers/timezonepicker/TimeZoneData;Lcom/zennovia/betterpickers/timezonepicker/TimeZonePickerView$OnTimeZoneSetListener;)V", "")]
         public TimeZoneResultAdapter(Context context,
         TimeZoneData tzd, 
-            TimeZonePickerView.IOnTimeZoneSetListener l)
+            TimeZonePickerView.IOnTimeZoneSetListener listener)
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A nonzero Handle means the runtime already attached a Java peer, for example while
@@ -76,7 +76,7 @@ namespace BetterPickers.TimeZonePickers
             Android.Runtime.JValue[] __args = new Android.Runtime.JValue[3];
             __args[0] = new Android.Runtime.JValue(context);
             __args[1] = new Android.Runtime.JValue(tzd);
-            __args[2] = new Android.Runtime.JValue(l);
+            __args[2] = new Android.Runtime.JValue(listener);
             // A managed subclass needs its own Java callable wrapper class instantiated, looked up
             // from GetType() by signature. A base-class constructor ID would create a plain base
             // object that never calls back into the overrides.
