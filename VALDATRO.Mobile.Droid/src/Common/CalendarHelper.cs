@@ -183,7 +183,7 @@ namespace VALDATRO.Mobile.Droid.Common
                     Android.Net.Uri resultUri = activity.ContentResolver.Insert(eventUri, eventValues);
                     //store event ID
                     var eventId = ParseLocalEventId(resultUri);
-                    mediator.Execute(new SaveGameCalendaryEntryCommand() { GameApiId = game.ApiId, EventId = eventId });
+                    mediator.Execute(new SaveGameCalendarEntryCommand() { GameApiId = game.ApiId, EventId = eventId });
                 }
             }
 

@@ -13,14 +13,14 @@ namespace VALDATRO.Mobile.Apps.Common.Calendar;
 
 
 
-public class SaveGameCalendaryEntryCommandHandler : ICommandHandler<SaveGameCalendaryEntryCommand>
+public class SaveGameCalendarEntryCommandHandler : ICommandHandler<SaveGameCalendarEntryCommand>
 {
 
     private readonly IDbContext context;
 
 
 
-    public SaveGameCalendaryEntryCommandHandler(IDbContext context)
+    public SaveGameCalendarEntryCommandHandler(IDbContext context)
 
     {
 
@@ -30,7 +30,7 @@ public class SaveGameCalendaryEntryCommandHandler : ICommandHandler<SaveGameCale
 
 
 
-    public CommandResultBase Execute(SaveGameCalendaryEntryCommand command)
+    public CommandResultBase Execute(SaveGameCalendarEntryCommand command)
 
     {
 
