@@ -18,19 +18,19 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 			}
 
 			// Entries with Ranking 0 use the same ordering but are moved after all ranked entries.
-			var firstPlace = standings.Where (x => x.Ranking == 0).OrderByDescending (x => x.LeagueWinPctDbl)
+			var unranked = standings.Where (x => x.Ranking == 0).OrderByDescending (x => x.LeagueWinPctDbl)
 				.ThenByDescending (x => x.OverallWinPctDbl)
 				.ThenBy (x => x.SchoolName)
 				.ToList ();
 
 			// Except compares the same object references. Sort order is league win percentage,
 			// then overall win percentage, then school name.
-			standings = standings.Except (firstPlace).OrderByDescending (x => x.LeagueWinPctDbl)
+			standings = standings.Except (unranked).OrderByDescending (x => x.LeagueWinPctDbl)
 				.ThenByDescending (x => x.OverallWinPctDbl)
 				.ThenBy (x => x.SchoolName)
 				.ToList ();
 
-			standings.AddRange (firstPlace);
+			standings.AddRange (unranked);
 
 			return standings;
 		}
