@@ -73,7 +73,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             var date = DateTime.SpecifyKind(selectedDate.Value, DateTimeKind.Unspecified);
             var time = DateTime.SpecifyKind(selectedTime.Value, DateTimeKind.Unspecified);
             // A missing bus time stays null rather than becoming a default date.
-            DateTime? busTime = selectedBusTime != null ? (DateTime?)DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
+            DateTime? busTime = selectedBusTime != null ? DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
 
             var command = new EditEventCommand()
             {
@@ -102,7 +102,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
         {
             var date = DateTime.SpecifyKind(selectedDate.Value, DateTimeKind.Unspecified);
             var time = DateTime.SpecifyKind(selectedTime.Value, DateTimeKind.Unspecified);
-            DateTime? busTime = selectedBusTime != null ? (DateTime?)DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
+            DateTime? busTime = selectedBusTime != null ? DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
 
             var command = new RescheduleEventCommand()
             {
