@@ -75,7 +75,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             // A missing bus time stays null rather than becoming a default date.
             DateTime? busTime = selectedBusTime != null ? DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
 
-            var command = new EditEventCommand()
+            return new EditEventCommand()
             {
                 ApiGameId = game.ApiId,
                 HomeTeamApiId = game.HomeTeamApiId,
@@ -91,8 +91,6 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                 Username = UserProvider.Username,
                 Password = UserProvider.Password
             };
-
-            return command;
         }
 
         /// <summary>
@@ -104,7 +102,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             var time = DateTime.SpecifyKind(selectedTime.Value, DateTimeKind.Unspecified);
             DateTime? busTime = selectedBusTime != null ? DateTime.SpecifyKind(selectedBusTime.Value, DateTimeKind.Unspecified) : null;
 
-            var command = new RescheduleEventCommand()
+            return new RescheduleEventCommand()
             {
                 ApiGameId = game.ApiId,
                 HomeTeamApiId = game.HomeTeamApiId,
@@ -120,8 +118,6 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                 Username = UserProvider.Username,
                 Password = UserProvider.Password
             };
-
-            return command;
         }
 
         /// <summary>

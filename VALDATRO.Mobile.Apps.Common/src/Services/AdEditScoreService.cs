@@ -61,7 +61,7 @@ namespace VALDATRO.Mobile.Apps.Common.Services
             game.HomeScoreDecimal = Math.Round(Convert.ToDecimal(homeScore, CultureInfo.InvariantCulture), 3);
             game.AwayScoreDecimal = Math.Round(Convert.ToDecimal(awayScore, CultureInfo.InvariantCulture), 3);
 
-            var editScoreCommand = new EditScoreCommand()
+            return new EditScoreCommand()
             {
                 GameApiId = game.ApiId,
                 HomeTeamApiId = game.HomeTeamApiId,
@@ -76,7 +76,6 @@ namespace VALDATRO.Mobile.Apps.Common.Services
                 Username = UserProvider.Username,
                 Password = UserProvider.Password
             };
-            return editScoreCommand;
         }
 
         public string SubmitPromptTitle { get { return "Confirm"; } }
