@@ -39,28 +39,28 @@ namespace VALDATRO.Mobile.Apps.Common.Services
 		/// </summary>
 		public List<NotificationPreferenceViewModel> GetPreferences()
 		{
-			var noficationPreferences = new List<NotificationPreferenceViewModel>();
-			noficationPreferences.Add(new NotificationPreferenceViewModel {
+			var notificationPreferences = new List<NotificationPreferenceViewModel>();
+			notificationPreferences.Add(new NotificationPreferenceViewModel {
 				Area = NotificationPreferenceArea.Team,
 				Title = "Documentation",
 				Enabled = App.User.TeamNews
 			});
-			noficationPreferences.Add(new NotificationPreferenceViewModel {
+			notificationPreferences.Add(new NotificationPreferenceViewModel {
 				Area = NotificationPreferenceArea.Game,
 				Title = "Bus Changes",
 				Enabled = App.User.GameBus
 			});
-			noficationPreferences.Add(new NotificationPreferenceViewModel {
+			notificationPreferences.Add(new NotificationPreferenceViewModel {
 				Area = NotificationPreferenceArea.Game,
 				Title = "Status Changes",
 				Enabled = App.User.GameStatus
 			});
-			noficationPreferences.Add(new NotificationPreferenceViewModel {
+			notificationPreferences.Add(new NotificationPreferenceViewModel {
 				Area = NotificationPreferenceArea.Game,
 				Title = "Score Changes",
 				Enabled = App.User.GameScore
 			});
-			return noficationPreferences;
+			return notificationPreferences;
 		}
 
 		/// <summary>
