@@ -37,16 +37,16 @@ namespace VALDATRO.Mobile.Droid.Cells
 
         public override int GetLayoutId()
 		{
-			return 2130903080;
+			return Resource.Layout.cell_administrator;
 		}
 
         public override void InitializeViewHolder(View view)
         {
-            vwContainer = view.FindViewById<LinearLayout>(2131493081);
-            txtName = view.FindViewById<TextView>(2131493082);
-            txtPosition = view.FindViewById<TextView>(2131493083);
-            btnContact = view.FindViewById<Button>(2131493085);
-            vwContactContainer = view.FindViewById<LinearLayout>(2131493084);
+            vwContainer = view.FindViewById<LinearLayout>(Resource.Id.AdminCell_Vw_Container);
+            txtName = view.FindViewById<TextView>(Resource.Id.AdminCell_Txt_Name);
+            txtPosition = view.FindViewById<TextView>(Resource.Id.AdminCell_Txt_Position);
+            btnContact = view.FindViewById<Button>(Resource.Id.AdminCell_Btn_Contact);
+            vwContactContainer = view.FindViewById<LinearLayout>(Resource.Id.AdminCell_Vw_Contact);
 
             // Visibility is decided once, when the view is set up, not on each bind, so a later
             // change to IsAD is not shown on existing rows.
@@ -74,7 +74,7 @@ namespace VALDATRO.Mobile.Droid.Cells
             // The last-row background is for the last row only; a recycled view is set back to white.
             if (CurrentItem.IsLastRow)
             {
-                vwContainer.SetBackgroundResource(2130837589);
+                vwContainer.SetBackgroundResource(Resource.Drawable.cell_last_row_background);
             }
             else
             {

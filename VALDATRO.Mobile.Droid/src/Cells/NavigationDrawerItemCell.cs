@@ -24,12 +24,12 @@ namespace VALDATRO.Mobile.Droid.Cells
 
         public override int GetLayoutId()
 		{
-			return 2130903120;
+			return Resource.Layout.NavigationDrawerItemCell;
 		}
 
 		public override void InitializeViewHolder(View view)
 		{
-            txtTitle = view.FindViewById<TextView>(2131493210);
+            txtTitle = view.FindViewById<TextView>(Resource.Id.DrawerItemCell_Txt_Title);
 
             SetCustomFonts(CustomFonts.OpenSans, txtTitle);
 		}

@@ -34,16 +34,16 @@ namespace VALDATRO.Mobile.Droid.Cells
 
         public override int GetLayoutId()
 		{
-			return 2130903155;
+			return Resource.Layout.SchoolCell;
 		}
 
 		public override void InitializeViewHolder(View view)
 		{
-            container = view.FindViewById<LinearLayout>(2131493305);
-            vwFavContainer = view.FindViewById<LinearLayout>(2131493308);
-            imgFavIcon = view.FindViewById<ImageView>(2131493309);
-            txtSchoolName = view.FindViewById<TextView>(2131493307);
-            vwSchoolColor = view.FindViewById<RelativeLayout>(2131493306);
+            container = view.FindViewById<LinearLayout>(Resource.Id.SchoolCell_Vw_Container);
+            vwFavContainer = view.FindViewById<LinearLayout>(Resource.Id.SchoolCell_Vw_Fav);
+            imgFavIcon = view.FindViewById<ImageView>(Resource.Id.SchoolCell_Img_Fav);
+            txtSchoolName = view.FindViewById<TextView>(Resource.Id.SchoolCell_Txt_Name);
+            vwSchoolColor = view.FindViewById<RelativeLayout>(Resource.Id.SchoolCell_Vw_Color);
 
             vwFavContainer.Click += (sender, e) =>
             {
@@ -107,7 +107,7 @@ namespace VALDATRO.Mobile.Droid.Cells
             {
                 // The second argument is a placeholder drawable shown until the download
                 // completes.
-                imgLogo.SetUrlDrawable(logoUrl, 2130837838);
+                imgLogo.SetUrlDrawable(logoUrl, Resource.Drawable.loading);
                 vwSchoolColor.Visibility = ViewStates.Gone;
                 imgLogo.Visibility = ViewStates.Visible;
             }

@@ -22,14 +22,14 @@ namespace VALDATRO.Mobile.Droid.Cells
 
         public override int GetLayoutId()
 		{
-			return 2130903164;
+			return Resource.Layout.SportCell;
 		}
 
         public override void InitializeViewHolder(View view)
 		{
-            imgSportIcon = view.FindViewById<ImageView>(2131493322);
-            imgFavIcon = view.FindViewById<ImageView>(2131493321);
-            txtSportName = view.FindViewById<TextView>(2131493323);
+            imgSportIcon = view.FindViewById<ImageView>(Resource.Id.SportCell_Img_Icon);
+            imgFavIcon = view.FindViewById<ImageView>(Resource.Id.SportCell_Img_Fav);
+            txtSportName = view.FindViewById<TextView>(Resource.Id.SportCell_Txt_Name);
 
             SetCustomFonts(CustomFonts.OpenSans, txtSportName);
 		}

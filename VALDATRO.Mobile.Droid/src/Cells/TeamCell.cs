@@ -30,16 +30,16 @@ namespace VALDATRO.Mobile.Droid.Cells
 
         public override int GetLayoutId()
 		{
-			return 2130903171;
+			return Resource.Layout.TeamCell;
 		}
 
         public override void InitializeViewHolder(View view)
 		{
-            container = view.FindViewById<LinearLayout>(2131493332);
-            vwFavContainer = view.FindViewById<LinearLayout>(2131493335);
-            imgSportIcon = view.FindViewById<ImageView>(2131493333);
-            txtName = view.FindViewById<TextView>(2131493334);
-            imgFavIcon = view.FindViewById<ImageView>(2131493336);
+            container = view.FindViewById<LinearLayout>(Resource.Id.TeamCell_Vw_Container);
+            vwFavContainer = view.FindViewById<LinearLayout>(Resource.Id.TeamCell_Vw_Fav);
+            imgSportIcon = view.FindViewById<ImageView>(Resource.Id.TeamCell_Img_Icon);
+            txtName = view.FindViewById<TextView>(Resource.Id.TeamCell_Txt_Name);
+            imgFavIcon = view.FindViewById<ImageView>(Resource.Id.TeamCell_Img_Fav);
 
             vwFavContainer.Click += (sender, e) =>
             {
@@ -68,7 +68,7 @@ namespace VALDATRO.Mobile.Droid.Cells
             // The bordered background is for the last row only; a recycled view is set back to white.
             if (CurrentItem.IsLastRow)
             {
-                container.SetBackgroundResource(2130837947);
+                container.SetBackgroundResource(Resource.Drawable.white_with_bottom_border);
             }
             else
             {

@@ -11,11 +11,11 @@ namespace VALDATRO.Mobile.Droid.Extensions
         {
             if (isFavorited)
             {
-                imgVw.SetImageResource(2130837919);
+                imgVw.SetImageResource(Resource.Drawable.star_on);
             }
             else
             {
-                imgVw.SetImageResource(2130837918);
+                imgVw.SetImageResource(Resource.Drawable.star_off);
             }
         }
 
@@ -23,11 +23,11 @@ namespace VALDATRO.Mobile.Droid.Extensions
         {
             if (isSelected)
             {
-                imgVw.SetImageResource(2130837899);
+                imgVw.SetImageResource(Resource.Drawable.select_all_on);
             }
             else
             {
-                imgVw.SetImageResource(2130837898);
+                imgVw.SetImageResource(Resource.Drawable.select_all_off);
             }
         }
 
@@ -35,11 +35,11 @@ namespace VALDATRO.Mobile.Droid.Extensions
         {
             if (isSelected)
             {
-                imgVw.SetImageResource(2130837725);
+                imgVw.SetImageResource(Resource.Drawable.checkbox_blue_on);
             }
             else
             {
-                imgVw.SetImageResource(2130837724);
+                imgVw.SetImageResource(Resource.Drawable.checkbox_blue_off);
             }
         }
     }

@@ -49,16 +49,16 @@ namespace VALDATRO.Mobile.Droid.UI
 		public override void InitializeViewHolder(View view)
 		{
 			HeaderTextView = GetHeaderTextViewFunc(view);
-			vwAdd = view.FindViewById<RelativeLayout>(2131493348);
-			txtPlus = view.FindViewById<TextView>(2131493349);
-			txtAdd = view.FindViewById<TextView>(2131493350);
-			btnAdd = view.FindViewById<Button>(2131493351);
-			txtSelectAll = view.FindViewById<TextView>(2131493352);
-			imgCheckbox = view.FindViewById<ImageView>(2131493353);
+			vwAdd = view.FindViewById<RelativeLayout>(Resource.Id.Cal_Add);
+			txtPlus = view.FindViewById<TextView>(Resource.Id.Cal_Txt_Plus);
+			txtAdd = view.FindViewById<TextView>(Resource.Id.Cal_Txt_Add);
+			btnAdd = view.FindViewById<Button>(Resource.Id.Cal_Btn_Add);
+			txtSelectAll = view.FindViewById<TextView>(Resource.Id.Cal_Txt_SelectAll);
+			imgCheckbox = view.FindViewById<ImageView>(Resource.Id.Cal_Img_SelectAll);
 
-			txtFavAll = view.FindViewById<TextView>(2131493346);
-			imgFavIcon = view.FindViewById<ImageView>(2131493347);
-			vwFavContainer = view.FindViewById<RelativeLayout>(2131493345);
+			txtFavAll = view.FindViewById<TextView>(Resource.Id.Cal_Txt_FavAll);
+			imgFavIcon = view.FindViewById<ImageView>(Resource.Id.Cal_Img_FavAll);
+			vwFavContainer = view.FindViewById<RelativeLayout>(Resource.Id.Cal_Vw_FavAll);
 
 			// Handlers are added on every InitializeViewHolder call. A holder that is set up on
 			// more than one view adds another handler each time.

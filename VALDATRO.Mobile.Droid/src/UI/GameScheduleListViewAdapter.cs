@@ -24,7 +24,7 @@ namespace VALDATRO.Mobile.Droid.UI
         public bool InitiallyAllFavorited { get; set; }
 
         public GameScheduleListViewAdapter(Activity context, List<Torvevik.Core.Mobile.Common.UI.TableViewSection<TObject>> sections, Func<ListView> listVwFunc = null) : 
-            base(context, sections, listVwFunc, 2130903167)
+            base(context, sections, listVwFunc, Resource.Layout.TableSectionHeader)
         {
         }
 
@@ -53,14 +53,14 @@ namespace VALDATRO.Mobile.Droid.UI
                         addToCalViewHolder = new AddToCalendarViewHolder(HeaderFunc, InitiallyAllFavorited);
                     }
 
-                    view = Context.LayoutInflater.Inflate(2130903175, null);
+                    view = Context.LayoutInflater.Inflate(Resource.Layout.UpcomingGamesHeader, null);
                     addToCalViewHolder.InitializeViewHolder(view);
                     view.Tag = addToCalViewHolder;
                 }
                 else if (rowType == RowType.Header)
                 {
                     headerTextView = new HeaderCellViewHolder(HeaderFunc);
-                    view = Context.LayoutInflater.Inflate(2130903167, null);
+                    view = Context.LayoutInflater.Inflate(Resource.Layout.TableSectionHeader, null);
                     headerTextView.InitializeViewHolder(view);
                     view.Tag = headerTextView;
                 }

@@ -17,7 +17,7 @@ namespace VALDATRO.Mobile.Droid.UI
     public class NotificationsListViewAdapter : CustomHeaderObjectCellListViewAdapter<NotificationPreferenceViewModel, NotificationPreferenceCell>
     {
         public NotificationsListViewAdapter(Activity context, List<TableViewSection<NotificationPreferenceViewModel>> sections, Func<ListView> listVwFunc = null) : 
-            base(context, sections, listVwFunc, 2130903169)
+            base(context, sections, listVwFunc, Resource.Layout.TableSubheadingHeader)
         {
 
         }
@@ -33,8 +33,8 @@ namespace VALDATRO.Mobile.Droid.UI
             // View type 0 is a section header.
             if(GetItemViewType(position) == 0)
             {
-                TextView txtHeader = view.FindViewById<TextView>(2131493326);
-                TextView section_sub_heading = view.FindViewById<TextView>(2131493327);
+                TextView txtHeader = view.FindViewById<TextView>(Resource.Id.CustomHeaderCell_Txt_HeaderItem);
+                TextView section_sub_heading = view.FindViewById<TextView>(Resource.Id.CustomHeaderCell_Txt_SubHeading);
 
                 var subHeadingText = string.Empty;
                 // Compared case-insensitively. Any other header gets an empty subheading, so a
