@@ -35,8 +35,8 @@ namespace VALDATRO.Mobile.Droid.UI
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             View view;
-            var headerTextView = default(HeaderCellViewHolder);
-            var curItem = default(TViewHolder);
+            var headerViewHolder = default(HeaderCellViewHolder);
+            var itemViewHolder = default(TViewHolder);
 
             var rowType = GetItemViewType(position);
 
@@ -59,17 +59,17 @@ namespace VALDATRO.Mobile.Droid.UI
                 }
                 else if (rowType == RowType.Header)
                 {
-                    headerTextView = new HeaderCellViewHolder(HeaderFunc);
+                    headerViewHolder = new HeaderCellViewHolder(HeaderFunc);
                     view = Context.LayoutInflater.Inflate(Resource.Layout.TableSectionHeader, null);
-                    headerTextView.InitializeViewHolder(view);
-                    view.Tag = headerTextView;
+                    headerViewHolder.InitializeViewHolder(view);
+                    view.Tag = headerViewHolder;
                 }
                 else
                 {
-                    curItem = new TViewHolder();
-                    view = Context.LayoutInflater.Inflate(curItem.GetLayoutId(), null);
-                    curItem.InitializeViewHolder(view);
-                    view.Tag = curItem;
+                    itemViewHolder = new TViewHolder();
+                    view = Context.LayoutInflater.Inflate(itemViewHolder.GetLayoutId(), null);
+                    itemViewHolder.InitializeViewHolder(view);
+                    view.Tag = itemViewHolder;
                 }
             }
             else
@@ -84,11 +84,11 @@ namespace VALDATRO.Mobile.Droid.UI
                 }
                 else if (rowType == RowType.Header)
                 {
-                    headerTextView = ((HeaderCellViewHolder)view.Tag);
+                    headerViewHolder = ((HeaderCellViewHolder)view.Tag);
                 }
                 else
                 {
-                    curItem = (TViewHolder)view.Tag;
+                    itemViewHolder = (TViewHolder)view.Tag;
                 }
             }
 
@@ -99,12 +99,12 @@ namespace VALDATRO.Mobile.Droid.UI
             }
             else if (rowType == RowType.Header)
             {
-                headerTextView.BindHeader(SectionHeaders.Single(x => x.Key == position).Value);
+                headerViewHolder.BindHeader(SectionHeaders.Single(x => x.Key == position).Value);
             }
             else
             {
                 var itemPosition = GetItemPosition(position);
-                curItem.BindItem(Items[itemPosition]);
+                itemViewHolder.BindItem(Items[itemPosition]);
             }
 
             return view;

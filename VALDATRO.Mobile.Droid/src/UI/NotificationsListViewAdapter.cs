@@ -34,7 +34,7 @@ namespace VALDATRO.Mobile.Droid.UI
             if(GetItemViewType(position) == 0)
             {
                 TextView txtHeader = view.FindViewById<TextView>(Resource.Id.CustomHeaderCell_Txt_HeaderItem);
-                TextView section_sub_heading = view.FindViewById<TextView>(Resource.Id.CustomHeaderCell_Txt_SubHeading);
+                TextView txtSubHeading = view.FindViewById<TextView>(Resource.Id.CustomHeaderCell_Txt_SubHeading);
 
                 var subHeadingText = string.Empty;
                 // Compared case-insensitively. Any other header gets an empty subheading, so a
@@ -48,7 +48,7 @@ namespace VALDATRO.Mobile.Droid.UI
                     subHeadingText = "To receive notifications for a game, select the star to the right of a game in the schedule or at the top of a game page.";
                 }
 
-                section_sub_heading.Text = subHeadingText;
+                txtSubHeading.Text = subHeadingText;
             }
 
             return view;
