@@ -210,7 +210,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             LaunchIntent<AdFacilitySelectActivity>();
         }
 
-        void DateClicked(object s, EventArgs e)
+        void DateClicked(object sender, EventArgs e)
         {
             int year = (SelectedDate.HasValue) ? SelectedDate.Value.Year : DateTime.Now.Year;
             // The calendar picker expects zero-based months, so January must be passed as 0 rather
@@ -218,8 +218,8 @@ namespace VALDATRO.Mobile.Droid.Ad
             int month = (SelectedDate.HasValue) ? SelectedDate.Value.GetJavaMonth() : DateTime.Now.GetJavaMonth();
             int day = (SelectedDate.HasValue) ? SelectedDate.Value.Day : DateTime.Now.Day;
 
-            CalendarDatePickerDialog fm = CalendarDatePickerDialog.NewInstance(null, year, month, day);
-            fm.DateSet += (s2, args) =>
+            CalendarDatePickerDialog datePicker = CalendarDatePickerDialog.NewInstance(null, year, month, day);
+            datePicker.DateSet += (dateSetSender, args) =>
             {
                 // Academic year runs July 1 to June 30; e.g. on 2024-03-10 the first allowed date
                 // is 2023-07-01, on 2024-08-02 it is 2024-07-01.
@@ -242,7 +242,7 @@ namespace VALDATRO.Mobile.Droid.Ad
                     AlertView.Show("Oops", "Game dates must be within the current academic year.", "OK");
                 }
             };
-            fm.Show(SupportFragmentManager, "eventDatePicker");
+            datePicker.Show(SupportFragmentManager, "eventDatePicker");
         }
 
         void TimeClicked(object sender, EventArgs e)
@@ -285,7 +285,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             timePicker.Show();
         }
 
-        void EditEventClicked(object s, EventArgs e)
+        void EditEventClicked(object sender, EventArgs e)
         {
             if (!eventService.IsValid(SelectedDate, SelectedTime, SelectedFacility))
             {

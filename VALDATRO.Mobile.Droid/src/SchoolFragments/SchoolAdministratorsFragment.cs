@@ -37,11 +37,11 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
 
         public static SchoolAdministratorsFragment NewInstance(SchoolDto school)
         {
-            var ret = new SchoolAdministratorsFragment();
+            var fragment = new SchoolAdministratorsFragment();
             var args = new Bundle();
             args.PutString("school", Torvevik.Core.Mobile.Droid.ParcelHelper.ToString(school));
-            ret.Arguments = args;
-            return ret;
+            fragment.Arguments = args;
+            return fragment;
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -40,9 +40,9 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
         public static SchoolSportsFragment NewInstance(SchoolDto school)
         {
             var tabFragment = new SchoolSportsFragment();
-            var bdl = new Bundle();
-            bdl.PutString("school", ParcelHelper.ToString(school));
-            tabFragment.Arguments = bdl;
+            var bundle = new Bundle();
+            bundle.PutString("school", ParcelHelper.ToString(school));
+            tabFragment.Arguments = bundle;
             return tabFragment;
         }
 

@@ -42,12 +42,12 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
 
         public static TeamDocumentsFragment NewInstance(TeamDto team, DocumentType type)
         {
-            var f = new TeamDocumentsFragment();
+            var fragment = new TeamDocumentsFragment();
             var bundle = new Bundle();
             bundle.PutString("team", ParcelHelper.ToString(team));
             bundle.PutString("type", ParcelHelper.ToString(type));
-            f.Arguments = bundle;
-            return f;
+            fragment.Arguments = bundle;
+            return fragment;
         }
 
         public override void OnCreate(Bundle savedInstanceState)

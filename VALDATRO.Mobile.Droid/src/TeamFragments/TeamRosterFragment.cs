@@ -28,12 +28,12 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
     private TextView txtMessage;
     public static TeamRosterFragment NewInstance(SchoolDto school, TeamDto team)
     {
-      var f = new TeamRosterFragment();
+      var fragment = new TeamRosterFragment();
       var bundle = new Bundle();
       bundle.PutString("school", ParcelHelper.ToString(school));
       bundle.PutString("team", ParcelHelper.ToString(team));
-      f.Arguments = bundle;
-      return f;
+      fragment.Arguments = bundle;
+      return fragment;
     }
 
     private SchoolDto school;

@@ -41,12 +41,12 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
     /// </summary>
     public static TeamScheduleFragment NewInstance(SchoolDto school, TeamDto team)
     {
-      var f = new TeamScheduleFragment();
+      var fragment = new TeamScheduleFragment();
       var bundle = new Bundle();
       bundle.PutString("school", ParcelHelper.ToString(school));
       bundle.PutString("team", ParcelHelper.ToString(team));
-      f.Arguments = bundle;
-      return f;
+      fragment.Arguments = bundle;
+      return fragment;
     }
 
     private ListView listVwSchedule;
@@ -312,8 +312,8 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
       // Nothing opens when no game is selected for the calendar.
       if (games.Any(x => x.IsSelectedForCalendar))
       {
-        var dlg = new CalendarAccountDialog(Activity, games.Where(x => x.IsSelectedForCalendar).ToList());
-        ShowModal(dlg);
+        var dialog = new CalendarAccountDialog(Activity, games.Where(x => x.IsSelectedForCalendar).ToList());
+        ShowModal(dialog);
       }
     }
 

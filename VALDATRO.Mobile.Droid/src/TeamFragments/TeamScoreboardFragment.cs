@@ -59,10 +59,10 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
         public static TeamScoreboardFragment NewInstance(GameDto game, StandingDto standing)
         {
             var tabFragment = new TeamScoreboardFragment();
-            var bdl = new Bundle();
-            bdl.PutString("game", ParcelHelper.ToString(game));
-            bdl.PutString("standing", ParcelHelper.ToString(standing));
-            tabFragment.Arguments = bdl;
+            var bundle = new Bundle();
+            bundle.PutString("game", ParcelHelper.ToString(game));
+            bundle.PutString("standing", ParcelHelper.ToString(standing));
+            tabFragment.Arguments = bundle;
             return tabFragment;
         }
 

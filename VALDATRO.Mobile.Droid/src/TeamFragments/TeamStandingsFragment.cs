@@ -33,11 +33,11 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
 
         public static TeamStandingsFragment NewInstance(TeamDto team)
         {
-            var f = new TeamStandingsFragment();
+            var fragment = new TeamStandingsFragment();
             var bundle = new Bundle();
             bundle.PutString("team", ParcelHelper.ToString(team));
-            f.Arguments = bundle;
-            return f;
+            fragment.Arguments = bundle;
+            return fragment;
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -166,19 +166,19 @@ namespace VALDATRO.Mobile.Droid.UI
 		Bitmap ApplyShadow(Bitmap src)
 		{
 			// Adds 96 px to each dimension, leaving room for the 15 px blur offset that
-			// ExtractAlpha returns in n.
+			// ExtractAlpha returns in offsetXY.
 			var output = Bitmap.CreateBitmap(src.Width + 96, src.Height + 96, Bitmap.Config.Argb8888);
 			var canvas = new Canvas(output);
 			canvas.DrawColor(Color.Black, PorterDuff.Mode.Clear);
 
 			var paint = new Paint();
 			paint.SetMaskFilter(new BlurMaskFilter(15, BlurMaskFilter.Blur.Normal));
-			int[] n = new int[2];
-			var bitmap_temp = src.ExtractAlpha(paint, n);
-			var sPaint = new Paint();
-			sPaint.Color = Color.Black;
-			canvas.DrawBitmap(bitmap_temp, n[0], n[1], sPaint);
-			bitmap_temp.Recycle();
+			int[] offsetXY = new int[2];
+			var alphaBitmap = src.ExtractAlpha(paint, offsetXY);
+			var shadowPaint = new Paint();
+			shadowPaint.Color = Color.Black;
+			canvas.DrawBitmap(alphaBitmap, offsetXY[0], offsetXY[1], shadowPaint);
+			alphaBitmap.Recycle();
 			canvas.DrawBitmap(src, 0, 0, null);
 			return output;
 		}

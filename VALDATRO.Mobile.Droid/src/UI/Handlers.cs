@@ -6,5 +6,5 @@ namespace VALDATRO.Mobile.Droid.UI
 	/// Handler signature for drawer change events, with the details carried in
 	/// ActionBarDrawerEventArgs.
 	/// </summary>
-	public delegate void ActionBarDrawerChangedEventHandler(object s, ActionBarDrawerEventArgs e);
+	public delegate void ActionBarDrawerChangedEventHandler(object sender, ActionBarDrawerEventArgs e);
 }
