@@ -24,10 +24,10 @@ namespace VALDATRO.Mobile.Droid.Dialogs
             AlertView = Container.GetInstance<IAlertView>();
         }
 
-        protected View GetView(ViewGroup container, int viewId)
+        protected View GetView(ViewGroup container, int layoutId)
         {
             var inf = (LayoutInflater)AppState.Application.GetSystemService("layout_inflater");
-            return inf.Inflate(viewId, container, false);
+            return inf.Inflate(layoutId, container, false);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

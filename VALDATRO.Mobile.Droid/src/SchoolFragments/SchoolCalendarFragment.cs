@@ -46,7 +46,7 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
         private Button btnAdd;
         private TextView txtSelectAll;
         private ImageView imgCheckbox;
-        private TextView txtMesage;
+        private TextView txtMessage;
         private Spinner spinnerMonth;
         /// <summary>
         /// The spinner reads this list by position, so its order must stay the same as the list
@@ -194,8 +194,8 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
         private void InitializeView()
         {
             listVwSchedule = view.FindViewById<ListView>(Resource.Id.SchoolCalendar_Vw_List);
-            txtMesage = view.FindViewById<TextView>(Resource.Id.SchoolCalendar_Txt_Message);
-            txtMesage.Visibility = ViewStates.Gone;
+            txtMessage = view.FindViewById<TextView>(Resource.Id.SchoolCalendar_Txt_Message);
+            txtMessage.Visibility = ViewStates.Gone;
 
             //Add Header View
             var headerView = Activity.LayoutInflater.Inflate(Resource.Layout.CalendarMonthHeaderView, null);
@@ -277,7 +277,7 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
                     if (sections.Any() == false)
                     {
                         listVwSchedule.Visibility = ViewStates.Gone;
-                        txtMesage.Visibility = ViewStates.Visible;
+                        txtMessage.Visibility = ViewStates.Visible;
                     }
                 });
 
