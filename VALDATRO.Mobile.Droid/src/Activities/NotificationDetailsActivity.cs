@@ -50,9 +50,7 @@ namespace VALDATRO.Mobile.Droid.Activities {
 
 		private void SetValues(Intent intent) {
 			// A missing "notification" extra shows a placeholder rather than an empty view.
-			var message = intent.GetStringExtra ("notification") ?? "No message";
-
-			txtMessage.Text = message;
+			txtMessage.Text = intent.GetStringExtra ("notification") ?? "No message";
 		}
 
 		protected override void OnResume() {

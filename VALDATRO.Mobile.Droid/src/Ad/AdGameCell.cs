@@ -232,7 +232,7 @@ namespace VALDATRO.Mobile.Droid.Ad
 
         private void SetSchoolColor(string color, RelativeLayout vwColor, ImageView imgLogo)
         {
-            ((GradientDrawable)vwColor.Background).SetColor((int)AndroidColorStringConverter.GetColor(color));
+            ((GradientDrawable)vwColor.Background).SetColor(AndroidColorStringConverter.GetColor(color));
             vwColor.Visibility = ViewStates.Visible;
             imgLogo.Visibility = ViewStates.Gone;
         }

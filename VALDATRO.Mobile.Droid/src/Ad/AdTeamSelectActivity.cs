@@ -185,10 +185,7 @@ namespace VALDATRO.Mobile.Droid.Ad
 
         protected override void OnItemBound()
         {
-            // Assumes every TeamTreeDto bound here is a NamedTreeDto; any other type makes this
-            // cast throw.
-            var item = (NamedTreeDto)CurrentItem;
-            txtName.Text = item.Name;
+            txtName.Text = CurrentItem.Name;
             imgCheck.Visibility = CurrentItem.IsSelected ? ViewStates.Visible : ViewStates.Gone;
         }
     }

@@ -75,7 +75,7 @@ namespace VALDATRO.Mobile.Droid.Cells
         /// </summary>
         void SetSchoolColor()
         {
-            ((GradientDrawable)vwSchoolColor.Background).SetColor((int)this.CurrentItem.Color1.GetColor());
+            ((GradientDrawable)vwSchoolColor.Background).SetColor(this.CurrentItem.Color1.GetColor());
 
             vwSchoolColor.Visibility = ViewStates.Visible;
 

@@ -216,7 +216,7 @@ namespace VALDATRO.Mobile.Droid.Common
         {
             // The fields are read as local wall-clock time in the device's default zone, so the
             // result is an absolute instant even though the event zone is stored as UTC.
-            Calendar c = Calendar.GetInstance(Java.Util.TimeZone.Default);;
+            Calendar c = Calendar.GetInstance(Java.Util.TimeZone.Default);
             c.Set(CalendarField.DayOfMonth, day);
             c.Set(CalendarField.HourOfDay, hr);
             c.Set(CalendarField.Minute, min);

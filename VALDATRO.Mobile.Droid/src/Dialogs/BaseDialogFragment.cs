@@ -26,7 +26,7 @@ namespace VALDATRO.Mobile.Droid.Dialogs
 
         protected View GetView(ViewGroup container, int layoutId)
         {
-            var inf = (LayoutInflater)AppState.Application.GetSystemService("layout_inflater");
+            var inf = (LayoutInflater)AppState.Application.GetSystemService(Android.Content.Context.LayoutInflaterService);
             return inf.Inflate(layoutId, container, false);
         }
 

@@ -77,7 +77,7 @@ namespace VALDATRO.Mobile.Droid.TeamFragments
         {
             // Inflates with the application's inflater rather than the supplied one, with
             // attachToRoot false because the fragment manager attaches the view itself.
-            var inf = (LayoutInflater)AppState.Application.GetSystemService("layout_inflater");
+            var inf = (LayoutInflater)AppState.Application.GetSystemService(Android.Content.Context.LayoutInflaterService);
             view = inf.Inflate(Resource.Layout.fragment_team_scoreboard, container, false);
             InitializeView();
             // Must run after InitializeView, since it writes to the fields that method looks up.
