@@ -119,7 +119,7 @@ namespace VALDATRO.Mobile.Droid.Ad
             var imm = (Android.Views.InputMethods.InputMethodManager)GetSystemService(Android.Content.Context.InputMethodService);
             // Submitting only hides the keyboard; the filter has already been applied as the text
             // changed.
-            imm.HideSoftInputFromWindow(searchVw.WindowToken, 0);
+            imm.HideSoftInputFromWindow(searchVw.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
         }
 
         void SearchTextChanged(object sender, SearchView.QueryTextChangeEventArgs e)
