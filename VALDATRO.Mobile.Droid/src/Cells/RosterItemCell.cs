@@ -79,8 +79,8 @@ namespace VALDATRO.Mobile.Droid.Cells
 				{
 					// 2dp converted to pixels once and cached; at a density of 3.0 this gives 6
 					// px. The cast truncates, so 2.625 density gives 5 px.
-					var dims = Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, 2, Android.Content.Res.Resources.System.DisplayMetrics);
-					circleStrokeWidth = (int)dims;
+					var px = Android.Util.TypedValue.ApplyDimension(Android.Util.ComplexUnitType.Dip, 2, Android.Content.Res.Resources.System.DisplayMetrics);
+					circleStrokeWidth = (int)px;
 				}
 				return circleStrokeWidth.Value;
 			}

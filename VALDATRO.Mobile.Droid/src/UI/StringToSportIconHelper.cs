@@ -40,11 +40,11 @@ namespace VALDATRO.Mobile.Droid.UI
         public static int GetSportIcon(this string name)
         {
             name = name.ToLower();
-            foreach (var tuple in IconDictionary)
+            foreach (var entry in IconDictionary)
             {
-                if (name.Contains(tuple.Key))
+                if (name.Contains(entry.Key))
                 {
-                    return tuple.Value;
+                    return entry.Value;
                 }
             }
 
