@@ -130,15 +130,13 @@ namespace VALDATRO.Mobile.Droid.Ad
             {
                 // The roster item is looked up in the sorted copy because spinner positions follow
                 // that order.
-                var i = sortedRoster.IndexOf(SelectedPlayer);
-                spinnerPlayer.SetSelection(i);
+                spinnerPlayer.SetSelection(sortedRoster.IndexOf(SelectedPlayer));
             }
 
             SelectedInfractionType = infractionService.GetInfractionType(InfractionTypes, Infraction);
             if (SelectedInfractionType != null)
             {
-                var i = InfractionTypes.IndexOf(SelectedInfractionType);
-                spinnerType.SetSelection(i);
+                spinnerType.SetSelection(InfractionTypes.IndexOf(SelectedInfractionType));
             }
         }
 

@@ -180,8 +180,7 @@ namespace VALDATRO.Mobile.Droid.SchoolFragments
                 // dialog shows just the title and does nothing.
                 if (actionDictionary.ContainsKey(e.Which)) actionDictionary[e.Which]();
             });
-            var builderDialog = builder.Create();
-            builderDialog.Show();
+            builder.Create().Show();
         }
 
         private void Dial(string phoneNumber)
